@@ -1,6 +1,7 @@
 namespace com.jalnora.gxportal {
    using System;
    using GeneXus.Utils;
+   using GeneXus.Data;
    using GeneXus.Data.NTier;
    /// <summary>
    /// Looks up a content type's storage type through the content API, asking for the type to be

@@ -1,3 +1,4 @@
+using GeneXus.Data.NTier.ADO;
 using GeneXus.Data;
 using GeneXus.Reorg;
 using GeneXus.GXSOAP;
@@ -11,8 +12,6 @@ using GeneXus.Procedure;
 using GeneXus.Services;
 using System.Xml.Serialization;
 using System.Data;
-using com.jalnora.portal;
-using com.jalnora.portal.usercontrol.usercontrolgeneral;
 using GeneXus.Utils;
 namespace com.jalnora.gxportal
 {

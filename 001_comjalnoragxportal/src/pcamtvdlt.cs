@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Xml.Serialization;
-using com.genexus.db.web;
 using GeneXus.Application;
 using GeneXus.Cache;
 using GeneXus.Data;

@@ -1,6 +1,7 @@
 namespace com.jalnora.gxportal {
    using System;
    using GeneXus.Utils;
+   using GeneXus.Data;
    using GeneXus.Data.NTier;
    /// <summary>
    /// Returns every stored value of one property on one page component instance, as a collection of

@@ -10,8 +10,6 @@ using GeneXus.Management;
 using GeneXus.Procedure;
 using GeneXus.Services;
 using System.Xml.Serialization;
-using com.jalnora.portal;
-using com.jalnora.portal.usercontrol.usercontrolgeneral;
 using GeneXus.Utils;
 namespace com.jalnora.gxportal
 {

@@ -16,7 +16,6 @@ using GeneXus.Utils;
 using GeneXus.WebControls;
 using GeneXus.Http;
 using com.jalnora.gxportal;
-using com.jalnora.gxportal.Common;
 namespace com.jalnora.gxportal
 {
    /// <summary>

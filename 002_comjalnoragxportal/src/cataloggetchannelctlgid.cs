@@ -6,7 +6,6 @@ using GeneXus.Resources;
 using System.Xml.Serialization;
 using GeneXus.Procedure;
 using GeneXus.XMLSerializer;
-using com.genexus;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;

@@ -3,7 +3,6 @@ using GeneXus.Application;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using GeneXus.Resources;
-using com.genexus;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using com.jalnora.gxportal;

@@ -22,7 +22,6 @@ using GeneXus.Web.Security;
 using GeneXus.WebControls;
 using GeneXus.Webservice;
 using GeneXus.XML;
-using Artech.Genexus.Common.Objects;
 namespace com.jalnora.gxportal
 {
 	/// <summary>

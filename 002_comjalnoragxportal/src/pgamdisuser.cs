@@ -10,7 +10,6 @@ using GeneXus.Procedure;
 using GeneXus.XML;
 using GeneXus.Search;
 using System.Threading;
-using com.genexus;
 namespace com.jalnora.gxportal {
    public class pgamdisuser : GXProcedure
    {

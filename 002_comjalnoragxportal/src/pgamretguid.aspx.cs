@@ -10,7 +10,6 @@ using GeneXus.Utils;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Procedure;
-using com.genexus.reorg;
 namespace com.jalnora.gxportal {
    /// <summary>
    /// Produces a new random GUID string. It uses no data store, so no cursors or commit are

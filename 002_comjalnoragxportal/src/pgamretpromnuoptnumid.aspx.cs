@@ -12,7 +12,6 @@ using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Procedure;
-using com.genexus.reorg;
 namespace com.jalnora.gxportal {
    /// <summary>
    /// Reserves the next option number of one menu. It reads the menu's counter under an update

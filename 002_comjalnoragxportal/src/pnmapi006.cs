@@ -3,7 +3,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls.WebParts;
-using com.genexus.webpanels;
 using GeneXus.Application;
 using GeneXus.Data;
 using GeneXus.Data.NTier;

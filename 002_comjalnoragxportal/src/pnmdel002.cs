@@ -1,3 +1,4 @@
+using GeneXus.Data;
 using System;
 using System.Threading;
 using GeneXus.Utils;

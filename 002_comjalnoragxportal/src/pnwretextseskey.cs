@@ -3,8 +3,6 @@ using System.Threading;
 using GeneXus.Application;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
-using com.genexus;
-using com.genexus.distributed;
 using GeneXus.Utils;
 using GeneXus.Procedure;
 using System.Xml.Serialization;

@@ -12,7 +12,6 @@ using GeneXus.Security;
 using GeneXus.Services;
 using System.Threading;
 using GeneXus.Mail;
-using com.genexus.distributed;
 using System.Data;
 using System.Data.SqlClient;
 using GeneXus.Data.NTier;

@@ -1,5 +1,4 @@
 using System;
-using com.jalnora.gxportal.Common;
 using GeneXus.Application;
 using GeneXus.Data.NTier;
 using GeneXus.Procedure;

@@ -14,7 +14,6 @@ using GeneXus.Search;
 using GeneXus.Mail;
 using GeneXus.Http;
 using GeneXus.Http.Server;
-using com.genexus.indexing;
 using com.jalnora.gxportal;
 
 namespace com.jalnora.gxportal

@@ -12,7 +12,6 @@ using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Procedure;
-using com.genexus.reorg;
 namespace com.jalnora.gxportal {
    /// <summary>
    /// Looks up the page type of one web template by its id, and returns a context message in its

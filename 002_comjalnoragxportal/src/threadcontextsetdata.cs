@@ -2,7 +2,6 @@ using System;
 using GeneXus.Application;
 using GeneXus.Data.NTier;
 using GeneXus.Procedure;
-using com.jalnora.gxportal.Common;
 using GeneXus.Utils;
 namespace com.jalnora.gxportal
 {
