@@ -259,7 +259,7 @@ namespace com.jalnora.gxportal
             AV33IsURLRewritingEnabled = GXt_boolean3;
             if ( AV33IsURLRewritingEnabled )
             {
-               new pnmret040(context ).execute(  AV16NMWebSiteId,  "", ref  AV26CurrentNWLngId) ;
+               new checkisvalidsitelanguage(context ).execute(  AV16NMWebSiteId,  "", ref  AV26CurrentNWLngId) ;
                if ( AV10BaseURLType == 0 )
                {
                   AV9BaseURL = "/";

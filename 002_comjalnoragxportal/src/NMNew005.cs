@@ -1,4 +1,3 @@
-using ModelContext = GeneXus.Application.ModelContext;
 using System;
 using GeneXus.Application;
 using GeneXus.Data;

@@ -2,6 +2,7 @@ using System;
 using System.Xml.Serialization;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
+using GeneXus.Application;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 namespace com.jalnora.gxportal

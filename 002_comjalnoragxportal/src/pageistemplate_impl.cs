@@ -4,6 +4,7 @@ using System.Threading;
 using GeneXus.Utils;
 using GeneXus.Data;
 using GeneXus.Reorg;
+using GeneXus.Application;
 using GeneXus.Procedure;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;

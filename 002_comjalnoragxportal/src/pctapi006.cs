@@ -1,5 +1,6 @@
 using GeneXus.Utils;
 using GeneXus.Resources;
+using GeneXus.Application;
 using GeneXus.Procedure;
 using GeneXus.Web;
 using System;

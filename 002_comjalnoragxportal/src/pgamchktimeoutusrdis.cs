@@ -3,6 +3,7 @@ using System.Threading;
 using GeneXus.Utils;
 using GeneXus.Data;
 using GeneXus.Reorg;
+using GeneXus.Application;
 using GeneXus.Procedure;
 using GeneXus.Data.NTier;
 namespace com.jalnora.gxportal {

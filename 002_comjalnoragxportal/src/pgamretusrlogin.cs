@@ -277,8 +277,7 @@ namespace com.jalnora.gxportal
 
 		public void getResults( int cursor ,
 		                        IFieldGetter rslt ,
-		                        Object[] buf ,
-		                        bool isEof )
+		                        Object[] buf )
 		{
 			switch ( cursor )
 			{

@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
 using GeneXus.Utils;
+using GeneXus.Application;
 using GeneXus.Data;
 using GeneXus.Reorg;
 using GeneXus.Procedure;

@@ -21,6 +21,7 @@ namespace GeneXus.Application
       string GetLanguageProperty(string property);
       short Gx_err { get; set; }
       LocalUtil localUtil { get; }
+      IGxContext UtlClone();
    }
 
    public partial class GxContext : IGxContext
@@ -35,6 +36,16 @@ namespace GeneXus.Application
       public short Gx_err { get; set; }
       public LocalUtil localUtil { get; private set; }
       public string Theme { get; private set; }
+
+      /// <summary>A context of its own that shares this one's data stores.</summary>
+      public IGxContext UtlClone()
+      {
+         GxContext clone = new GxContext();
+         clone.Theme = Theme;
+         foreach (IGxDataStore store in dataStores.Values)
+            clone.AddDataStore(store);
+         return clone;
+      }
 
       internal void AddDataStore(IGxDataStore store)
       {

@@ -20,12 +20,41 @@ namespace GeneXus.Data
       void Commit();
       void Rollback();
       void Close();
+      SmartCacheProvider SmartCacheProvider { get; }
+   }
+
+   /// <summary>Where the data store tells its query cache that a table changed. There is no query cache here, so nothing is kept stale.</summary>
+   public class SmartCacheProvider
+   {
+      public void SetUpdated(string table)
+      {
+      }
    }
 }
 
 namespace GeneXus.Data.NTier.ADO
 {
    using GeneXus.Data.NTier;
+
+   public abstract class Cursor : ICursor
+   {
+      protected Cursor(CursorDef def)
+      {
+         Definition = def;
+      }
+
+      public CursorDef Definition { get; private set; }
+   }
+
+   public class ForEachCursor : Cursor
+   {
+      public ForEachCursor(CursorDef def) : base(def) { }
+   }
+
+   public class UpdateCursor : Cursor
+   {
+      public UpdateCursor(CursorDef def) : base(def) { }
+   }
 
    public class CursorDef
    {
@@ -107,6 +136,7 @@ namespace GeneXus.Data.NTier
       }
 
       public string Name { get; private set; }
+      public SmartCacheProvider SmartCacheProvider { get; } = new SmartCacheProvider();
       readonly string file;
       SqliteConnection connection;
       SqliteTransaction transaction;
@@ -231,32 +261,13 @@ namespace GeneXus.Data.NTier
 
       public string Name;
       public GXType Type;
+      public bool Nullable;
       internal bool IsChar { get { return Type == GXType.Char || Type == GXType.NChar; } }
    }
 
    public interface ICursor
    {
       CursorDef Definition { get; }
-   }
-
-   public abstract class Cursor : ICursor
-   {
-      protected Cursor(CursorDef def)
-      {
-         Definition = def;
-      }
-
-      public CursorDef Definition { get; private set; }
-   }
-
-   public class ForEachCursor : Cursor
-   {
-      public ForEachCursor(CursorDef def) : base(def) { }
-   }
-
-   public class UpdateCursor : Cursor
-   {
-      public UpdateCursor(CursorDef def) : base(def) { }
    }
 
    public interface IDataStoreHelper
@@ -317,6 +328,8 @@ namespace GeneXus.Data.NTier
       void setNull(int id, SqlDbType type);
       void setNull(int id, GXType type);
       void SetParameterObject(int id, object value);
+      void setString(int id, string value, int size, bool nullable);
+      void setVarchar(int id, string value, bool nullable);
    }
 
    public interface IDataStoreProvider

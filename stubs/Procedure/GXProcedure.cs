@@ -8,6 +8,8 @@ namespace GeneXus.Procedure
    {
       protected IGxContext context;
       protected bool IsMain;
+      /// <summary>Whether cleanup closes the connections of a context that the procedure cloned.</summary>
+      protected bool DisconnectAtCleanup;
 
       public abstract void initialize();
 

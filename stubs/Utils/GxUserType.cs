@@ -25,6 +25,9 @@ namespace GeneXus.Utils
       public string ToXml(bool includeHeader, string name, string ns)
       {
          XElement e = GxSerializer.ToElement(this, name);
+         if (!string.IsNullOrEmpty(ns))
+            foreach (XElement x in e.DescendantsAndSelf())
+               x.Name = XName.Get(x.Name.LocalName, ns);
          return (includeHeader ? "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" : "") + e.ToString(SaveOptions.DisableFormatting);
       }
 
