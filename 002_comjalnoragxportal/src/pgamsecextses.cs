@@ -1083,7 +1083,7 @@ namespace com.jalnora.gxportal {
        {
              case 0 :
                 ((long[]) buf[0])[0] = rslt.getLong(1);
-                ((DateTime[]) buf[1])[0] = rslt.getGXDate(2);
+                ((DateTime[]) buf[1])[0] = rslt.getGXDateTime(2);
                 ((int[]) buf[2])[0] = rslt.getInt(3);
                 ((string[]) buf[3])[0] = rslt.getVarchar(4);
                 ((bool[]) buf[4])[0] = rslt.wasNull();
@@ -1100,7 +1100,7 @@ namespace com.jalnora.gxportal {
                 return;
              case 2 :
                 ((long[]) buf[0])[0] = rslt.getLong(1);
-                ((DateTime[]) buf[1])[0] = rslt.getGXDate(2);
+                ((DateTime[]) buf[1])[0] = rslt.getGXDateTime(2);
                 ((int[]) buf[2])[0] = rslt.getInt(3);
                 ((long[]) buf[3])[0] = rslt.getLong(4);
                 ((bool[]) buf[4])[0] = rslt.wasNull();

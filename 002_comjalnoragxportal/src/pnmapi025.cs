@@ -523,8 +523,8 @@ namespace com.jalnora.gxportal
 						stmt.setLong(3, (long)parms[2]);
 						stmt.setVarchar(4, (String)parms[3], 20);
 						stmt.setVarchar(5, (String)parms[4], 20);
-						stmt.setString(6, (String)parms[5], 4000, true);
-						stmt.setVarchar(7, (String)parms[6], false);
+						if ( (bool)parms[5] ) stmt.setNull( 6 , GXType.VarChar );
+						else stmt.setVarchar(6, (String)parms[6], false);
 						return;
 					case 4 :
 						stmt.setInt(1, (int)parms[0]);
@@ -534,15 +534,15 @@ namespace com.jalnora.gxportal
 						stmt.setVarchar(5, (String)parms[4], 20);
 						return;
 					case 5 :
-						// The update binds the null flag and the value first, in SET order, and
-						// then the five key columns of the WHERE clause.
-						stmt.setString(1, (String)parms[0], 4000, true);
-						stmt.setVarchar(2, (String)parms[1], false);
-						stmt.setInt(3, (int)parms[2]);
-						stmt.setInt(4, (int)parms[3]);
-						stmt.setLong(5, (long)parms[4]);
-						stmt.setVarchar(6, (String)parms[5], 20);
-						stmt.setVarchar(7, (String)parms[6], 20);
+						// The update binds the value first (null when its flag is set), in SET
+						// order, and then the five key columns of the WHERE clause.
+						if ( (bool)parms[0] ) stmt.setNull( 1 , GXType.VarChar );
+						else stmt.setVarchar(1, (String)parms[1], false);
+						stmt.setInt(2, (int)parms[2]);
+						stmt.setInt(3, (int)parms[3]);
+						stmt.setLong(4, (long)parms[4]);
+						stmt.setVarchar(5, (String)parms[5], 20);
+						stmt.setVarchar(6, (String)parms[6], 20);
 						return;
 					case 6 :
 						stmt.setInt(1, (int)parms[0]);
@@ -550,8 +550,8 @@ namespace com.jalnora.gxportal
 						stmt.setLong(3, (long)parms[2]);
 						stmt.setVarchar(4, (String)parms[3], 20);
 						stmt.setVarchar(5, (String)parms[4], 20);
-						stmt.setString(6, (String)parms[5], 4000, true);
-						stmt.setVarchar(7, (String)parms[6], false);
+						if ( (bool)parms[5] ) stmt.setNull( 6 , GXType.VarChar );
+						else stmt.setVarchar(6, (String)parms[6], false);
 						return;
 			}
 		}

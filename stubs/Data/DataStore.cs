@@ -285,11 +285,18 @@ namespace GeneXus.Data.NTier
          return null;
       }
 
-      /// <summary>For helpers that bind nothing themselves: the values go to the ? marks in order.</summary>
+      /// <summary>For helpers that bind nothing themselves: the values go to the parameters (or ? marks) in order;
+      /// a parameter defined as nullable takes two values, its null flag and then its value.</summary>
       public void setParameters(int cursor, IFieldSetter stmt, Object[] parms)
       {
-         for (int i = 0; i < parms.Length; i++)
-            stmt.SetParameterObject(i + 1, parms[i]);
+         List<ParDef> pars = stmt is FieldSetter ? ((FieldSetter)stmt).Pars : new List<ParDef>();
+         for (int id = 1, k = 0; k < parms.Length; id++, k++)
+         {
+            if (id <= pars.Count && pars[id - 1].Nullable && (bool)parms[k++])
+               stmt.SetParameterObject(id, null);
+            else
+               stmt.SetParameterObject(id, parms[k]);
+         }
       }
    }
 

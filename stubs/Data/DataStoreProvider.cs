@@ -246,6 +246,8 @@ namespace GeneXus.Data.NTier
       readonly List<ParDef> pars;
       readonly List<string> namesInSql;
 
+      internal List<ParDef> Pars { get { return pars; } }
+
       public FieldSetter(SqliteCommand cmd, List<ParDef> pars, string sql)
       {
          this.cmd = cmd;

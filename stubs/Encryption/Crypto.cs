@@ -86,6 +86,7 @@ namespace GeneXus.Encryption
          }
          catch (FormatException) { return ""; }
          catch (CryptographicException) { return ""; }
+         catch (ArgumentException) { return ""; }
       }
    }
 }

@@ -57,7 +57,14 @@ namespace GeneXus.Http
       {
          Context.HttpContext = httpContext;
          urlCreated = true;
-         webExecute();
+         try
+         {
+            webExecute();
+         }
+         finally
+         {
+            context.CloseConnections();   // what a failed request left uncommitted is rolled back
+         }
       }
 
       /// <summary>True when the component answers its own address rather than being drawn in a page.</summary>

@@ -20,7 +20,14 @@ namespace GeneXus.Procedure
       public void ProcessRequest(HttpContext httpContext)
       {
          ((GxContext)context).HttpContext = httpContext;
-         webExecute();
+         try
+         {
+            webExecute();
+         }
+         finally
+         {
+            context.CloseConnections();   // what a failed request left uncommitted is rolled back
+         }
       }
 
       /// <summary>The next of the parameters that the address gives after "?", comma separated; "" after the last.</summary>

@@ -193,10 +193,11 @@ namespace GeneXus.Application
          return Request == null ? "" : Request.HttpMethod ?? "";
       }
 
-      /// <summary>The application's folder, ending with the path separator.</summary>
+      /// <summary>The application's folder, ending with the path separator. Without a request HttpRuntime is not touched:
+      /// under Mono its first use outside a web host swaps the program's app settings for empty web ones.</summary>
       public string GetPhysicalPath()
       {
-         string path = HttpRuntime.AppDomainAppPath ?? AppDomain.CurrentDomain.BaseDirectory;
+         string path = HttpContext != null ? HttpRuntime.AppDomainAppPath : AppDomain.CurrentDomain.BaseDirectory;
          return path.EndsWith(Path.DirectorySeparatorChar.ToString()) ? path : path + Path.DirectorySeparatorChar;
       }
 
