@@ -139,6 +139,26 @@ CREATE VIEW [GAMRepository] AS SELECT * FROM [GAMREP];
 CREATE VIEW [GAMProActions] AS SELECT * FROM [GAMPROACT];
 CREATE VIEW [NMPag] AS SELECT * FROM [NMPAGE];
 
+-- Names that some given SQL writes through: views over the real tables, with triggers for the writes it makes.
+CREATE VIEW [GAMUserSession] AS SELECT *, [GAMRepId] AS [GAMUsrSesRepId] FROM [GAMUSRSES];
+CREATE TRIGGER [GAMUserSession_update] INSTEAD OF UPDATE ON [GAMUserSession] BEGIN
+  UPDATE [GAMUSRSES] SET [GAMUsrSesSts] = NEW.[GAMUsrSesSts], [GAMUsrSesEndDate] = NEW.[GAMUsrSesEndDate], [GAMUsrSesLastAcc] = NEW.[GAMUsrSesLastAcc]
+  WHERE [GAMRepId] = OLD.[GAMRepId] AND [GAMUsrSesDate] = OLD.[GAMUsrSesDate] AND [GAMUsrSesId] = OLD.[GAMUsrSesId];
+END;
+CREATE VIEW [NMPagInstProp] AS SELECT * FROM [NMPAGEINSTWCPROPERTYLNG];
+CREATE TRIGGER [NMPagInstProp_insert] INSTEAD OF INSERT ON [NMPagInstProp] BEGIN
+  INSERT INTO [NMPAGEINSTWCPROPERTYLNG] ([NMWebSiteId], [NMPagId], [NMPagInstId], [NMInstPropId], [NWLngId], [NMInstPropValueLng])
+  VALUES (NEW.[NMWebSiteId], NEW.[NMPagId], NEW.[NMPagInstId], NEW.[NMInstPropId], NEW.[NWLngId], NEW.[NMInstPropValueLng]);
+END;
+CREATE TRIGGER [NMPagInstProp_update] INSTEAD OF UPDATE ON [NMPagInstProp] BEGIN
+  UPDATE [NMPAGEINSTWCPROPERTYLNG] SET [NMInstPropValueLng] = NEW.[NMInstPropValueLng]
+  WHERE [NMWebSiteId] = OLD.[NMWebSiteId] AND [NMPagId] = OLD.[NMPagId] AND [NMPagInstId] = OLD.[NMPagInstId] AND [NMInstPropId] = OLD.[NMInstPropId] AND [NWLngId] = OLD.[NWLngId];
+END;
+CREATE TRIGGER [NMPagInstProp_delete] INSTEAD OF DELETE ON [NMPagInstProp] BEGIN
+  DELETE FROM [NMPAGEINSTWCPROPERTYLNG]
+  WHERE [NMWebSiteId] = OLD.[NMWebSiteId] AND [NMPagId] = OLD.[NMPagId] AND [NMPagInstId] = OLD.[NMPagInstId] AND [NMInstPropId] = OLD.[NMInstPropId] AND [NWLngId] = OLD.[NWLngId];
+END;
+
 -- Rows the code takes as always there and that nothing here creates.
 -- Repository 1, users log in by name. Its key comes from GAMRepVer/GAMRepUpg (pgamretrepkey): left empty, so the
 -- key is "". Its settings GAMRepSesTyp, GAMRepAutTyp, GAMRepUsrAutAct, GAMRepUsrActTimeOut, GAMRepAttToLockLog and

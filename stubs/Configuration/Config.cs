@@ -10,7 +10,7 @@ namespace GeneXus.Configuration
       /// <summary>The configuration file read, relative to the program's folder; empty: the program's own.</summary>
       public static string ConfigFileName { get; set; }
 
-      /// <summary>The app setting of that name; false when there is none.</summary>
+      /// <summary>The app setting of that name; false (and "") when there is none.</summary>
       public static bool GetValueOf(string name, out string value)
       {
          value = null;
@@ -23,7 +23,12 @@ namespace GeneXus.Configuration
          }
          else
             value = ConfigurationManager.AppSettings[name];
-         return value != null;
+         if (value == null)
+         {
+            value = "";
+            return false;
+         }
+         return true;
       }
    }
 }

@@ -154,7 +154,7 @@ namespace GeneXus.Data.NTier
       }
 
       static readonly Regex Hint = new Regex(@"\s+WITH\s*\(\s*(NOLOCK|UPDLOCK)\s*\)", RegexOptions.IgnoreCase);
-      static readonly Regex Option = new Regex(@"\s+OPTION\s*\(\s*OPTIMIZE\s+FOR\s*\((?:[^()]|\([^()]*\))*\)\s*\)", RegexOptions.IgnoreCase);
+      static readonly Regex Option = new Regex(@"\s+OPTION\s*\(\s*OPTIMIZE\s+FOR\s*(\((?:[^()]|\([^()]*\))*\)|UNKNOWN)\s*\)", RegexOptions.IgnoreCase);
       static readonly Regex Top = new Regex(@"^(\s*SELECT\s+)TOP\s+(\d+|\(@?\w+\))\s+", RegexOptions.IgnoreCase);
 
       /// <summary>Drops the SQL Server table hints and query hints, and turns SELECT TOP n into LIMIT n.</summary>
@@ -252,7 +252,7 @@ namespace GeneXus.Data.NTier
       {
          this.cmd = cmd;
          this.pars = pars;
-         namesInSql = Regex.Matches(sql, @"@\w+").Cast<Match>().Select(m => m.Value).Distinct().ToList();
+         namesInSql = Regex.Matches(sql, @"[@:]\w+").Cast<Match>().Select(m => m.Value).Distinct().ToList();
       }
 
       internal static string DateText(DateTime d)
@@ -279,7 +279,7 @@ namespace GeneXus.Data.NTier
          }
          else
             name = namesInSql[id - 1];
-         if (!name.StartsWith("@")) name = "@" + name;
+         if (!name.StartsWith("@") && !name.StartsWith(":")) name = "@" + name;
          value = Plain(value, isChar);
          if (cmd.Parameters.Contains(name))
             cmd.Parameters[name].Value = value ?? DBNull.Value;

@@ -1,5 +1,6 @@
 // Stand-in for the outside thread-context object that the code reaches through SdtThreadContext:
 // a key/value store of the current thread (hasdata, getdata, setdata), written from its callers.
+// In the web host a request is the unit of work, so there the store lives as long as the request.
 using System;
 using System.Collections.Generic;
 using GeneXus.Application;
@@ -17,7 +18,16 @@ namespace com.jalnora.gxportal
 
       static Dictionary<string, object> Data
       {
-         get { return data ?? (data = new Dictionary<string, object>()); }
+         get
+         {
+            System.Web.HttpContext request = System.Web.HttpContext.Current;
+            if (request == null)
+               return data ?? (data = new Dictionary<string, object>());
+            Dictionary<string, object> items = request.Items["SdtThreadContext"] as Dictionary<string, object>;
+            if (items == null)
+               request.Items["SdtThreadContext"] = items = new Dictionary<string, object>();
+            return items;
+         }
       }
 
       public bool hasdata( string key )
