@@ -161,9 +161,10 @@ END;
 
 -- Rows the code takes as always there and that nothing here creates.
 -- Repository 1, users log in by name. Its key comes from GAMRepVer/GAMRepUpg (pgamretrepkey): left empty, so the
--- key is "". Its settings GAMRepSesTyp, GAMRepAutTyp, GAMRepUsrAutAct, GAMRepUsrActTimeOut, GAMRepAttToLockLog and
--- GAMRepAud are stored encrypted with that key and are left empty here (a login needs GAMRepAutTyp "GAM").
-INSERT INTO [GAMREP] ([GAMRepId], [GAMRepUsrId]) VALUES (1, 'NAME');
+-- key is "". Its settings are stored encrypted with that key (Crypto.Encrypt64): session and sign-in type "GAM",
+-- users active on creation "YES", audit "DISABLE", activation time-out 48 hours.
+INSERT INTO [GAMREP] ([GAMRepId], [GAMRepUsrId], [GAMRepSesTyp], [GAMRepAutTyp], [GAMRepUsrAutAct], [GAMRepAud], [GAMRepUsrActTimeOut])
+VALUES (1, 'NAME', 'Jbsk8e/tpZb6wG8dmk1RHw==', 'Jbsk8e/tpZb6wG8dmk1RHw==', 'u/4IlDoKPeqvIPiXFKhJzQ==', '1IzBGLL3J7T49Gh6IgJ5uw==', 'sLbt5BrJmQZGsWoFCxFoXw==');
 -- Web site 1, whose repository is 1 (pnwret101 reads it from the property NMWebSiteRepId).
 INSERT INTO [NMWEBSITE] ([NMWebSiteId]) VALUES (1);
 INSERT INTO [NMWEBSITEPROP] ([NMWebSiteId], [NMWebSitePropId], [NMWebSitePropVal]) VALUES (1, 'NMWebSiteRepId', '1');

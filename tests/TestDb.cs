@@ -9,6 +9,15 @@ namespace gxportal.Tests
    /// <summary>A new database made from db/schema.sql at the file that the app setting names, and contexts on it.</summary>
    public static class TestDb
    {
+      /// <summary>
+      /// Under the test runner, Mono's HttpUtility encoders read the web settings on first use and so swap the
+      /// program's app settings (the database file, the site key) for empty ones; a plain encoder keeps them.
+      /// </summary>
+      static TestDb()
+      {
+         System.Web.Util.HttpEncoder.Current = new System.Web.Util.HttpEncoder();
+      }
+
       public static string Root
       {
          get
