@@ -335,7 +335,6 @@ namespace GeneXus.Data.NTier
       void setNull(int id, SqlDbType type);
       void setNull(int id, GXType type);
       void SetParameterObject(int id, object value);
-      void setString(int id, string value, int size, bool nullable);
       void setVarchar(int id, string value, bool nullable);
    }
 

@@ -313,7 +313,6 @@ namespace GeneXus.Data.NTier
       public void setString(int id, string value, int size) { Bind(id, value, true); }
       public void setVarchar(int id, string value) { Bind(id, value, false); }
       public void setVarchar(int id, string value, int size) { Bind(id, value, false); }
-      public void setString(int id, string value, int size, bool nullable) { Bind(id, value, true); }
       public void setVarchar(int id, string value, bool nullable) { Bind(id, value, false); }
       public void setNull(int id, SqlDbType type) { Bind(id, null, false); }
       public void setNull(int id, GXType type) { Bind(id, null, false); }
