@@ -15,7 +15,6 @@ namespace GeneXus.Application
       void CloseConnections();
       void CommitDataStores(string callerName);
       void CommitDataStores(string callerName, IDataStoreProvider provider);
-      void RollbackDataStores(string callerName);
       string GetMessage(string id);
       string GetMessage(string id, string language);
       string GetLanguageProperty(string property);
@@ -86,11 +85,6 @@ namespace GeneXus.Application
          CommitDataStores(callerName);
       }
 
-      public void RollbackDataStores(string callerName)
-      {
-         foreach (IGxDataStore store in dataStores.Values)
-            store.Rollback();
-      }
 
       /// <summary>The texts are the message ids themselves (one language).</summary>
       public string GetMessage(string id)

@@ -328,8 +328,6 @@ namespace GeneXus.Data.NTier
       void SetParameterDatetime(int id, DateTime value);
       void setInt(int id, int value);
       void setLong(int id, long value);
-      void setString(int id, string value);
-      void setString(int id, string value, int size);
       void setVarchar(int id, string value);
       void setVarchar(int id, string value, int size);
       void setNull(int id, SqlDbType type);

@@ -309,8 +309,6 @@ namespace GeneXus.Data.NTier
       public void SetParameterDatetime(int id, DateTime value) { Bind(id, value, false); }
       public void setInt(int id, int value) { Bind(id, value, false); }
       public void setLong(int id, long value) { Bind(id, value, false); }
-      public void setString(int id, string value) { Bind(id, value, true); }
-      public void setString(int id, string value, int size) { Bind(id, value, true); }
       public void setVarchar(int id, string value) { Bind(id, value, false); }
       public void setVarchar(int id, string value, int size) { Bind(id, value, false); }
       public void setVarchar(int id, string value, bool nullable) { Bind(id, value, false); }

@@ -51,14 +51,6 @@ namespace GeneXus.Utils
          return GxSerializer.ToJson(this);
       }
 
-      /// <summary>A copy made through its XML.</summary>
-      public object Clone()
-      {
-         GxUserType copy = (GxUserType)Activator.CreateInstance(GetType(), true);
-         copy.context = context;
-         copy.FromXml(ToXml(), "");
-         return copy;
-      }
    }
 
    public static class GxSerializer
