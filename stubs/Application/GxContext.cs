@@ -1,4 +1,4 @@
-// Stand-in for the runtime's execution context (GeneXus.Application), written from its callers.
+// Stand-in for the runtime's execution context, written from its callers.
 using System;
 using System.Collections.Generic;
 using System.Web;

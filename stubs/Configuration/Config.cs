@@ -1,4 +1,4 @@
-// Stand-in for the runtime's configuration reader (GeneXus.Configuration), written from its callers.
+// Stand-in for the runtime's configuration reader, written from its callers.
 using System;
 using System.Configuration;
 using System.IO;

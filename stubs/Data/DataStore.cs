@@ -1,4 +1,4 @@
-// Stand-in for the runtime's data layer (GeneXus.Data.NTier), written from its callers.
+// Stand-in for the runtime's data layer, written from its callers.
 // It runs each cursor's SQL on SQLite through Mono.Data.Sqlite, as README.md says.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the runtime's cursor runner (GeneXus.Data.NTier), written from its callers.
+// Stand-in for the runtime's cursor runner, written from its callers.
 // Runs each cursor's SQL as written on SQLite, rewriting only what SQLite can't read.
 using System;
 using System.Collections.Generic;

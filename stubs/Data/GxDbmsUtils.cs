@@ -1,4 +1,4 @@
-// Stand-in for the runtime's SQL text helpers (GeneXus.Data), written from their callers.
+// Stand-in for the runtime's SQL text helpers, written from their callers.
 using System;
 using System.Globalization;
 using System.Text;

@@ -1,4 +1,4 @@
-// Stand-in for the runtime's encryption helpers (GeneXus.Encryption), written from their callers.
+// Stand-in for the runtime's encryption helpers, written from their callers.
 // Encrypt64/Decrypt64: AES with the 128-bit key given as 32 hex digits, output as Base64.
 using System;
 using System.Configuration;

@@ -1,4 +1,4 @@
-// Stand-in for the runtime's web session (GeneXus.Http), written from its callers: the ASP.NET session
+// Stand-in for the runtime's web session, written from its callers: the ASP.NET session
 // of the context's request; without a request (or session) the values are kept in the context.
 using System.Web.SessionState;
 using GeneXus.Application;

@@ -1,4 +1,4 @@
-// Stand-in for the runtime's file object (GeneXus.Utils), written from its one caller: only the
+// Stand-in for the runtime's file object, written from its one caller: only the
 // path separator of the file system.
 using System.IO;
 

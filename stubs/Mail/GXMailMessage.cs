@@ -1,4 +1,4 @@
-// Stand-in for the runtime's mail message (GeneXus.Mail), written from its callers.
+// Stand-in for the runtime's mail message, written from its callers.
 using System.Collections.Generic;
 
 namespace GeneXus.Mail

@@ -1,4 +1,4 @@
-// Stand-in for the runtime's SMTP session (GeneXus.Mail), written from its callers: sends through
+// Stand-in for the runtime's SMTP session, written from its callers: sends through
 // System.Net.Mail to Host:Port. ErrCode is 0 and ErrDescription "" after a call that worked;
 // 1 when the server can't be reached (Login), 2 when the message is not taken (Send).
 using System;

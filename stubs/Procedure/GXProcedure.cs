@@ -1,4 +1,4 @@
-// Stand-in for the runtime's procedure base class (GeneXus.Procedure), written from its callers.
+// Stand-in for the runtime's procedure base class, written from its callers.
 using System;
 using GeneXus.Application;
 

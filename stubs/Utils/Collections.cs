@@ -1,4 +1,4 @@
-// Stand-in for the runtime's collections (GeneXus.Utils), written from their callers.
+// Stand-in for the runtime's collections, written from their callers.
 // Items are numbered from 1, as the callers number them.
 using System;
 using System.Collections;

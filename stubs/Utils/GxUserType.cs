@@ -1,4 +1,4 @@
-// Stand-in for the runtime's base of the structured data types (GeneXus.Utils), written from its callers:
+// Stand-in for the runtime's base of the structured data types, written from its callers:
 // XML and JSON writing and reading by property name. A data type's property gxTpr_Name is the element "Name".
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the runtime's text, number, date and regex helpers (GeneXus.Utils), written from their callers.
+// Stand-in for the runtime's text, number, date and regex helpers, written from their callers.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,4 +1,4 @@
-// Stand-in for the runtime's web component (GeneXus.Http), written from its caller. A component is drawn
+// Stand-in for the runtime's web component, written from its caller. A component is drawn
 // inside a page by the page's calls (componentprepare, componentstart, componentdraw), or is run by
 // ASP.NET as the handler of its address; an ajax call to it names its mode in a first parameter
 // encrypted with the session's ajax key, which pages hand to the browser (SendAjaxEncryptionKey).

@@ -1,4 +1,4 @@
-// Stand-in for the runtime's web procedure (GeneXus.Procedure), written from its caller: a procedure that
+// Stand-in for the runtime's web procedure, written from its caller: a procedure that
 // ASP.NET runs as the handler of its address (web/web.config maps <object>.aspx to the class).
 using System.Web;
 using GeneXus.Application;

@@ -1,4 +1,4 @@
-// Stand-in for the runtime's ajax answer (GeneXus.Http), written from its callers. While a request is an
+// Stand-in for the runtime's ajax answer, written from its callers. While a request is an
 // ajax one, the values, properties and hidden fields that the code assigns, the components it draws
 // and a redirect are kept and written as one JSON answer (getJSONResponse).
 using System;

@@ -1,5 +1,5 @@
-// Stand-in for the runtime's web form, controls and HTML writers (GeneXus.WebControls) and its message
-// list (GeneXus.Utils), written from their callers. The HTML goes out through the context's page output.
+// Stand-in for the runtime's web form, controls and HTML writers and its message
+// list, written from their callers. The HTML goes out through the context's page output.
 using System.Collections.Generic;
 using System.Web;
 using GeneXus.Application;

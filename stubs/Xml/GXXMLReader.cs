@@ -1,4 +1,4 @@
-// Stand-in for the runtime's XML reader (GeneXus.XML), written from its callers: reads an HTTP answer
+// Stand-in for the runtime's XML reader, written from its callers: reads an HTTP answer
 // or a string node by node. Read moves to the next element start (type 1) or end (type 2);
 // on a start, Name is its local name and Value its own text. EOF is true once a Read finds no more
 // nodes, and when nothing readable is open.

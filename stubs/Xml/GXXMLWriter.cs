@@ -1,4 +1,4 @@
-// Stand-in for the runtime's XML writer (GeneXus.XML), written from its callers: builds the body of
+// Stand-in for the runtime's XML writer, written from its callers: builds the body of
 // an HTTP request (OpenRequest) and hands it to the client on Close.
 using System.Text;
 using GeneXus.Http.Client;

@@ -1,4 +1,4 @@
-// Stand-in for the runtime's HTTP client (GeneXus.Http.Client), written from its callers: real
+// Stand-in for the runtime's HTTP client, written from its callers: real
 // requests through System.Net. ErrCode is 0 when an answer came back (whatever its status), and
 // 1 with the reason in ErrDescription when none did.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the runtime's request and response objects (GeneXus.Http.Server), written from their
+// Stand-in for the runtime's request and response objects, written from their
 // callers: both work on the request of their context; without one the request answers empty values.
 using System;
 using System.Web;
