@@ -86,6 +86,7 @@ namespace com.jalnora.gxportal
          switch ( cursor )
          {
                case 1 :
+               case 5 :
                   ((long[]) buf[0])[0] = rslt.getLong(1);
                   ((string[]) buf[1])[0] = rslt.getVarchar(2);
                   ((bool[]) buf[2])[0] = rslt.wasNull(2);
@@ -108,27 +109,6 @@ namespace com.jalnora.gxportal
                   return;
                case 3 :
                   ((long[]) buf[0])[0] = rslt.getLong(1);
-                  return;
-               case 5 :
-                  ((long[]) buf[0])[0] = rslt.getLong(1);
-                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
-                  ((bool[]) buf[2])[0] = rslt.wasNull(2);
-                  ((short[]) buf[3])[0] = rslt.getShort(3);
-                  ((bool[]) buf[4])[0] = rslt.wasNull(3);
-                  ((short[]) buf[5])[0] = rslt.getShort(4);
-                  ((bool[]) buf[6])[0] = rslt.wasNull(4);
-                  ((short[]) buf[7])[0] = rslt.getShort(5);
-                  ((bool[]) buf[8])[0] = rslt.wasNull(5);
-                  ((string[]) buf[9])[0] = rslt.getVarchar(6);
-                  ((bool[]) buf[10])[0] = rslt.wasNull(6);
-                  ((short[]) buf[11])[0] = rslt.getShort(7);
-                  ((bool[]) buf[12])[0] = rslt.wasNull(7);
-                  ((string[]) buf[13])[0] = rslt.getVarchar(8);
-                  ((bool[]) buf[14])[0] = rslt.wasNull(8);
-                  ((short[]) buf[15])[0] = rslt.getShort(9);
-                  ((bool[]) buf[16])[0] = rslt.wasNull(9);
-                  ((string[]) buf[17])[0] = rslt.getVarchar(10);
-                  ((bool[]) buf[18])[0] = rslt.wasNull(10);
                   return;
          }
       }

@@ -108,16 +108,13 @@ namespace com.jalnora.gxportal
          switch ( cursor )
          {
                case 0 :
-                  ((long[]) buf[0])[0] = rslt.getLong(1);
-                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
-                  ((bool[]) buf[2])[0] = rslt.wasNull(2);
-                  return;
                case 2 :
                   ((long[]) buf[0])[0] = rslt.getLong(1);
                   ((string[]) buf[1])[0] = rslt.getVarchar(2);
                   ((bool[]) buf[2])[0] = rslt.wasNull(2);
                   return;
                case 3 :
+               case 7 :
                   ((long[]) buf[0])[0] = rslt.getLong(1);
                   ((long[]) buf[1])[0] = rslt.getLong(2);
                   ((long[]) buf[2])[0] = rslt.getLong(3);
@@ -146,32 +143,6 @@ namespace com.jalnora.gxportal
                case 5 :
                   ((long[]) buf[0])[0] = rslt.getLong(1);
                   ((long[]) buf[1])[0] = rslt.getLong(2);
-                  return;
-               case 7 :
-                  ((long[]) buf[0])[0] = rslt.getLong(1);
-                  ((long[]) buf[1])[0] = rslt.getLong(2);
-                  ((long[]) buf[2])[0] = rslt.getLong(3);
-                  ((bool[]) buf[3])[0] = rslt.wasNull(3);
-                  ((long[]) buf[4])[0] = rslt.getLong(4);
-                  ((bool[]) buf[5])[0] = rslt.wasNull(4);
-                  ((string[]) buf[6])[0] = rslt.getVarchar(5);
-                  ((bool[]) buf[7])[0] = rslt.wasNull(5);
-                  ((short[]) buf[8])[0] = rslt.getShort(6);
-                  ((bool[]) buf[9])[0] = rslt.wasNull(6);
-                  ((short[]) buf[10])[0] = rslt.getShort(7);
-                  ((bool[]) buf[11])[0] = rslt.wasNull(7);
-                  ((short[]) buf[12])[0] = rslt.getShort(8);
-                  ((bool[]) buf[13])[0] = rslt.wasNull(8);
-                  ((short[]) buf[14])[0] = rslt.getShort(9);
-                  ((bool[]) buf[15])[0] = rslt.wasNull(9);
-                  ((int[]) buf[16])[0] = rslt.getInt(10);
-                  ((bool[]) buf[17])[0] = rslt.wasNull(10);
-                  ((string[]) buf[18])[0] = rslt.getVarchar(11);
-                  ((bool[]) buf[19])[0] = rslt.wasNull(11);
-                  ((short[]) buf[20])[0] = rslt.getShort(12);
-                  ((bool[]) buf[21])[0] = rslt.wasNull(12);
-                  ((short[]) buf[22])[0] = rslt.getShort(13);
-                  ((bool[]) buf[23])[0] = rslt.wasNull(13);
                   return;
          }
       }

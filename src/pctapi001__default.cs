@@ -200,12 +200,6 @@ namespace com.jalnora.gxportal
                   ((long[]) buf[8])[0] = rslt.getLong(5);
                   return;
                case 5 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((bool[]) buf[1])[0] = rslt.wasNull(1);
-                  ((long[]) buf[2])[0] = rslt.getLong(2);
-                  ((bool[]) buf[3])[0] = rslt.wasNull(2);
-                  ((long[]) buf[4])[0] = rslt.getLong(3);
-                  return;
                case 7 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((bool[]) buf[1])[0] = rslt.wasNull(1);

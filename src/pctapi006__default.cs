@@ -432,6 +432,7 @@ namespace com.jalnora.gxportal
                   ((int[]) buf[5])[0] = rslt.getInt(5);
                   return;
                case 4 :
+               case 12 :
                   ((long[]) buf[0])[0] = rslt.getLong(1);
                   ((string[]) buf[1])[0] = rslt.getString(2, 8);
                   ((bool[]) buf[2])[0] = rslt.wasNull(2);
@@ -479,18 +480,6 @@ namespace com.jalnora.gxportal
                   ((string[]) buf[6])[0] = rslt.getString(5, 3);
                   ((int[]) buf[7])[0] = rslt.getInt(6);
                   return;
-               case 12 :
-                  ((long[]) buf[0])[0] = rslt.getLong(1);
-                  ((string[]) buf[1])[0] = rslt.getString(2, 8);
-                  ((bool[]) buf[2])[0] = rslt.wasNull(2);
-                  ((int[]) buf[3])[0] = rslt.getInt(3);
-                  ((bool[]) buf[4])[0] = rslt.wasNull(3);
-                  ((int[]) buf[5])[0] = rslt.getInt(4);
-                  ((short[]) buf[6])[0] = rslt.getShort(5);
-                  ((bool[]) buf[7])[0] = rslt.wasNull(5);
-                  ((string[]) buf[8])[0] = rslt.getString(6, 3);
-                  ((int[]) buf[9])[0] = rslt.getInt(7);
-                  return;
                case 16 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((bool[]) buf[1])[0] = rslt.wasNull(1);
@@ -517,6 +506,8 @@ namespace com.jalnora.gxportal
                   ((bool[]) buf[5])[0] = rslt.wasNull(4);
                   return;
                case 23 :
+               case 40 :
+               case 42 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((int[]) buf[1])[0] = rslt.getInt(2);
                   ((bool[]) buf[2])[0] = rslt.wasNull(2);
@@ -572,18 +563,6 @@ namespace com.jalnora.gxportal
                   ((string[]) buf[4])[0] = rslt.getString(4, 1);
                   ((bool[]) buf[5])[0] = rslt.wasNull(4);
                   return;
-               case 40 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((int[]) buf[1])[0] = rslt.getInt(2);
-                  ((bool[]) buf[2])[0] = rslt.wasNull(2);
-                  ((string[]) buf[3])[0] = rslt.getString(3, 8);
-                  return;
-               case 42 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((int[]) buf[1])[0] = rslt.getInt(2);
-                  ((bool[]) buf[2])[0] = rslt.wasNull(2);
-                  ((string[]) buf[3])[0] = rslt.getString(3, 8);
-                  return;
                case 44 :
                   ((string[]) buf[0])[0] = rslt.getString(1, 3);
                   ((int[]) buf[1])[0] = rslt.getInt(2);
@@ -620,6 +599,7 @@ namespace com.jalnora.gxportal
                   stmt.SetParameter(2, (string)parms[1]);
                   return;
                case 2 :
+               case 11 :
                   stmt.SetParameter(1, (long)parms[0]);
                   stmt.SetParameter(2, (string)parms[1]);
                   stmt.SetParameter(3, (int)parms[2]);
@@ -633,6 +613,7 @@ namespace com.jalnora.gxportal
                   stmt.SetParameter(2, (int)parms[1]);
                   return;
                case 5 :
+               case 13 :
                   stmt.SetParameter(1, (long)parms[0]);
                   stmt.SetParameter(2, (string)parms[1]);
                   stmt.SetParameter(3, (int)parms[2]);
@@ -643,24 +624,6 @@ namespace com.jalnora.gxportal
                   stmt.SetParameter(2, (int)parms[1]);
                   return;
                case 7 :
-                  stmt.SetParameter(1, (long)parms[0]);
-                  stmt.SetParameter(2, (string)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  stmt.SetParameter(4, (int)parms[3]);
-                  if ( (bool)parms[4] )
-                  {
-                     stmt.setNull( 5 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(5, (int)parms[5]);
-                  }
-                  return;
-               case 8 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  return;
                case 9 :
                   stmt.SetParameter(1, (long)parms[0]);
                   stmt.SetParameter(2, (string)parms[1]);
@@ -675,27 +638,25 @@ namespace com.jalnora.gxportal
                      stmt.SetParameter(5, (int)parms[5]);
                   }
                   return;
+               case 8 :
+               case 16 :
+               case 26 :
+                  stmt.SetParameter(1, (int)parms[0]);
+                  stmt.SetParameter(2, (int)parms[1]);
+                  stmt.SetParameter(3, (int)parms[2]);
+                  return;
                case 10 :
                   stmt.SetParameter(1, (long)parms[0]);
                   stmt.SetParameter(2, (string)parms[1]);
                   stmt.SetParameter(3, (int)parms[2]);
                   return;
-               case 11 :
-                  stmt.SetParameter(1, (long)parms[0]);
-                  stmt.SetParameter(2, (string)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  stmt.SetParameter(4, (long)parms[3]);
-                  return;
                case 12 :
+               case 37 :
+               case 40 :
+               case 42 :
                   stmt.SetParameter(1, (string)parms[0]);
                   stmt.SetParameter(2, (int)parms[1]);
                   stmt.SetParameter(3, (int)parms[2]);
-                  return;
-               case 13 :
-                  stmt.SetParameter(1, (long)parms[0]);
-                  stmt.SetParameter(2, (string)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  stmt.SetParameter(4, (int)parms[3]);
                   return;
                case 14 :
                   stmt.SetParameter(1, (string)parms[0]);
@@ -703,11 +664,6 @@ namespace com.jalnora.gxportal
                   return;
                case 15 :
                   stmt.SetParameter(1, (long)parms[0]);
-                  return;
-               case 16 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
                   return;
                case 17 :
                   stmt.SetParameter(1, (long)parms[0]);
@@ -724,6 +680,11 @@ namespace com.jalnora.gxportal
                   stmt.SetParameter(2, (int)parms[1]);
                   return;
                case 21 :
+               case 24 :
+               case 28 :
+               case 38 :
+               case 41 :
+               case 43 :
                   if ( (bool)parms[0] )
                   {
                      stmt.setNull( 1 , SqlDbType.Char );
@@ -735,6 +696,7 @@ namespace com.jalnora.gxportal
                   stmt.SetParameter(2, (int)parms[2]);
                   return;
                case 22 :
+               case 39 :
                   if ( (bool)parms[0] )
                   {
                      stmt.setNull( 1 , SqlDbType.Char );
@@ -757,46 +719,22 @@ namespace com.jalnora.gxportal
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (int)parms[1]);
                   return;
-               case 24 :
-                  if ( (bool)parms[0] )
-                  {
-                     stmt.setNull( 1 , SqlDbType.Char );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(1, (string)parms[1]);
-                  }
-                  stmt.SetParameter(2, (int)parms[2]);
-                  return;
                case 25 :
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (int)parms[1]);
                   return;
-               case 26 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  return;
                case 27 :
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (int)parms[1]);
-                  return;
-               case 28 :
-                  if ( (bool)parms[0] )
-                  {
-                     stmt.setNull( 1 , SqlDbType.Char );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(1, (string)parms[1]);
-                  }
-                  stmt.SetParameter(2, (int)parms[2]);
                   return;
                case 29 :
                   stmt.SetParameter(1, (string)parms[0]);
                   stmt.SetParameter(2, (int)parms[1]);
                   return;
                case 30 :
+               case 33 :
+               case 45 :
+               case 48 :
                   if ( (bool)parms[0] )
                   {
                      stmt.setNull( 1 , SqlDbType.Char );
@@ -808,6 +746,9 @@ namespace com.jalnora.gxportal
                   stmt.SetParameter(2, (string)parms[2]);
                   return;
                case 31 :
+               case 34 :
+               case 46 :
+               case 49 :
                   if ( (bool)parms[0] )
                   {
                      stmt.setNull( 1 , SqlDbType.Char );
@@ -830,36 +771,6 @@ namespace com.jalnora.gxportal
                   stmt.SetParameter(1, (string)parms[0]);
                   stmt.SetParameter(2, (int)parms[1]);
                   return;
-               case 33 :
-                  if ( (bool)parms[0] )
-                  {
-                     stmt.setNull( 1 , SqlDbType.Char );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(1, (string)parms[1]);
-                  }
-                  stmt.SetParameter(2, (string)parms[2]);
-                  return;
-               case 34 :
-                  if ( (bool)parms[0] )
-                  {
-                     stmt.setNull( 1 , SqlDbType.Char );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(1, (string)parms[1]);
-                  }
-                  if ( (bool)parms[2] )
-                  {
-                     stmt.setNull( 2 , SqlDbType.Char );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(2, (string)parms[3]);
-                  }
-                  stmt.SetParameter(3, (string)parms[4]);
-                  return;
                case 35 :
                   stmt.SetParameter(1, (string)parms[0]);
                   stmt.SetParameter(2, (long)parms[1]);
@@ -876,142 +787,11 @@ namespace com.jalnora.gxportal
                   }
                   stmt.SetParameter(2, (long)parms[2]);
                   return;
-               case 37 :
-                  stmt.SetParameter(1, (string)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  return;
-               case 38 :
-                  if ( (bool)parms[0] )
-                  {
-                     stmt.setNull( 1 , SqlDbType.Char );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(1, (string)parms[1]);
-                  }
-                  stmt.SetParameter(2, (int)parms[2]);
-                  return;
-               case 39 :
-                  if ( (bool)parms[0] )
-                  {
-                     stmt.setNull( 1 , SqlDbType.Char );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(1, (string)parms[1]);
-                  }
-                  if ( (bool)parms[2] )
-                  {
-                     stmt.setNull( 2 , SqlDbType.Char );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(2, (string)parms[3]);
-                  }
-                  stmt.SetParameter(3, (int)parms[4]);
-                  return;
-               case 40 :
-                  stmt.SetParameter(1, (string)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  return;
-               case 41 :
-                  if ( (bool)parms[0] )
-                  {
-                     stmt.setNull( 1 , SqlDbType.Char );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(1, (string)parms[1]);
-                  }
-                  stmt.SetParameter(2, (int)parms[2]);
-                  return;
-               case 42 :
-                  stmt.SetParameter(1, (string)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  return;
-               case 43 :
-                  if ( (bool)parms[0] )
-                  {
-                     stmt.setNull( 1 , SqlDbType.Char );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(1, (string)parms[1]);
-                  }
-                  stmt.SetParameter(2, (int)parms[2]);
-                  return;
                case 44 :
-                  stmt.SetParameter(1, (string)parms[0]);
-                  stmt.SetParameter(2, (string)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  return;
-               case 45 :
-                  if ( (bool)parms[0] )
-                  {
-                     stmt.setNull( 1 , SqlDbType.Char );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(1, (string)parms[1]);
-                  }
-                  stmt.SetParameter(2, (string)parms[2]);
-                  return;
-               case 46 :
-                  if ( (bool)parms[0] )
-                  {
-                     stmt.setNull( 1 , SqlDbType.Char );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(1, (string)parms[1]);
-                  }
-                  if ( (bool)parms[2] )
-                  {
-                     stmt.setNull( 2 , SqlDbType.Char );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(2, (string)parms[3]);
-                  }
-                  stmt.SetParameter(3, (string)parms[4]);
-                  return;
                case 47 :
                   stmt.SetParameter(1, (string)parms[0]);
                   stmt.SetParameter(2, (string)parms[1]);
                   stmt.SetParameter(3, (int)parms[2]);
-                  return;
-               case 48 :
-                  if ( (bool)parms[0] )
-                  {
-                     stmt.setNull( 1 , SqlDbType.Char );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(1, (string)parms[1]);
-                  }
-                  stmt.SetParameter(2, (string)parms[2]);
-                  return;
-               case 49 :
-                  if ( (bool)parms[0] )
-                  {
-                     stmt.setNull( 1 , SqlDbType.Char );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(1, (string)parms[1]);
-                  }
-                  if ( (bool)parms[2] )
-                  {
-                     stmt.setNull( 2 , SqlDbType.Char );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(2, (string)parms[3]);
-                  }
-                  stmt.SetParameter(3, (string)parms[4]);
                   return;
          }
       }

@@ -213,6 +213,7 @@ namespace com.jalnora.gxportal {
                   stmt.SetParameter(13, (String)parms[21]);
                   return;
                case 2 :
+               case 5 :
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (DateTime)parms[1]);
                   stmt.SetParameter(3, (long)parms[2]);
@@ -236,11 +237,6 @@ namespace com.jalnora.gxportal {
                   stmt.SetParameter(2, (DateTime)parms[1]);
                   stmt.SetParameter(3, (long)parms[2]);
                   stmt.SetParameter(4, (String)parms[3]);
-                  return;
-               case 5 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (DateTime)parms[1]);
-                  stmt.SetParameter(3, (long)parms[2]);
                   return;
          }
       }

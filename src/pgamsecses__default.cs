@@ -545,6 +545,12 @@ namespace com.jalnora.gxportal {
          switch ( cursor )
          {
                case 0 :
+               case 2 :
+               case 17 :
+               case 18 :
+               case 20 :
+               case 21 :
+               case 30 :
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (DateTime)parms[1]);
                   stmt.SetParameter(3, (long)parms[2]);
@@ -561,11 +567,6 @@ namespace com.jalnora.gxportal {
                   stmt.SetParameter(2, (int)parms[2]);
                   stmt.SetParameter(3, (DateTime)parms[3]);
                   stmt.SetParameter(4, (long)parms[4]);
-                  return;
-               case 2 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (DateTime)parms[1]);
-                  stmt.SetParameter(3, (long)parms[2]);
                   return;
                case 3 :
                   if ( (bool)parms[0] )
@@ -589,18 +590,6 @@ namespace com.jalnora.gxportal {
                   stmt.SetParameter(5, (long)parms[6]);
                   return;
                case 4 :
-                  if ( (bool)parms[0] )
-                  {
-                     stmt.setNull( 1 , SqlDbType.DateTime );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(1, (DateTime)parms[1]);
-                  }
-                  stmt.SetParameter(2, (int)parms[2]);
-                  stmt.SetParameter(3, (DateTime)parms[3]);
-                  stmt.SetParameter(4, (long)parms[4]);
-                  return;
                case 5 :
                   if ( (bool)parms[0] )
                   {
@@ -615,6 +604,7 @@ namespace com.jalnora.gxportal {
                   stmt.SetParameter(4, (long)parms[4]);
                   return;
                case 6 :
+               case 35 :
                   if ( (bool)parms[0] )
                   {
                      stmt.setNull( 1 , SqlDbType.DateTime );
@@ -651,63 +641,7 @@ namespace com.jalnora.gxportal {
                   stmt.SetParameter(2, (long)parms[1]);
                   return;
                case 10 :
-                  if ( (bool)parms[0] )
-                  {
-                     stmt.setNull( 1 , SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(1, (string)parms[1]);
-                  }
-                  if ( (bool)parms[2] )
-                  {
-                     stmt.setNull( 2 , SqlDbType.DateTime );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(2, (DateTime)parms[3]);
-                  }
-                  if ( (bool)parms[4] )
-                  {
-                     stmt.setNull( 3 , SqlDbType.DateTime );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(3, (DateTime)parms[5]);
-                  }
-                  stmt.SetParameter(4, (int)parms[6]);
-                  stmt.SetParameter(5, (DateTime)parms[7]);
-                  stmt.SetParameter(6, (long)parms[8]);
-                  return;
                case 11 :
-                  if ( (bool)parms[0] )
-                  {
-                     stmt.setNull( 1 , SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(1, (string)parms[1]);
-                  }
-                  if ( (bool)parms[2] )
-                  {
-                     stmt.setNull( 2 , SqlDbType.DateTime );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(2, (DateTime)parms[3]);
-                  }
-                  if ( (bool)parms[4] )
-                  {
-                     stmt.setNull( 3 , SqlDbType.DateTime );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(3, (DateTime)parms[5]);
-                  }
-                  stmt.SetParameter(4, (int)parms[6]);
-                  stmt.SetParameter(5, (DateTime)parms[7]);
-                  stmt.SetParameter(6, (long)parms[8]);
-                  return;
                case 12 :
                   if ( (bool)parms[0] )
                   {
@@ -742,29 +676,7 @@ namespace com.jalnora.gxportal {
                   stmt.SetParameter(2, (long)parms[1]);
                   return;
                case 14 :
-                  if ( (bool)parms[0] )
-                  {
-                     stmt.setNull( 1 , SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(1, (string)parms[1]);
-                  }
-                  stmt.SetParameter(2, (int)parms[2]);
-                  stmt.SetParameter(3, (long)parms[3]);
-                  return;
                case 15 :
-                  if ( (bool)parms[0] )
-                  {
-                     stmt.setNull( 1 , SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(1, (string)parms[1]);
-                  }
-                  stmt.SetParameter(2, (int)parms[2]);
-                  stmt.SetParameter(3, (long)parms[3]);
-                  return;
                case 16 :
                   if ( (bool)parms[0] )
                   {
@@ -777,31 +689,12 @@ namespace com.jalnora.gxportal {
                   stmt.SetParameter(2, (int)parms[2]);
                   stmt.SetParameter(3, (long)parms[3]);
                   return;
-               case 17 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (DateTime)parms[1]);
-                  stmt.SetParameter(3, (long)parms[2]);
-                  return;
-               case 18 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (DateTime)parms[1]);
-                  stmt.SetParameter(3, (long)parms[2]);
-                  return;
                case 19 :
+               case 32 :
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (DateTime)parms[1]);
                   stmt.SetParameter(3, (long)parms[2]);
                   stmt.SetParameter(4, (string)parms[3]);
-                  return;
-               case 20 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (DateTime)parms[1]);
-                  stmt.SetParameter(3, (long)parms[2]);
-                  return;
-               case 21 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (DateTime)parms[1]);
-                  stmt.SetParameter(3, (long)parms[2]);
                   return;
                case 22 :
                   if ( (bool)parms[0] )
@@ -857,6 +750,7 @@ namespace com.jalnora.gxportal {
                   stmt.SetParameter(9, (long)parms[14]);
                   return;
                case 23 :
+               case 34 :
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (DateTime)parms[1]);
                   stmt.SetParameter(3, (long)parms[2]);
@@ -1002,11 +896,6 @@ namespace com.jalnora.gxportal {
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (long)parms[1]);
                   return;
-               case 30 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (DateTime)parms[1]);
-                  stmt.SetParameter(3, (long)parms[2]);
-                  return;
                case 31 :
                   if ( (bool)parms[0] )
                   {
@@ -1028,12 +917,6 @@ namespace com.jalnora.gxportal {
                   stmt.SetParameter(4, (DateTime)parms[5]);
                   stmt.SetParameter(5, (long)parms[6]);
                   return;
-               case 32 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (DateTime)parms[1]);
-                  stmt.SetParameter(3, (long)parms[2]);
-                  stmt.SetParameter(4, (string)parms[3]);
-                  return;
                case 33 :
                   if ( (bool)parms[0] )
                   {
@@ -1047,34 +930,6 @@ namespace com.jalnora.gxportal {
                   stmt.SetParameter(3, (DateTime)parms[3]);
                   stmt.SetParameter(4, (long)parms[4]);
                   stmt.SetParameter(5, (string)parms[5]);
-                  return;
-               case 34 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (DateTime)parms[1]);
-                  stmt.SetParameter(3, (long)parms[2]);
-                  stmt.SetParameter(4, (string)parms[3]);
-                  if ( (bool)parms[4] )
-                  {
-                     stmt.setNull( 5 , SqlDbType.SmallInt );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(5, (short)parms[5]);
-                  }
-                  return;
-               case 35 :
-                  if ( (bool)parms[0] )
-                  {
-                     stmt.setNull( 1 , SqlDbType.DateTime );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(1, (DateTime)parms[1]);
-                  }
-                  stmt.SetParameter(2, (int)parms[2]);
-                  stmt.SetParameter(3, (long)parms[3]);
-                  stmt.SetParameter(4, (DateTime)parms[4]);
-                  stmt.SetParameter(5, (long)parms[5]);
                   return;
                case 36 :
                   stmt.SetParameter(1, (int)parms[0]);

@@ -135,6 +135,7 @@ namespace com.jalnora.gxportal
          switch ( cursor )
          {
                case 0 :
+               case 8 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((int[]) buf[1])[0] = rslt.getInt(2);
                   ((string[]) buf[2])[0] = rslt.getString(3, 1);
@@ -201,35 +202,6 @@ namespace com.jalnora.gxportal
                   ((string[]) buf[34])[0] = rslt.getVarchar(19);
                   ((bool[]) buf[35])[0] = rslt.wasNull(19);
                   ((int[]) buf[36])[0] = rslt.getInt(20);
-                  return;
-               case 8 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((int[]) buf[1])[0] = rslt.getInt(2);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 1);
-                  ((bool[]) buf[3])[0] = rslt.wasNull(3);
-                  ((DateTime[]) buf[4])[0] = rslt.getGXDate(4);
-                  ((bool[]) buf[5])[0] = rslt.wasNull(4);
-                  ((DateTime[]) buf[6])[0] = rslt.getGXDate(5);
-                  ((bool[]) buf[7])[0] = rslt.wasNull(5);
-                  ((string[]) buf[8])[0] = rslt.getVarchar(6);
-                  ((bool[]) buf[9])[0] = rslt.wasNull(6);
-                  ((short[]) buf[10])[0] = rslt.getShort(7);
-                  ((bool[]) buf[11])[0] = rslt.wasNull(7);
-                  ((int[]) buf[12])[0] = rslt.getInt(8);
-                  ((bool[]) buf[13])[0] = rslt.wasNull(8);
-                  ((int[]) buf[14])[0] = rslt.getInt(9);
-                  ((bool[]) buf[15])[0] = rslt.wasNull(9);
-                  ((string[]) buf[16])[0] = rslt.getVarchar(10);
-                  ((bool[]) buf[17])[0] = rslt.wasNull(10);
-                  ((string[]) buf[18])[0] = rslt.getVarchar(11);
-                  ((bool[]) buf[19])[0] = rslt.wasNull(11);
-                  ((int[]) buf[20])[0] = rslt.getInt(12);
-                  ((bool[]) buf[21])[0] = rslt.wasNull(12);
-                  ((string[]) buf[22])[0] = rslt.getString(13, 3);
-                  ((bool[]) buf[23])[0] = rslt.wasNull(13);
-                  ((int[]) buf[24])[0] = rslt.getInt(14);
-                  ((bool[]) buf[25])[0] = rslt.wasNull(14);
-                  ((bool[]) buf[26])[0] = rslt.getBool(15);
                   return;
          }
       }

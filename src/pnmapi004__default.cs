@@ -130,44 +130,6 @@ namespace com.jalnora.gxportal
          switch ( cursor )
          {
                case 1 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((int[]) buf[1])[0] = rslt.getInt(2);
-                  ((int[]) buf[2])[0] = rslt.getInt(3);
-                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
-                  ((bool[]) buf[4])[0] = rslt.wasNull(4);
-                  ((string[]) buf[5])[0] = rslt.getVarchar(5);
-                  ((bool[]) buf[6])[0] = rslt.wasNull(5);
-                  ((string[]) buf[7])[0] = rslt.getVarchar(6);
-                  ((bool[]) buf[8])[0] = rslt.wasNull(6);
-                  ((short[]) buf[9])[0] = rslt.getShort(7);
-                  ((bool[]) buf[10])[0] = rslt.wasNull(7);
-                  ((string[]) buf[11])[0] = rslt.getVarchar(8);
-                  ((bool[]) buf[12])[0] = rslt.wasNull(8);
-                  ((string[]) buf[13])[0] = rslt.getVarchar(9);
-                  ((bool[]) buf[14])[0] = rslt.wasNull(9);
-                  ((string[]) buf[15])[0] = rslt.getVarchar(10);
-                  ((bool[]) buf[16])[0] = rslt.wasNull(10);
-                  ((string[]) buf[17])[0] = rslt.getVarchar(11);
-                  ((bool[]) buf[18])[0] = rslt.wasNull(11);
-                  ((string[]) buf[19])[0] = rslt.getVarchar(12);
-                  ((bool[]) buf[20])[0] = rslt.wasNull(12);
-                  ((string[]) buf[21])[0] = rslt.getVarchar(13);
-                  ((bool[]) buf[22])[0] = rslt.wasNull(13);
-                  ((string[]) buf[23])[0] = rslt.getVarchar(14);
-                  ((bool[]) buf[24])[0] = rslt.wasNull(14);
-                  ((string[]) buf[25])[0] = rslt.getVarchar(15);
-                  ((bool[]) buf[26])[0] = rslt.wasNull(15);
-                  ((string[]) buf[27])[0] = rslt.getVarchar(16);
-                  ((bool[]) buf[28])[0] = rslt.wasNull(16);
-                  ((string[]) buf[29])[0] = rslt.getVarchar(17);
-                  ((bool[]) buf[30])[0] = rslt.wasNull(17);
-                  ((string[]) buf[31])[0] = rslt.getString(18, 1);
-                  ((bool[]) buf[32])[0] = rslt.wasNull(18);
-                  ((string[]) buf[33])[0] = rslt.getString(19, 1);
-                  ((bool[]) buf[34])[0] = rslt.wasNull(19);
-                  ((int[]) buf[35])[0] = rslt.getInt(20);
-                  ((bool[]) buf[36])[0] = rslt.wasNull(20);
-                  return;
                case 4 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((int[]) buf[1])[0] = rslt.getInt(2);
@@ -226,6 +188,7 @@ namespace com.jalnora.gxportal
          switch ( cursor )
          {
                case 0 :
+               case 3 :
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (int)parms[1]);
                   stmt.SetParameter(3, (int)parms[2]);
@@ -367,6 +330,7 @@ namespace com.jalnora.gxportal
                   }
                   return;
                case 1 :
+               case 4 :
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (int)parms[1]);
                   stmt.SetParameter(3, (int)parms[2]);
@@ -511,152 +475,6 @@ namespace com.jalnora.gxportal
                   stmt.SetParameter(18, (int)parms[34]);
                   stmt.SetParameter(19, (int)parms[35]);
                   stmt.SetParameter(20, (int)parms[36]);
-                  return;
-               case 3 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  if ( (bool)parms[3] )
-                  {
-                     stmt.setNull( 4 , SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(4, (string)parms[4]);
-                  }
-                  if ( (bool)parms[5] )
-                  {
-                     stmt.setNull( 5 , SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(5, (string)parms[6]);
-                  }
-                  if ( (bool)parms[7] )
-                  {
-                     stmt.setNull( 6 , SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(6, (string)parms[8]);
-                  }
-                  if ( (bool)parms[9] )
-                  {
-                     stmt.setNull( 7 , SqlDbType.SmallInt );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(7, (short)parms[10]);
-                  }
-                  if ( (bool)parms[11] )
-                  {
-                     stmt.setNull( 8 , SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(8, (string)parms[12]);
-                  }
-                  if ( (bool)parms[13] )
-                  {
-                     stmt.setNull( 9 , SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(9, (string)parms[14]);
-                  }
-                  if ( (bool)parms[15] )
-                  {
-                     stmt.setNull( 10 , SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(10, (string)parms[16]);
-                  }
-                  if ( (bool)parms[17] )
-                  {
-                     stmt.setNull( 11 , SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(11, (string)parms[18]);
-                  }
-                  if ( (bool)parms[19] )
-                  {
-                     stmt.setNull( 12 , SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(12, (string)parms[20]);
-                  }
-                  if ( (bool)parms[21] )
-                  {
-                     stmt.setNull( 13 , SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(13, (string)parms[22]);
-                  }
-                  if ( (bool)parms[23] )
-                  {
-                     stmt.setNull( 14 , SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(14, (string)parms[24]);
-                  }
-                  if ( (bool)parms[25] )
-                  {
-                     stmt.setNull( 15 , SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(15, (string)parms[26]);
-                  }
-                  if ( (bool)parms[27] )
-                  {
-                     stmt.setNull( 16 , SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(16, (string)parms[28]);
-                  }
-                  if ( (bool)parms[29] )
-                  {
-                     stmt.setNull( 17 , SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(17, (string)parms[30]);
-                  }
-                  if ( (bool)parms[31] )
-                  {
-                     stmt.setNull( 18 , SqlDbType.Char );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(18, (string)parms[32]);
-                  }
-                  if ( (bool)parms[33] )
-                  {
-                     stmt.setNull( 19 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(19, (int)parms[34]);
-                  }
-                  if ( (bool)parms[35] )
-                  {
-                     stmt.setNull( 20 , SqlDbType.Char );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(20, (string)parms[36]);
-                  }
-                  return;
-               case 4 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
                   return;
                case 5 :
                   stmt.SetParameter(1, (int)parms[0]);

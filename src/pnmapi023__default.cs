@@ -99,12 +99,6 @@ namespace com.jalnora.gxportal
          switch ( cursor )
          {
                case 0 :
-                  ((long[]) buf[0])[0] = rslt.getLong(1);
-                  ((int[]) buf[1])[0] = rslt.getInt(2);
-                  ((int[]) buf[2])[0] = rslt.getInt(3);
-                  ((int[]) buf[3])[0] = rslt.getInt(4);
-                  ((bool[]) buf[4])[0] = rslt.wasNull(4);
-                  return;
                case 5 :
                   ((long[]) buf[0])[0] = rslt.getLong(1);
                   ((int[]) buf[1])[0] = rslt.getInt(2);
@@ -122,26 +116,16 @@ namespace com.jalnora.gxportal
          switch ( cursor )
          {
                case 0 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (long)parms[2]);
-                  return;
                case 1 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (long)parms[2]);
-                  return;
                case 2 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (long)parms[2]);
-                  return;
                case 3 :
+               case 5 :
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (int)parms[1]);
                   stmt.SetParameter(3, (long)parms[2]);
                   return;
                case 4 :
+               case 7 :
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (int)parms[1]);
                   stmt.SetParameter(3, (long)parms[2]);
@@ -153,11 +137,6 @@ namespace com.jalnora.gxportal
                   {
                      stmt.SetParameter(4, (int)parms[4]);
                   }
-                  return;
-               case 5 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (long)parms[2]);
                   return;
                case 6 :
                   if ( (bool)parms[0] )
@@ -171,19 +150,6 @@ namespace com.jalnora.gxportal
                   stmt.SetParameter(2, (int)parms[2]);
                   stmt.SetParameter(3, (int)parms[3]);
                   stmt.SetParameter(4, (long)parms[4]);
-                  return;
-               case 7 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (long)parms[2]);
-                  if ( (bool)parms[3] )
-                  {
-                     stmt.setNull( 4 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(4, (int)parms[4]);
-                  }
                   return;
          }
       }

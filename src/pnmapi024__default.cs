@@ -162,6 +162,7 @@ namespace com.jalnora.gxportal
          switch ( cursor )
          {
                case 2 :
+               case 4 :
                   ((string[]) buf[0])[0] = rslt.getString(1, 30);
                   ((long[]) buf[1])[0] = rslt.getLong(2);
                   ((int[]) buf[2])[0] = rslt.getInt(3);
@@ -182,18 +183,6 @@ namespace com.jalnora.gxportal
                   ((string[]) buf[5])[0] = rslt.getVarchar(6);
                   ((bool[]) buf[6])[0] = rslt.wasNull(6);
                   return;
-               case 4 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 30);
-                  ((long[]) buf[1])[0] = rslt.getLong(2);
-                  ((int[]) buf[2])[0] = rslt.getInt(3);
-                  ((int[]) buf[3])[0] = rslt.getInt(4);
-                  ((string[]) buf[4])[0] = rslt.getVarchar(5);
-                  ((bool[]) buf[5])[0] = rslt.wasNull(5);
-                  ((string[]) buf[6])[0] = rslt.getString(6, 1);
-                  ((bool[]) buf[7])[0] = rslt.wasNull(6);
-                  ((short[]) buf[8])[0] = rslt.getShort(7);
-                  ((bool[]) buf[9])[0] = rslt.wasNull(7);
-                  return;
                case 9 :
                   ((string[]) buf[0])[0] = rslt.getString(1, 30);
                   ((long[]) buf[1])[0] = rslt.getLong(2);
@@ -210,6 +199,7 @@ namespace com.jalnora.gxportal
          switch ( cursor )
          {
                case 0 :
+               case 7 :
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (int)parms[1]);
                   stmt.SetParameter(3, (long)parms[2]);
@@ -240,6 +230,7 @@ namespace com.jalnora.gxportal
                   }
                   return;
                case 1 :
+               case 8 :
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (int)parms[1]);
                   stmt.SetParameter(3, (long)parms[2]);
@@ -255,24 +246,13 @@ namespace com.jalnora.gxportal
                   }
                   return;
                case 2 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (long)parms[2]);
-                  stmt.SetParameter(4, (string)parms[3]);
-                  return;
                case 3 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (long)parms[2]);
-                  stmt.SetParameter(4, (string)parms[3]);
-                  return;
                case 4 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (long)parms[2]);
-                  stmt.SetParameter(4, (string)parms[3]);
-                  return;
                case 5 :
+               case 9 :
+               case 10 :
+               case 11 :
+               case 12 :
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (int)parms[1]);
                   stmt.SetParameter(3, (long)parms[2]);
@@ -307,75 +287,6 @@ namespace com.jalnora.gxportal
                   stmt.SetParameter(5, (int)parms[7]);
                   stmt.SetParameter(6, (long)parms[8]);
                   stmt.SetParameter(7, (string)parms[9]);
-                  return;
-               case 7 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (long)parms[2]);
-                  stmt.SetParameter(4, (string)parms[3]);
-                  if ( (bool)parms[4] )
-                  {
-                     stmt.setNull( 5 , SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(5, (string)parms[5]);
-                  }
-                  if ( (bool)parms[6] )
-                  {
-                     stmt.setNull( 6 , SqlDbType.Char );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(6, (string)parms[7]);
-                  }
-                  if ( (bool)parms[8] )
-                  {
-                     stmt.setNull( 7 , SqlDbType.SmallInt );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(7, (short)parms[9]);
-                  }
-                  return;
-               case 8 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (long)parms[2]);
-                  stmt.SetParameter(4, (string)parms[3]);
-                  stmt.SetParameter(5, (int)parms[4]);
-                  if ( (bool)parms[5] )
-                  {
-                     stmt.setNull( 6 , SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(6, (string)parms[6]);
-                  }
-                  return;
-               case 9 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (long)parms[2]);
-                  stmt.SetParameter(4, (string)parms[3]);
-                  return;
-               case 10 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (long)parms[2]);
-                  stmt.SetParameter(4, (string)parms[3]);
-                  return;
-               case 11 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (long)parms[2]);
-                  stmt.SetParameter(4, (string)parms[3]);
-                  return;
-               case 12 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (long)parms[2]);
-                  stmt.SetParameter(4, (string)parms[3]);
                   return;
          }
       }

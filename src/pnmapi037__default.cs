@@ -219,6 +219,7 @@ namespace com.jalnora.gxportal
          switch ( cursor )
          {
                case 2 :
+               case 11 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((int[]) buf[1])[0] = rslt.getInt(2);
                   ((string[]) buf[2])[0] = rslt.getString(3, 20);
@@ -257,25 +258,6 @@ namespace com.jalnora.gxportal
                   ((bool[]) buf[5])[0] = rslt.wasNull(4);
                   ((string[]) buf[6])[0] = rslt.getString(5, 20);
                   ((bool[]) buf[7])[0] = rslt.wasNull(5);
-                  return;
-               case 11 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((int[]) buf[1])[0] = rslt.getInt(2);
-                  ((string[]) buf[2])[0] = rslt.getString(3, 20);
-                  ((bool[]) buf[3])[0] = rslt.wasNull(3);
-                  ((short[]) buf[4])[0] = rslt.getShort(4);
-                  ((int[]) buf[5])[0] = rslt.getInt(5);
-                  ((bool[]) buf[6])[0] = rslt.wasNull(5);
-                  ((int[]) buf[7])[0] = rslt.getInt(6);
-                  ((bool[]) buf[8])[0] = rslt.wasNull(6);
-                  ((string[]) buf[9])[0] = rslt.getVarchar(7);
-                  ((bool[]) buf[10])[0] = rslt.wasNull(7);
-                  ((string[]) buf[11])[0] = rslt.getVarchar(8);
-                  ((bool[]) buf[12])[0] = rslt.wasNull(8);
-                  ((string[]) buf[13])[0] = rslt.getVarchar(9);
-                  ((bool[]) buf[14])[0] = rslt.wasNull(9);
-                  ((string[]) buf[15])[0] = rslt.getVarchar(10);
-                  ((bool[]) buf[16])[0] = rslt.wasNull(10);
                   return;
                case 12 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
@@ -360,6 +342,7 @@ namespace com.jalnora.gxportal
                   }
                   return;
                case 1 :
+               case 6 :
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (int)parms[1]);
                   stmt.SetParameter(3, (string)parms[2]);
@@ -486,35 +469,6 @@ namespace com.jalnora.gxportal
                   stmt.SetParameter(4, (int)parms[6]);
                   stmt.SetParameter(5, (int)parms[7]);
                   stmt.SetParameter(6, (string)parms[8]);
-                  return;
-               case 6 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (string)parms[2]);
-                  if ( (bool)parms[3] )
-                  {
-                     stmt.setNull( 4 , SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(4, (string)parms[4]);
-                  }
-                  if ( (bool)parms[5] )
-                  {
-                     stmt.setNull( 5 , SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(5, (string)parms[6]);
-                  }
-                  if ( (bool)parms[7] )
-                  {
-                     stmt.setNull( 6 , SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(6, (string)parms[8]);
-                  }
                   return;
                case 7 :
                   sIdx = 0;

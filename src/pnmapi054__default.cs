@@ -352,11 +352,6 @@ namespace com.jalnora.gxportal
          switch ( cursor )
          {
                case 0 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (long)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  stmt.SetParameter(4, (long)parms[3]);
-                  return;
                case 1 :
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (long)parms[1]);
@@ -364,6 +359,7 @@ namespace com.jalnora.gxportal
                   stmt.SetParameter(4, (long)parms[3]);
                   return;
                case 2 :
+               case 12 :
                   if ( (bool)parms[0] )
                   {
                      stmt.setNull( 1 , SqlDbType.SmallInt );
@@ -378,6 +374,8 @@ namespace com.jalnora.gxportal
                   stmt.SetParameter(5, (long)parms[5]);
                   return;
                case 3 :
+               case 11 :
+               case 19 :
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (long)parms[1]);
                   stmt.SetParameter(3, (int)parms[2]);
@@ -415,531 +413,10 @@ namespace com.jalnora.gxportal
                   stmt.SetParameter(7, (long)parms[9]);
                   return;
                case 5 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (long)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  stmt.SetParameter(4, (long)parms[3]);
-                  if ( (bool)parms[4] )
-                  {
-                     stmt.setNull( 5 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(5, (int)parms[5]);
-                  }
-                  if ( (bool)parms[6] )
-                  {
-                     stmt.setNull( 6 , SqlDbType.Decimal );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(6, (long)parms[7]);
-                  }
-                  if ( (bool)parms[8] )
-                  {
-                     stmt.setNull( 7 , SqlDbType.SmallInt );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(7, (short)parms[9]);
-                  }
-                  if ( (bool)parms[10] )
-                  {
-                     stmt.setNull( 8 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(8, (int)parms[11]);
-                  }
-                  if ( (bool)parms[12] )
-                  {
-                     stmt.setNull( 9 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(9, (int)parms[13]);
-                  }
-                  if ( (bool)parms[14] )
-                  {
-                     stmt.setNull( 10 , SqlDbType.SmallInt );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(10, (short)parms[15]);
-                  }
-                  if ( (bool)parms[16] )
-                  {
-                     stmt.setNull( 11 , SqlDbType.Decimal );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(11, (long)parms[17]);
-                  }
-                  if ( (bool)parms[18] )
-                  {
-                     stmt.setNull( 12 , SqlDbType.Decimal );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(12, (long)parms[19]);
-                  }
-                  if ( (bool)parms[20] )
-                  {
-                     stmt.setNull( 13 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(13, (int)parms[21]);
-                  }
-                  if ( (bool)parms[22] )
-                  {
-                     stmt.setNull( 14 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(14, (int)parms[23]);
-                  }
-                  if ( (bool)parms[24] )
-                  {
-                     stmt.setNull( 15 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(15, (int)parms[25]);
-                  }
-                  return;
                case 6 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (long)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  stmt.SetParameter(4, (long)parms[3]);
-                  if ( (bool)parms[4] )
-                  {
-                     stmt.setNull( 5 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(5, (int)parms[5]);
-                  }
-                  if ( (bool)parms[6] )
-                  {
-                     stmt.setNull( 6 , SqlDbType.Decimal );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(6, (long)parms[7]);
-                  }
-                  if ( (bool)parms[8] )
-                  {
-                     stmt.setNull( 7 , SqlDbType.SmallInt );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(7, (short)parms[9]);
-                  }
-                  if ( (bool)parms[10] )
-                  {
-                     stmt.setNull( 8 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(8, (int)parms[11]);
-                  }
-                  if ( (bool)parms[12] )
-                  {
-                     stmt.setNull( 9 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(9, (int)parms[13]);
-                  }
-                  if ( (bool)parms[14] )
-                  {
-                     stmt.setNull( 10 , SqlDbType.SmallInt );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(10, (short)parms[15]);
-                  }
-                  if ( (bool)parms[16] )
-                  {
-                     stmt.setNull( 11 , SqlDbType.Decimal );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(11, (long)parms[17]);
-                  }
-                  if ( (bool)parms[18] )
-                  {
-                     stmt.setNull( 12 , SqlDbType.Decimal );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(12, (long)parms[19]);
-                  }
-                  if ( (bool)parms[20] )
-                  {
-                     stmt.setNull( 13 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(13, (int)parms[21]);
-                  }
-                  if ( (bool)parms[22] )
-                  {
-                     stmt.setNull( 14 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(14, (int)parms[23]);
-                  }
-                  if ( (bool)parms[24] )
-                  {
-                     stmt.setNull( 15 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(15, (int)parms[25]);
-                  }
-                  return;
-               case 7 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (long)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  stmt.SetParameter(4, (int)parms[3]);
-                  return;
-               case 8 :
-                  if ( (bool)parms[0] )
-                  {
-                     stmt.setNull( 1 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(1, (int)parms[1]);
-                  }
-                  if ( (bool)parms[2] )
-                  {
-                     stmt.setNull( 2 , SqlDbType.Decimal );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(2, (long)parms[3]);
-                  }
-                  if ( (bool)parms[4] )
-                  {
-                     stmt.setNull( 3 , SqlDbType.SmallInt );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(3, (short)parms[5]);
-                  }
-                  stmt.SetParameter(4, (int)parms[6]);
-                  stmt.SetParameter(5, (long)parms[7]);
-                  stmt.SetParameter(6, (long)parms[8]);
-                  return;
                case 9 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (long)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  stmt.SetParameter(4, (long)parms[3]);
-                  if ( (bool)parms[4] )
-                  {
-                     stmt.setNull( 5 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(5, (int)parms[5]);
-                  }
-                  if ( (bool)parms[6] )
-                  {
-                     stmt.setNull( 6 , SqlDbType.Decimal );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(6, (long)parms[7]);
-                  }
-                  if ( (bool)parms[8] )
-                  {
-                     stmt.setNull( 7 , SqlDbType.SmallInt );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(7, (short)parms[9]);
-                  }
-                  if ( (bool)parms[10] )
-                  {
-                     stmt.setNull( 8 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(8, (int)parms[11]);
-                  }
-                  if ( (bool)parms[12] )
-                  {
-                     stmt.setNull( 9 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(9, (int)parms[13]);
-                  }
-                  if ( (bool)parms[14] )
-                  {
-                     stmt.setNull( 10 , SqlDbType.SmallInt );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(10, (short)parms[15]);
-                  }
-                  if ( (bool)parms[16] )
-                  {
-                     stmt.setNull( 11 , SqlDbType.Decimal );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(11, (long)parms[17]);
-                  }
-                  if ( (bool)parms[18] )
-                  {
-                     stmt.setNull( 12 , SqlDbType.Decimal );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(12, (long)parms[19]);
-                  }
-                  if ( (bool)parms[20] )
-                  {
-                     stmt.setNull( 13 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(13, (int)parms[21]);
-                  }
-                  if ( (bool)parms[22] )
-                  {
-                     stmt.setNull( 14 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(14, (int)parms[23]);
-                  }
-                  if ( (bool)parms[24] )
-                  {
-                     stmt.setNull( 15 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(15, (int)parms[25]);
-                  }
-                  return;
                case 10 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (long)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  stmt.SetParameter(4, (long)parms[3]);
-                  if ( (bool)parms[4] )
-                  {
-                     stmt.setNull( 5 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(5, (int)parms[5]);
-                  }
-                  if ( (bool)parms[6] )
-                  {
-                     stmt.setNull( 6 , SqlDbType.Decimal );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(6, (long)parms[7]);
-                  }
-                  if ( (bool)parms[8] )
-                  {
-                     stmt.setNull( 7 , SqlDbType.SmallInt );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(7, (short)parms[9]);
-                  }
-                  if ( (bool)parms[10] )
-                  {
-                     stmt.setNull( 8 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(8, (int)parms[11]);
-                  }
-                  if ( (bool)parms[12] )
-                  {
-                     stmt.setNull( 9 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(9, (int)parms[13]);
-                  }
-                  if ( (bool)parms[14] )
-                  {
-                     stmt.setNull( 10 , SqlDbType.SmallInt );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(10, (short)parms[15]);
-                  }
-                  if ( (bool)parms[16] )
-                  {
-                     stmt.setNull( 11 , SqlDbType.Decimal );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(11, (long)parms[17]);
-                  }
-                  if ( (bool)parms[18] )
-                  {
-                     stmt.setNull( 12 , SqlDbType.Decimal );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(12, (long)parms[19]);
-                  }
-                  if ( (bool)parms[20] )
-                  {
-                     stmt.setNull( 13 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(13, (int)parms[21]);
-                  }
-                  if ( (bool)parms[22] )
-                  {
-                     stmt.setNull( 14 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(14, (int)parms[23]);
-                  }
-                  if ( (bool)parms[24] )
-                  {
-                     stmt.setNull( 15 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(15, (int)parms[25]);
-                  }
-                  return;
-               case 11 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (long)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  stmt.SetParameter(4, (int)parms[3]);
-                  stmt.SetParameter(5, (int)parms[4]);
-                  return;
-               case 12 :
-                  if ( (bool)parms[0] )
-                  {
-                     stmt.setNull( 1 , SqlDbType.SmallInt );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(1, (short)parms[1]);
-                  }
-                  stmt.SetParameter(2, (int)parms[2]);
-                  stmt.SetParameter(3, (long)parms[3]);
-                  stmt.SetParameter(4, (int)parms[4]);
-                  stmt.SetParameter(5, (long)parms[5]);
-                  return;
                case 13 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (long)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  stmt.SetParameter(4, (long)parms[3]);
-                  if ( (bool)parms[4] )
-                  {
-                     stmt.setNull( 5 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(5, (int)parms[5]);
-                  }
-                  if ( (bool)parms[6] )
-                  {
-                     stmt.setNull( 6 , SqlDbType.Decimal );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(6, (long)parms[7]);
-                  }
-                  if ( (bool)parms[8] )
-                  {
-                     stmt.setNull( 7 , SqlDbType.SmallInt );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(7, (short)parms[9]);
-                  }
-                  if ( (bool)parms[10] )
-                  {
-                     stmt.setNull( 8 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(8, (int)parms[11]);
-                  }
-                  if ( (bool)parms[12] )
-                  {
-                     stmt.setNull( 9 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(9, (int)parms[13]);
-                  }
-                  if ( (bool)parms[14] )
-                  {
-                     stmt.setNull( 10 , SqlDbType.SmallInt );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(10, (short)parms[15]);
-                  }
-                  if ( (bool)parms[16] )
-                  {
-                     stmt.setNull( 11 , SqlDbType.Decimal );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(11, (long)parms[17]);
-                  }
-                  if ( (bool)parms[18] )
-                  {
-                     stmt.setNull( 12 , SqlDbType.Decimal );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(12, (long)parms[19]);
-                  }
-                  if ( (bool)parms[20] )
-                  {
-                     stmt.setNull( 13 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(13, (int)parms[21]);
-                  }
-                  if ( (bool)parms[22] )
-                  {
-                     stmt.setNull( 14 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(14, (int)parms[23]);
-                  }
-                  if ( (bool)parms[24] )
-                  {
-                     stmt.setNull( 15 , SqlDbType.Int );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(15, (int)parms[25]);
-                  }
-                  return;
                case 14 :
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (long)parms[1]);
@@ -1034,6 +511,42 @@ namespace com.jalnora.gxportal
                      stmt.SetParameter(15, (int)parms[25]);
                   }
                   return;
+               case 7 :
+               case 17 :
+                  stmt.SetParameter(1, (int)parms[0]);
+                  stmt.SetParameter(2, (long)parms[1]);
+                  stmt.SetParameter(3, (int)parms[2]);
+                  stmt.SetParameter(4, (int)parms[3]);
+                  return;
+               case 8 :
+                  if ( (bool)parms[0] )
+                  {
+                     stmt.setNull( 1 , SqlDbType.Int );
+                  }
+                  else
+                  {
+                     stmt.SetParameter(1, (int)parms[1]);
+                  }
+                  if ( (bool)parms[2] )
+                  {
+                     stmt.setNull( 2 , SqlDbType.Decimal );
+                  }
+                  else
+                  {
+                     stmt.SetParameter(2, (long)parms[3]);
+                  }
+                  if ( (bool)parms[4] )
+                  {
+                     stmt.setNull( 3 , SqlDbType.SmallInt );
+                  }
+                  else
+                  {
+                     stmt.SetParameter(3, (short)parms[5]);
+                  }
+                  stmt.SetParameter(4, (int)parms[6]);
+                  stmt.SetParameter(5, (long)parms[7]);
+                  stmt.SetParameter(6, (long)parms[8]);
+                  return;
                case 15 :
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (long)parms[1]);
@@ -1043,23 +556,10 @@ namespace com.jalnora.gxportal
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (int)parms[1]);
                   return;
-               case 17 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (long)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  stmt.SetParameter(4, (int)parms[3]);
-                  return;
                case 18 :
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (int)parms[1]);
                   stmt.SetParameter(3, (int)parms[2]);
-                  return;
-               case 19 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (long)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  stmt.SetParameter(4, (int)parms[3]);
-                  stmt.SetParameter(5, (int)parms[4]);
                   return;
          }
       }

@@ -132,11 +132,8 @@ namespace com.jalnora.gxportal
          switch ( cursor )
          {
                case 2 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((int[]) buf[1])[0] = rslt.getInt(2);
-                  ((int[]) buf[2])[0] = rslt.getInt(3);
-                  return;
                case 5 :
+               case 10 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((int[]) buf[1])[0] = rslt.getInt(2);
                   ((int[]) buf[2])[0] = rslt.getInt(3);
@@ -148,11 +145,6 @@ namespace com.jalnora.gxportal
                   ((bool[]) buf[3])[0] = rslt.wasNull(3);
                   ((int[]) buf[4])[0] = rslt.getInt(4);
                   ((string[]) buf[5])[0] = rslt.getString(5, 3);
-                  return;
-               case 10 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
-                  ((int[]) buf[1])[0] = rslt.getInt(2);
-                  ((int[]) buf[2])[0] = rslt.getInt(3);
                   return;
                case 12 :
                   ((string[]) buf[0])[0] = rslt.getString(1, 1);
@@ -171,11 +163,12 @@ namespace com.jalnora.gxportal
          switch ( cursor )
          {
                case 0 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  return;
                case 1 :
+               case 3 :
+               case 4 :
+               case 6 :
+               case 7 :
+               case 11 :
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (int)parms[1]);
                   stmt.SetParameter(3, (int)parms[2]);
@@ -184,29 +177,9 @@ namespace com.jalnora.gxportal
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (int)parms[1]);
                   return;
-               case 3 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  return;
-               case 4 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  return;
                case 5 :
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (int)parms[1]);
-                  return;
-               case 6 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  return;
-               case 7 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
                   return;
                case 8 :
                   stmt.SetParameter(1, (int)parms[0]);
@@ -221,11 +194,6 @@ namespace com.jalnora.gxportal
                case 10 :
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (int)parms[1]);
-                  return;
-               case 11 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
                   return;
                case 12 :
                   stmt.SetParameter(1, (int)parms[0]);

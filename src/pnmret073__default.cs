@@ -125,11 +125,6 @@ namespace com.jalnora.gxportal
                   ((bool[]) buf[3])[0] = rslt.wasNull(3);
                   return;
                case 3 :
-                  ((string[]) buf[0])[0] = rslt.getString(1, 30);
-                  ((int[]) buf[1])[0] = rslt.getInt(2);
-                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
-                  ((DateTime[]) buf[3])[0] = rslt.getGXDate(4);
-                  return;
                case 6 :
                   ((string[]) buf[0])[0] = rslt.getString(1, 30);
                   ((int[]) buf[1])[0] = rslt.getInt(2);
@@ -189,12 +184,14 @@ namespace com.jalnora.gxportal
                   stmt.SetParameter(1, (int)parms[0]);
                   return;
                case 4 :
+               case 7 :
                   stmt.SetParameter(1, (string)parms[0]);
                   stmt.SetParameter(2, (DateTime)parms[1]);
                   stmt.SetParameter(3, (int)parms[2]);
                   stmt.SetParameter(4, (string)parms[3]);
                   return;
                case 5 :
+               case 8 :
                   stmt.SetParameter(1, (int)parms[0]);
                   stmt.SetParameter(2, (string)parms[1]);
                   stmt.SetParameter(3, (DateTime)parms[2]);
@@ -202,18 +199,6 @@ namespace com.jalnora.gxportal
                   return;
                case 6 :
                   stmt.SetParameter(1, (int)parms[0]);
-                  return;
-               case 7 :
-                  stmt.SetParameter(1, (string)parms[0]);
-                  stmt.SetParameter(2, (DateTime)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  stmt.SetParameter(4, (string)parms[3]);
-                  return;
-               case 8 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (string)parms[1]);
-                  stmt.SetParameter(3, (DateTime)parms[2]);
-                  stmt.SetParameter(4, (string)parms[3]);
                   return;
                case 9 :
                   stmt.SetParameter(1, (int)parms[0]);
