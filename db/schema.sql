@@ -53,7 +53,6 @@ CREATE TABLE [GAMUSRSESATT] ([GAMRepId] INTEGER NOT NULL, [GAMUsrSesDate] DATETI
 
 -- Site structure: sites, areas (channels), pages, page instances and their properties, catalog, images
 CREATE TABLE [NMAREA] ([NMWebSiteId] INTEGER NOT NULL, [NMAreaId] INTEGER NOT NULL, [NMAreaAutoIndex] INTEGER, [NMAreaImage] VARCHAR(40), [NMAreaImageMO] VARCHAR(40), [NMAreaMailTo] VARCHAR(40), [NMAreaOrd] INTEGER, [NMAreaPagIdDefault] INTEGER, [NMAreaPagIdFrame] INTEGER, [NMAreaParentId] INTEGER, [NMAreaPubEndDate] DATETIME, [NMAreaPubStaDate] DATETIME, [NMAreaSitemapVisible] BIT, [NMAreaSts] NCHAR(1), [NMAreaType] NCHAR(3), PRIMARY KEY ([NMWebSiteId], [NMAreaId]));
-CREATE TABLE [NMAREALNG] ([NMWebSiteId] INTEGER NOT NULL, [NMAreaId] INTEGER NOT NULL, [NWLngId] NCHAR(3) NOT NULL, [NMAreaLngDefault] BIT, [NMAreaLngStatus] NCHAR(5), [NMAreaToken] VARCHAR(400), PRIMARY KEY ([NMWebSiteId], [NMAreaId], [NWLngId]));
 CREATE TABLE [NMCATALOG] ([NMWebSiteId] INTEGER NOT NULL, [NMCtlgId] INTEGER NOT NULL, [NMCtlgAreaId] INTEGER, [NMCtlgGXPObjId1] VARCHAR(40), [NMCtlgGXPObjId2] VARCHAR(40), [NMCtlgGXPObjId3] VARCHAR(40), [NMCtlgGXPObjId4] VARCHAR(40), [NMCtlgGXPObjTyp] INTEGER, [NMCtlgPagId] INTEGER, [NMCtlgType] NCHAR(6), PRIMARY KEY ([NMWebSiteId], [NMCtlgId]));
 CREATE TABLE [NMCATALOGLNG] ([NMWebSiteId] INTEGER NOT NULL, [NMCtlgId] INTEGER NOT NULL, [NWLngId] NCHAR(3) NOT NULL, [NMCtlgDsc] VARCHAR(40), [NMCtlgGXPObjIdLng1] VARCHAR(40), [NMCtlgToken] VARCHAR(40), PRIMARY KEY ([NMWebSiteId], [NMCtlgId], [NWLngId]));
 CREATE TABLE [NMIMAGE] ([NMWebSiteId] INTEGER NOT NULL, [NMImgID] NCHAR(40) NOT NULL, [NMFileFmtExt] NCHAR(10), [NMImgByLng] NCHAR(1), PRIMARY KEY ([NMWebSiteId], [NMImgID]));
@@ -69,7 +68,7 @@ CREATE TABLE [NMPAGEREGION] ([NMPagId] INTEGER, [NMRegCacheType] NCHAR(1), [NMWe
 CREATE TABLE [NMPAGESECTOR] ([NMWebSiteId] INTEGER NOT NULL, [NMPagId] INTEGER NOT NULL, [NMSectId] INTEGER NOT NULL, [NMSectOrder] INTEGER, [NMSectRegId] INTEGER, [NMSectSts] NCHAR(1), [NMSectWCType] NCHAR(1), PRIMARY KEY ([NMWebSiteId], [NMPagId], [NMSectId]));
 CREATE TABLE [NMPAGESECTORWEBUSER] ([NMWebSiteId] INTEGER NOT NULL, [NWWebUserId] INTEGER NOT NULL, [NMPagId] INTEGER NOT NULL, [NMPSWebUserId] INTEGER NOT NULL, [NMPSWebUserOrd] INTEGER, [NMPSWebUserOwner] INTEGER, [NMPSWebUserPagId] INTEGER, [NMPSWebUserRegId] INTEGER, [NMPSWebUserSectDlt] INTEGER, [NMPSWebUserSectDspInstId] INTEGER, [NMPSWebUserSectId] INTEGER, [NMPSWebUserSectInstId] INTEGER, [NMPSWebUserSectMrgCnt] INTEGER, [NMPSWebUserWPPagId] INTEGER, [NMPSWebUserWPRegId] INTEGER, PRIMARY KEY ([NMWebSiteId], [NWWebUserId], [NMPagId], [NMPSWebUserId]));
 CREATE TABLE [NMPROPERTY] ([NMPropId] NCHAR(30) NOT NULL, [NMPropMultiLanguage] NCHAR(1), [NMPropMultiValue] INTEGER, [NMPropScope] NCHAR(1), [NMPropTypeId] NCHAR(10), [NMPropValueDefault] VARCHAR(256), PRIMARY KEY ([NMPropId]));
-CREATE TABLE [NMSITEAREALNG] ([NMWebSiteId] INTEGER NOT NULL, [NMAreaId] INTEGER NOT NULL, [NWLngId] NCHAR(2) NOT NULL, [NMAreaDsc] VARCHAR(256), [NMAreaLngDefault] BIT, [NMAreaLngStatus] NCHAR(1), [NMAreaMsgBotton] TEXT, [NMAreaToken] VARCHAR(256), PRIMARY KEY ([NMWebSiteId], [NMAreaId], [NWLngId]));
+CREATE TABLE [NMSITEAREALNG] ([NMWebSiteId] INTEGER NOT NULL, [NMAreaId] INTEGER NOT NULL, [NWLngId] NCHAR(3) NOT NULL, [NMAreaDsc] VARCHAR(256), [NMAreaLngDefault] BIT, [NMAreaLngStatus] NCHAR(5), [NMAreaMsgBotton] TEXT, [NMAreaToken] VARCHAR(400), PRIMARY KEY ([NMWebSiteId], [NMAreaId], [NWLngId]));
 CREATE TABLE [NMWEBCOMPONENT] ([NMWebComId] INTEGER NOT NULL, [NMWebComInhPropWCId] INTEGER, [NMWebComStyleApplied] BIT, PRIMARY KEY ([NMWebComId]));
 CREATE TABLE [NMWEBCOMPONENTPROPERTY] ([NMWebComId] INTEGER NOT NULL, [NMWebComPropId] NCHAR(30) NOT NULL, [NMWCPropGrpId] INTEGER, [NMWebComPropOrd] INTEGER, PRIMARY KEY ([NMWebComId], [NMWebComPropId]));
 CREATE TABLE [NMWEBCOMPONENTPROPERTYLNG] ([NMWebComId] INTEGER NOT NULL, [NMWebComPropId] NCHAR(30) NOT NULL, [NMWebComPropNum] INTEGER NOT NULL, [NWLngId] NCHAR(3) NOT NULL, [NMWebComPropValueLng] VARCHAR(256), PRIMARY KEY ([NMWebComId], [NMWebComPropId], [NMWebComPropNum], [NWLngId]));
@@ -158,13 +157,22 @@ CREATE TRIGGER [NMPagInstProp_delete] INSTEAD OF DELETE ON [NMPagInstProp] BEGIN
   DELETE FROM [NMPAGEINSTWCPROPERTYLNG]
   WHERE [NMWebSiteId] = OLD.[NMWebSiteId] AND [NMPagId] = OLD.[NMPagId] AND [NMPagInstId] = OLD.[NMPagInstId] AND [NMInstPropId] = OLD.[NMInstPropId] AND [NWLngId] = OLD.[NWLngId];
 END;
+CREATE VIEW [NMAREALNG] AS SELECT * FROM [NMSITEAREALNG];
+CREATE TRIGGER [NMAREALNG_update] INSTEAD OF UPDATE ON [NMAREALNG] BEGIN
+  UPDATE [NMSITEAREALNG] SET [NMAreaToken] = NEW.[NMAreaToken], [NMAreaLngStatus] = NEW.[NMAreaLngStatus], [NMAreaLngDefault] = NEW.[NMAreaLngDefault]
+  WHERE [NMWebSiteId] = OLD.[NMWebSiteId] AND [NMAreaId] = OLD.[NMAreaId] AND [NWLngId] = OLD.[NWLngId];
+END;
+CREATE TRIGGER [NMAREALNG_delete] INSTEAD OF DELETE ON [NMAREALNG] BEGIN
+  DELETE FROM [NMSITEAREALNG] WHERE [NMWebSiteId] = OLD.[NMWebSiteId] AND [NMAreaId] = OLD.[NMAreaId] AND [NWLngId] = OLD.[NWLngId];
+END;
 
 -- Rows the code takes as always there and that nothing here creates.
--- Repository 1, users log in by name. Its key comes from GAMRepVer/GAMRepUpg (pgamretrepkey): left empty, so the
--- key is "". Its settings are stored encrypted with that key (Crypto.Encrypt64): session and sign-in type "GAM",
--- users active on creation "YES", audit "DISABLE", activation time-out 48 hours.
-INSERT INTO [GAMREP] ([GAMRepId], [GAMRepUsrId], [GAMRepSesTyp], [GAMRepAutTyp], [GAMRepUsrAutAct], [GAMRepAud], [GAMRepUsrActTimeOut])
-VALUES (1, 'NAME', 'Jbsk8e/tpZb6wG8dmk1RHw==', 'Jbsk8e/tpZb6wG8dmk1RHw==', 'u/4IlDoKPeqvIPiXFKhJzQ==', '1IzBGLL3J7T49Gh6IgJ5uw==', 'sLbt5BrJmQZGsWoFCxFoXw==');
+-- Repository 1, users log in by name. Its key comes from GAMRepVer/GAMRepUpg (pgamretrepkey): values of its own,
+-- which give the key "01234567765432100123456776543210". Its settings are stored encrypted with that key
+-- (Crypto.Encrypt64): session and sign-in type "GAM", users active on creation "YES", audit "DISABLE",
+-- activation time-out 48 hours.
+INSERT INTO [GAMREP] ([GAMRepId], [GAMRepUsrId], [GAMRepVer], [GAMRepUpg], [GAMRepSesTyp], [GAMRepAutTyp], [GAMRepUsrAutAct], [GAMRepAud], [GAMRepUsrActTimeOut])
+VALUES (1, 'NAME', '0123456789ABCDEF0123456789ABCDEF', 'FEDCBA9876543210FEDCBA9876543210', 't7k8U0RQMOEHG0mKXRNF6A==', 't7k8U0RQMOEHG0mKXRNF6A==', 'AtH39jT7zC1awpgEyYgM7g==', 'lzgJKiUdwcwdkniSIfnLxQ==', '41xZYARpBoBDEh3/wK1xmw==');
 -- Web site 1, whose repository is 1 (pnwret101 reads it from the property NMWebSiteRepId).
 INSERT INTO [NMWEBSITE] ([NMWebSiteId]) VALUES (1);
 INSERT INTO [NMWEBSITEPROP] ([NMWebSiteId], [NMWebSitePropId], [NMWebSitePropVal]) VALUES (1, 'NMWebSiteRepId', '1');

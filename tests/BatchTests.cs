@@ -79,6 +79,16 @@ namespace gxportal.Tests
          Assert.Equal(0L, Count("[GAMUSRSES]"));
       }
 
+      /// <summary>pgamsecses submits the batch each time it is due and fills the same parameters again on its next check.</summary>
+      [Fact]
+      public void SubmittedBatchLeavesTheCallersParametersToItsNextCall()
+      {
+         var batch = new SdtGAMBatchSDT(context);
+         var submitted = batch;
+         new pgambatch(context).executeSubmit(ref batch);
+         Assert.Same(submitted, batch);
+      }
+
       [Fact]
       public void BatchIsDueOnTheFirstCallAndAfterItsHoursHavePassed()
       {

@@ -181,11 +181,17 @@ namespace gxportal.Tests
          context.CloseConnections();
       }
 
-      [Fact]
-      public void ProgramIsInsertedAndReadBackAndItsPermissionDeniesFirst()
+      /// <summary>The active language and the environment names that a new program's environments take.</summary>
+      static void SeedEnvironmentNames()
       {
          TestDb.Exec("INSERT INTO [NWSYSTEMPARAMETERSLNG] ([NWParmId], [NWLngId], [NWParmLngActivate], [NWParmLngDefault]) VALUES (1, 'eng', 'Y', 1)");
          TestDb.Exec("INSERT INTO [NWLABELSLNG] ([NWLblObjIdPrinc], [NWLblContIdPrinc], [NWLngId], [NWLblDsc]) VALUES ('PGAMAPIPRO', 'GAMPROENVNAMEDEV', 'eng', 'Development'), ('PGAMAPIPRO', 'GAMPROENVNAMEPRO', 'eng', 'Production')");
+      }
+
+      [Fact]
+      public void ProgramIsInsertedAndReadBackAndItsPermissionDeniesFirst()
+      {
+         SeedEnvironmentNames();
          GxContext context = LoggedIn(3);
          SdtGAMProSDT pro = new SdtGAMProSDT(context);
          pro.gxTpr_Gamprocoproname = "Intranet";
@@ -212,6 +218,54 @@ namespace gxportal.Tests
          Assert.Equal("A", Permission(LoggedIn(3), 7));
          Assert.Equal("D", Permission(LoggedIn(3, 4), 7));
          Assert.Equal("N", Permission(LoggedIn(3), 8));
+      }
+
+      [Fact]
+      public void StoredActionIsShownWhereARoleAllowsItAndAMissingOneIsNot()
+      {
+         SeedEnvironmentNames();
+         GxContext context = LoggedIn(3);
+         SdtGAMProSDT pro = new SdtGAMProSDT(context);
+         pro.gxTpr_Gamprocoproname = "Intranet";
+         pro.gxTpr_Gamprocoprover = "1.0";
+         SdtGAMProSDT_GAMProLngItem proLng = new SdtGAMProSDT_GAMProLngItem(context);
+         proLng.gxTpr_Gamprolngid = "eng";
+         pro.gxTpr_Gamprolng.Add(proLng, 0);
+         SdtGAMApiParSDT parm = Parm(context, "INS");
+         new pgamapipro(context).execute(ref pro, new SdtGAMProParSDT(context), ref parm);
+         Assert.Equal("0:0", Err(parm));
+         SdtGAMProActSDT act = new SdtGAMProActSDT(context);
+         act.gxTpr_Gamproid = pro.gxTpr_Gamproid;
+         act.gxTpr_Gamproactname = "Edit";
+         act.gxTpr_Gamproacttyp = "PgmNam";
+         act.gxTpr_Gamproactcurenvid = Convert.ToInt32(TestDb.Scalar("SELECT MIN([GAMProEnvId]) FROM [GAMPROENV]"));
+         SdtGAMProActSDT_GAMProActLngItem actLng = new SdtGAMProActSDT_GAMProActLngItem(context);
+         actLng.gxTpr_Gamproactlngid = "eng";
+         actLng.gxTpr_Gamproactdsc = "Edit";
+         act.gxTpr_Gamproactlng.Add(actLng, 0);
+         SdtGAMProActParSDT actPar = new SdtGAMProActParSDT(context);
+         parm = Parm(context, "INS");
+         new pgamapiproact(context).execute(ref act, ref actPar, ref parm);
+         Assert.Equal("0:0", Err(parm));
+         context.CloseConnections();
+         TestDb.Exec("INSERT INTO [GAMROLPROACTPRM] ([GAMRepId], [GAMRolId], [GAMProId], [GAMProActId], [GAMRolProActPrm]) VALUES (1, 3, @p0, @p1, 'A')", pro.gxTpr_Gamproid, act.gxTpr_Gamproactid);
+
+         Assert.Equal(1, Shown(pro.gxTpr_Gamproid, act.gxTpr_Gamproactid));
+         Assert.Equal(0, Shown(pro.gxTpr_Gamproid, act.gxTpr_Gamproactid + 1));
+      }
+
+      /// <summary>pgamchkdspproact's answer for role 3, in any environment from the first on.</summary>
+      static short Shown(int proId, long actId)
+      {
+         GxContext context = LoggedIn(3);
+         SdtGAMProEnvFilterSDT filter = new SdtGAMProEnvFilterSDT(context);
+         filter.gxTpr_Filterenvtype = 2;
+         short wfExe = 0, ok;
+         IGxCollection tasks = null;
+         SdtGAMApiParSDT parm = Parm(context, "");
+         new pgamchkdspproact(context).execute(proId, actId, ref filter, ref wfExe, ref tasks, ref parm, out ok);
+         context.CloseConnections();
+         return ok;
       }
 
       static string Permission(GxContext context, int proId)

@@ -10,7 +10,7 @@ namespace gxportal.Tests
    /// <summary>Repository 1 set up as the security code reads it, and users and logins made through its own procedures.</summary>
    static class Gam
    {
-      /// <summary>The repository key that pgamretrepkey makes from the version and upgrade values below.</summary>
+      /// <summary>The repository key that pgamretrepkey makes from the seed's version and upgrade values (db/schema.sql).</summary>
       public const string Key = "01234567765432100123456776543210";
 
       static string Enc(string value) { return Crypto.Encrypt64(value, Key); }
@@ -20,8 +20,8 @@ namespace gxportal.Tests
       /// <summary>Local sessions and passwords ("GAM"); the batch stamp is fresh, so a login starts no background batch.</summary>
       public static void Repository(string aud = "DISABLE", string autAct = "YES", string actTimeOut = "48", int secPolId = 0)
       {
-         TestDb.Exec("UPDATE [GAMREP] SET [GAMRepVer]=@p0, [GAMRepUpg]=@p1, [GAMRepSesTyp]=@p2, [GAMRepAutTyp]=@p2, [GAMRepUsrAutAct]=@p3, [GAMRepAud]=@p4, [GAMRepUsrActTimeOut]=@p5, [GAMRepSecPolId]=@p6, [GAMRepTimeToBatchPrc]=24 WHERE [GAMRepId]=1",
-            "0123456789ABCDEF0123456789ABCDEF", "FEDCBA9876543210FEDCBA9876543210", Enc("GAM"), Enc(autAct), Enc(aud), Enc(actTimeOut), secPolId);
+         TestDb.Exec("UPDATE [GAMREP] SET [GAMRepSesTyp]=@p0, [GAMRepAutTyp]=@p0, [GAMRepUsrAutAct]=@p1, [GAMRepAud]=@p2, [GAMRepUsrActTimeOut]=@p3, [GAMRepSecPolId]=@p4, [GAMRepTimeToBatchPrc]=24 WHERE [GAMRepId]=1",
+            Enc("GAM"), Enc(autAct), Enc(aud), Enc(actTimeOut), secPolId);
          TestDb.Exec("INSERT INTO [GAMREPPROPNC] ([GAMRepId], [GAMRepPropNCId], [GAMRepPropNCDate], [GAMRepPropNCVal]) VALUES (1, 'GAMRepLastTimeBatchPrc', @p0, '0')", Date(DateTime.Now));
       }
 

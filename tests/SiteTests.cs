@@ -35,10 +35,27 @@ namespace gxportal.Tests
          Assert.Equal("news@example.org|UCH", Area("DSP", "", out ord));
          Assert.Equal(1, ord);
          TestDb.Exec("INSERT INTO [NMPAGAREA] ([NMWebSiteId], [NMAreaId], [NMPagAreaId]) VALUES (1, 2, 5)");
-         TestDb.Exec("INSERT INTO [NMAREALNG] ([NMWebSiteId], [NMAreaId], [NWLngId], [NMAreaToken]) VALUES (1, 2, 'eng', 'news')");
+         TestDb.Exec("INSERT INTO [NMSITEAREALNG] ([NMWebSiteId], [NMAreaId], [NWLngId], [NMAreaToken]) VALUES (1, 2, 'eng', 'news')");
          Area("DLT", "", out ord);
          Assert.Equal(0L, TestDb.Scalar("SELECT (SELECT COUNT(*) FROM [NMAREA]) + (SELECT COUNT(*) FROM [NMPAGAREA]) + (SELECT COUNT(*) FROM [NMAREALNG])"));
          Assert.Equal("|", Area("DSP", "x", out ord));
+      }
+
+      [Fact]
+      public void AreaTextSavedThroughTheApiGivesTheAreasTokenToTheLookUps()
+      {
+         int ord;
+         Area("INS", "", out ord);
+         int site = 1, area = 2;
+         string mode = "INS", lng = "eng", dsc = "World news", msg = "", token = "world-news", sts = "P", commit = "T";
+         bool lngDefault = true;
+         new pnmapi003().execute(ref site, ref mode, ref area, ref lng, ref dsc, ref msg, ref token, ref sts, ref lngDefault, ref commit);
+         string back;
+         new areagettoken().execute(1, 2, "eng", out back);
+         Assert.Equal("world-news", back);
+         string anyLng = "";
+         Assert.Equal(2, new areagetbytoken().executeUdp(1, ref anyLng, "world-news"));
+         Assert.Equal("eng", anyLng);
       }
 
       [Fact]
@@ -69,7 +86,7 @@ namespace gxportal.Tests
       public void PageLinkIsPlainWithFriendlyLinksOffAndAReadablePathWithThemOn()
       {
          TestDb.Exec("INSERT INTO [NMWEBSITELNG] ([NMWebSiteId], [NMWebSiteLngId], [NMWebSiteLngDefault], [NMWebSiteLngSts]) VALUES (1, 'eng', 1, 'P')");
-         TestDb.Exec("INSERT INTO [NMAREALNG] ([NMWebSiteId], [NMAreaId], [NWLngId], [NMAreaToken]) VALUES (1, 7, 'eng', 'products')");
+         TestDb.Exec("INSERT INTO [NMSITEAREALNG] ([NMWebSiteId], [NMAreaId], [NWLngId], [NMAreaToken]) VALUES (1, 7, 'eng', 'products')");
          TestDb.Exec("INSERT INTO [NMPAGELNG] ([NMWebSiteId], [NMPagId], [NWLngId], [NMPagToken]) VALUES (1, 8, 'eng', 'catalog')");
          TestDb.Exec("INSERT INTO [NMWEBSITEPROP] ([NMWebSiteId], [NMWebSitePropId], [NMWebSitePropVal]) VALUES (1, 'NMWebSiteFriendlyURLEnabled', '0')");
          Assert.Equal("hgxpc001.aspx?1,7,8,P,eng,0,", PageUrl());
@@ -83,7 +100,7 @@ namespace gxportal.Tests
       [Fact]
       public void ErrorLinkIsFriendlyUntilTheSiteTurnsFriendlyLinksOff()
       {
-         TestDb.Exec("INSERT INTO [NMAREALNG] ([NMWebSiteId], [NMAreaId], [NWLngId], [NMAreaToken]) VALUES (1, 2, 'eng', 'products')");
+         TestDb.Exec("INSERT INTO [NMSITEAREALNG] ([NMWebSiteId], [NMAreaId], [NWLngId], [NMAreaToken]) VALUES (1, 2, 'eng', 'products')");
          TestDb.Exec("INSERT INTO [NWLANGUAGES] ([NWLngId], [NWLngToken]) VALUES ('eng', 'en')");
          string url;
          new msgbuildurl().execute(1, 2, 3, "P", "eng", 0, "", "", "hlogin", "E404", out url);

@@ -61,7 +61,7 @@ namespace com.jalnora.gxportal {
          // The copy runs on a pool thread with a context it created itself, and the caller does
          // not wait for it to finish.
          ThreadPool.QueueUserWorkItem( new WaitCallback( objpgambatch.executePrivateCatch ));
-         aP0_GAMBatch=this.AV9GAMBatch;
+         aP0_GAMBatch=objpgambatch.AV9GAMBatch;
       }
 
       void executePrivateCatch( object stateInfo )

@@ -279,7 +279,7 @@ namespace GeneXus.Data.NTier
          }
          else
             name = namesInSql[id - 1];
-         if (!name.StartsWith("@") && !name.StartsWith(":")) name = "@" + name;
+         if (!name.StartsWith("@") && !name.StartsWith(":")) name = (namesInSql.Contains(":" + name) ? ":" : "@") + name;
          value = Plain(value, isChar);
          if (cmd.Parameters.Contains(name))
             cmd.Parameters[name].Value = value ?? DBNull.Value;
