@@ -60,8 +60,8 @@ namespace com.jalnora.gxportal {
          objgxportletlogin_propertiesdefaults.initialize();
          ThreadPool.QueueUserWorkItem( objgxportletlogin_propertiesdefaults.executePrivateCatch);
          // The queued instance fills the caller's object later on a pool thread; this line assigns
-         // from this instance's field, not the queued one.
-         aP0_properties=this.AV8properties;
+         // back the queued instance's reference, which is the caller's own object.
+         aP0_properties=objgxportletlogin_propertiesdefaults.AV8properties;
       }
 
       private void executePrivateCatch( object stateInfo )
