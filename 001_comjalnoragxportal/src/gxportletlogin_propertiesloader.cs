@@ -87,8 +87,9 @@ namespace com.jalnora.gxportal {
          this.AV10NMSectDspInstId = aP2_NMSectDspInstId;
          this.AV13NMWebComStyleDspInstId = aP3_NMWebComStyleDspInstId;
          this.AV11NWLngId = aP4_NWLngId;
-         // The object to fill comes from the aP5_properties field, not from any argument.
-         this.AV12properties = this.aP5_properties;
+         // The object to fill comes from the aP5_properties field, or is created when that field
+         // is empty, not from any argument.
+         this.AV12properties = this.aP5_properties ?? new SdtGXportletLogin_Properties(context);
          initialize();
          executePrivate();
          aP5_properties=this.AV12properties;
@@ -120,9 +121,9 @@ namespace com.jalnora.gxportal {
          // From here on, executePrivateCatch runs on a pool thread. The caller cannot observe when
          // it finishes.
          System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback(objgxportletlogin_propertiesloader.executePrivateCatch ));
-         // This copies this instance's field, not the queued instance's, and it runs before the
+         // This hands back the object given to the queued instance, and it runs before the
          // queued work has completed.
-         aP5_properties=this.AV12properties;
+         aP5_properties=objgxportletlogin_propertiesloader.AV12properties;
       }
 
       /// <summary>
