@@ -244,10 +244,10 @@ namespace com.jalnora.gxportal
             new Object[] {"@AV9NWLoginId",SqlDbType.Int,6,0} ,
             new Object[] {"@AV12NWLngId",SqlDbType.Char,3,0}
             } ;
-            // NOLOCK reads may see uncommitted rows. The ORDER BY keys are fixed by the WHERE
-            // clause, so field order within a login is left to the database.
+            // NOLOCK reads may see uncommitted rows. The leading ORDER BY keys are fixed by the WHERE
+            // clause, so the field id sets the order of fields within a login.
             def= new CursorDef[] {
-                new CursorDef("P02L12", "SELECT T1.[NWLoginFieldId], T1.[NWLngId], T1.[NWLoginId], T1.[NMWebSiteId], T3.[NWLoginFieldTyp], T2.[NWLoginFieldDelimiter], T1.[NWLoginFieldDsc] FROM (([NWLOGINFIELDLNG] T1 WITH (NOLOCK) INNER JOIN [NWLOGIN] T2 WITH (NOLOCK) ON T2.[NMWebSiteId] = T1.[NMWebSiteId] AND T2.[NWLoginId] = T1.[NWLoginId]) INNER JOIN [NWLOGINFIELD] T3 WITH (NOLOCK) ON T3.[NMWebSiteId] = T1.[NMWebSiteId] AND T3.[NWLoginId] = T1.[NWLoginId] AND T3.[NWLoginFieldId] = T1.[NWLoginFieldId]) WHERE T1.[NMWebSiteId] = @AV8NMWebSiteId and T1.[NWLoginId] = @AV9NWLoginId and T1.[NWLngId] = @AV12NWLngId ORDER BY T1.[NMWebSiteId], T1.[NWLoginId], T1.[NWLngId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP02L12,100, GxCacheFrequency.OFF,false,false )
+                new CursorDef("P02L12", "SELECT T1.[NWLoginFieldId], T1.[NWLngId], T1.[NWLoginId], T1.[NMWebSiteId], T3.[NWLoginFieldTyp], T2.[NWLoginFieldDelimiter], T1.[NWLoginFieldDsc] FROM (([NWLOGINFIELDLNG] T1 WITH (NOLOCK) INNER JOIN [NWLOGIN] T2 WITH (NOLOCK) ON T2.[NMWebSiteId] = T1.[NMWebSiteId] AND T2.[NWLoginId] = T1.[NWLoginId]) INNER JOIN [NWLOGINFIELD] T3 WITH (NOLOCK) ON T3.[NMWebSiteId] = T1.[NMWebSiteId] AND T3.[NWLoginId] = T1.[NWLoginId] AND T3.[NWLoginFieldId] = T1.[NWLoginFieldId]) WHERE T1.[NMWebSiteId] = @AV8NMWebSiteId and T1.[NWLoginId] = @AV9NWLoginId and T1.[NWLngId] = @AV12NWLngId ORDER BY T1.[NMWebSiteId], T1.[NWLoginId], T1.[NWLngId], T1.[NWLoginFieldId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP02L12,100, GxCacheFrequency.OFF,false,false )
             };
          }
       }
