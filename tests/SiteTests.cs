@@ -89,7 +89,7 @@ namespace gxportal.Tests
          TestDb.Exec("INSERT INTO [NMSITEAREALNG] ([NMWebSiteId], [NMAreaId], [NWLngId], [NMAreaToken]) VALUES (1, 7, 'eng', 'products')");
          TestDb.Exec("INSERT INTO [NMPAGELNG] ([NMWebSiteId], [NMPagId], [NWLngId], [NMPagToken]) VALUES (1, 8, 'eng', 'catalog')");
          TestDb.Exec("INSERT INTO [NMWEBSITEPROP] ([NMWebSiteId], [NMWebSitePropId], [NMWebSitePropVal]) VALUES (1, 'NMWebSiteFriendlyURLEnabled', '0')");
-         Assert.Equal("hgxpc001.aspx?1,7,8,P,eng,0,", PageUrl());
+         Assert.Equal("hgxpc001.aspx?1,7,8,P,eng", PageUrl());
          TestDb.Exec("UPDATE [NMWEBSITEPROP] SET [NMWebSitePropVal] = '1' WHERE [NMWebSitePropId] = 'NMWebSiteFriendlyURLEnabled'");
          Assert.Equal("/products/catalog", PageUrl());
          TestDb.Exec("INSERT INTO [NMWEBSITELNG] ([NMWebSiteId], [NMWebSiteLngId], [NMWebSiteLngDefault], [NMWebSiteLngSts]) VALUES (1, 'spa', 0, 'P')");

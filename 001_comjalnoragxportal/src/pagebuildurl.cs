@@ -199,7 +199,7 @@ namespace com.jalnora.gxportal
          // The placeholders map to the Format arguments in this order: %1 program, %2 site, %3
          // area, %4 page, %5 status, %6 language, %7 in-frame flag, %8 portal parameters, %9 user
          // parameters.
-         AV23URLTemplate = AV9BaseURL+"%1?%2,%3,%4,%5,%6,%7,%8";
+         AV23URLTemplate = AV9BaseURL+"%1?%2,%3,%4,%5,%6,%7,%8,%9";
          if ( new sitegetfriendlyurlsenabled(context).executeUdp(  AV16NMWebSiteId) )
          {
             GXt_char1 = AV24NWLngToken;
