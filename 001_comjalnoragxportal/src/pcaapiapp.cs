@@ -57,11 +57,12 @@ namespace com.jalnora.gxportal
 		}
 
 		/// <summary>
-		/// The returned parameters object is the one the caller must have filled in before the
-		/// call. When it is null, Camode cannot be read.
+		/// The returned parameters object is created here before the call. Its Camode starts
+		/// unset, so no operation runs unless another mode value is given.
 		/// </summary>
 		public SdtCAApiParmsSDT executeUdp( ref SdtCAAppSDT aP0_CAApp )
 		{
+			aP1_CAApiParms = new SdtCAApiParmsSDT(context);
 			execute(ref aP0_CAApp, ref aP1_CAApiParms);
 			return AV9CAApiParms ;
 		}
