@@ -51,11 +51,13 @@ namespace com.jalnora.gxportal
 		}
 
 		/// <summary>
-		/// This form returns the parameter object instead of taking it by ref. It passes the unset
-		/// field aP1_CAApiParms, so the mode and flags it uses come from that field.
+		/// This form returns the parameter object instead of taking it by ref. It passes the field
+		/// aP1_CAApiParms, set to a new parameter object, so the mode and flags it uses come from
+		/// that field.
 		/// </summary>
 		public SdtCAApiParmsSDT executeUdp( ref SdtCACtypSDT aP0_CACtyp )
 		{
+			aP1_CAApiParms = new SdtCAApiParmsSDT(context);
 			execute(ref aP0_CACtyp, ref aP1_CAApiParms);
 			return AV9CAApiParms ;
 		}
