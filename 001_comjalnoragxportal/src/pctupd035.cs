@@ -121,11 +121,11 @@ namespace com.jalnora.gxportal
          objpctupd035.AV36from = aP2_from;
          objpctupd035.initialize();
          // The queued instance gets copies of the arguments. The ref values are written back from
-         // this instance right away.
+         // the queued instance right away.
          ThreadPool.QueueUserWorkItem( new WaitCallback(objpctupd035.executePrivateCatch ));
-         aP0_CTChannelId=this.AV23CTChannelId;
-         aP1_CTConTypId=this.AV35CTConTypId;
-         aP2_from=this.AV36from;
+         aP0_CTChannelId=objpctupd035.AV23CTChannelId;
+         aP1_CTConTypId=objpctupd035.AV35CTConTypId;
+         aP2_from=objpctupd035.AV36from;
       }
 
       private long AV23CTChannelId ;
