@@ -54,6 +54,7 @@ namespace com.jalnora.gxportal
       public IGxCollection executeUdp( ref SdtGAMLstParSDT aP0_GAMLstPar ,
                                        ref SdtGAMLstRolRolParSDT aP1_GAMLstRolRolPar )
       {
+         aP2_GAMLstRol = new GxObjectCollection( context, "GAMRolSDT", "GXportal52Setup_HF", "SdtGAMRolSDT", "com.jalnora.gxportal");
          execute(ref aP0_GAMLstPar, ref aP1_GAMLstRolRolPar, ref aP2_GAMLstRol);
          return AV8GAMLstRol ;
       }
