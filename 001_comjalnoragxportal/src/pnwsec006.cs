@@ -358,13 +358,14 @@ namespace com.jalnora.gxportal
 				AV32GAMLstUsrRolPar.gxTpr_Listinheritedroles = 1;
 				AV32GAMLstUsrRolPar.gxTpr_Orderbyorderfield = 1;
 				new pgamlstusrrol(context ).execute( ref  AV31GAMLstPar, ref  AV32GAMLstUsrRolPar, out  AV33GAMLstRol) ;
+				AV28GAMSecSes = AV37GXPPParm.gxTpr_Gamses;
 				// GeneXus collections are 1-based, so the index runs from 1 to Count inclusive.
 				AV56GXV1 = 1;
 				while ( AV56GXV1 <= AV33GAMLstRol.Count )
 				{
 					AV34GAMRol = ((SdtGAMRolSDT)AV33GAMLstRol.Item(AV56GXV1));
-					// The roles are appended to AV28GAMSecSes as it was after initialize, not to
-					// GXPPParm.Gamses, and the result then replaces GXPPParm.Gamses.
+					// The roles are appended to the caller's GXPPParm.Gamses, which is then
+					// written back to GXPPParm.Gamses.
 					AV28GAMSecSes.gxTpr_Gamrolid.Add(AV34GAMRol.gxTpr_Gamrolid, 0);
 					AV56GXV1 = (int)(AV56GXV1+1);
 				}
