@@ -690,7 +690,7 @@ namespace com.jalnora.gxportal
             // loop.
             AV46GXLvl143 = 1;
             AV19GAMRepChkReg = Crypto.Decrypt64( A2291GAMProMnuOptChkReg, AV18Key);
-            AV20GAMRepChkRegNew = StringUtil.Trim( StringUtil.Str( (decimal)(A1561GAMProId), 10, 0)) + context.GetMessage( ";", "") + StringUtil.Trim( StringUtil.Str( (decimal)(A2285GAMProMnuId), 10, 0)) + context.GetMessage( ";", "") + StringUtil.Trim( StringUtil.Str( (decimal)(A2286GAMProMnuOptId), 10, 0)) + context.GetMessage( ";", "") + StringUtil.Trim( A2338GAMProActTyp) + context.GetMessage( ";", "") + StringUtil.Trim( StringUtil.Str( (decimal)(A2288GAMProMnuOptRelMnuId), 10, 0)) + context.GetMessage( ";", "") + StringUtil.Trim( StringUtil.Str( (decimal)(A2289GAMProMnuOptRelActId), 10, 0));
+            AV20GAMRepChkRegNew = StringUtil.Trim( StringUtil.Str( (decimal)(A1561GAMProId), 10, 0)) + context.GetMessage( ";", "") + StringUtil.Trim( StringUtil.Str( (decimal)(A2285GAMProMnuId), 10, 0)) + context.GetMessage( ";", "") + StringUtil.Trim( StringUtil.Str( (decimal)(A2286GAMProMnuOptId), 10, 0)) + context.GetMessage( ";", "") + StringUtil.Trim( A2287GAMProMnuOptTyp) + context.GetMessage( ";", "") + StringUtil.Trim( StringUtil.Str( (decimal)(A2288GAMProMnuOptRelMnuId), 10, 0)) + context.GetMessage( ";", "") + StringUtil.Trim( StringUtil.Str( (decimal)(A2289GAMProMnuOptRelActId), 10, 0));
             // A checksum mismatch is audited with action 1, but the update still continues.
             if ( StringUtil.StrCmp(AV19GAMRepChkReg, AV20GAMRepChkRegNew) != 0 )
             {
@@ -996,7 +996,7 @@ namespace com.jalnora.gxportal
             // A checksum mismatch is audited with action 1, and the stored values are still
             // returned.
             AV19GAMRepChkReg = Crypto.Decrypt64( A2291GAMProMnuOptChkReg, AV18Key);
-            AV20GAMRepChkRegNew = StringUtil.Trim( StringUtil.Str( (decimal)(A1561GAMProId), 10, 0)) + context.GetMessage( ";", "") + StringUtil.Trim( StringUtil.Str( (decimal)(A2285GAMProMnuId), 10, 0)) + context.GetMessage( ";", "") + StringUtil.Trim( StringUtil.Str( (decimal)(A2286GAMProMnuOptId), 10, 0)) + context.GetMessage( ";", "") + StringUtil.Trim( A2338GAMProActTyp) + context.GetMessage( ";", "") + StringUtil.Trim( StringUtil.Str( (decimal)(A2288GAMProMnuOptRelMnuId), 10, 0)) + context.GetMessage( ";", "") + StringUtil.Trim( StringUtil.Str( (decimal)(A2289GAMProMnuOptRelActId), 10, 0));
+            AV20GAMRepChkRegNew = StringUtil.Trim( StringUtil.Str( (decimal)(A1561GAMProId), 10, 0)) + context.GetMessage( ";", "") + StringUtil.Trim( StringUtil.Str( (decimal)(A2285GAMProMnuId), 10, 0)) + context.GetMessage( ";", "") + StringUtil.Trim( StringUtil.Str( (decimal)(A2286GAMProMnuOptId), 10, 0)) + context.GetMessage( ";", "") + StringUtil.Trim( A2287GAMProMnuOptTyp) + context.GetMessage( ";", "") + StringUtil.Trim( StringUtil.Str( (decimal)(A2288GAMProMnuOptRelMnuId), 10, 0)) + context.GetMessage( ";", "") + StringUtil.Trim( StringUtil.Str( (decimal)(A2289GAMProMnuOptRelActId), 10, 0));
             if ( StringUtil.StrCmp(AV19GAMRepChkReg, AV20GAMRepChkRegNew) != 0 )
             {
                AV10GAMAud.gxTpr_Gamaudactid = 1;
