@@ -63,7 +63,7 @@ namespace com.jalnora.gxportal {
       {
          this.AV9GAMRolProActPrm = aP0_GAMRolProActPrm;
          this.AV26GAMRolProActPrmPar = aP1_GAMRolProActPrmPar;
-         this.AV8GAMApiPar = aP2_GAMApiPar;
+         this.AV8GAMApiPar = new SdtGAMApiParSDT(context);
          initialize();
          executePrivate();
          aP0_GAMRolProActPrm=this.AV9GAMRolProActPrm;
