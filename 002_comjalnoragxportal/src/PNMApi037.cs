@@ -51,14 +51,13 @@ namespace com.jalnora.gxportal {
       }
 
       /// <summary>
-      /// This variant returns the API parameter instead of taking it in. It reads the
-      /// aP1_GXPAPIParm field, which is never assigned in this class, so its mode and commit come
-      /// from that field's current value.
+      /// This variant returns the API parameter instead of taking it in. It starts from a new
+      /// API parameter, so its mode and commit start from their default values.
       /// </summary>
       public SdtGXPApiParmSDT executeUdp( ref SdtNMCatalogSDT aP0_NMCatalog )
       {
          this.AV28NMCatalog = aP0_NMCatalog;
-         this.AV30GXPAPIParm = aP1_GXPAPIParm;
+         this.AV30GXPAPIParm = new SdtGXPApiParmSDT(context);
          initialize();
          executePrivate();
          aP0_NMCatalog=this.AV28NMCatalog;
@@ -378,12 +377,15 @@ namespace com.jalnora.gxportal {
                   n2735NMCtlgToken = false;
                   pr_default.execute(6, new Object[] {A46NMWebSiteId, A274NMCtlgId, A38NWLngId, n842NMCtlgDsc, A842NMCtlgDsc, n2572NMCtlgGXPObjIdLng1, A2572NMCtlgGXPObjIdLng1, n2735NMCtlgToken, A2735NMCtlgToken});
                   pr_default.close(6);
-                  // An insert failure here does not set the API error. The update still reports
-                  // success, and action 2 is recorded.
+                  // An insert failure here sets error 5, as in insert mode, and action 2 is not
+                  // recorded.
                   if ( (pr_default.getStatus(6) == 1) )
                   {
                      context.Gx_err = 1;
                      Gx_emsg = context.GetMessage( "GXM_noupdate");
+                     AV30GXPAPIParm.gxTpr_Error.gxTpr_Nwerror = 1;
+                     AV30GXPAPIParm.gxTpr_Error.gxTpr_Nwerrorid = 5;
+                     AV30GXPAPIParm.gxTpr_Error.gxTpr_Nwerrormodule = "NM";
                   }
                   else
                   {
@@ -392,8 +394,7 @@ namespace com.jalnora.gxportal {
                   }
                }
                // Only "B_AREA" entries pass their token on to the area. This happens even when the
-               // language row insert just above failed, because that failure sets only Gx_err and
-               // not the API error.
+               // language row insert just above failed.
                if ( StringUtil.StrCmp(AV28NMCatalog.gxTpr_Nmctlgtype, "B_AREA") == 0 )
                {
                   new areasettoken(context ).execute(  AV28NMCatalog.gxTpr_Nmwebsiteid,  AV28NMCatalog.gxTpr_Nmctlgareaid,  AV29NMCatalogLngItem.gxTpr_Nwlngid,  AV29NMCatalogLngItem.gxTpr_Nmctlgtoken) ;
