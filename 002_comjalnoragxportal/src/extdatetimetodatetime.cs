@@ -82,7 +82,7 @@ namespace com.jalnora.gxportal {
          // DateTime.MinValue, the empty date.
          if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV9Text)) )
          {
-            AV10TextParts = GxRegex.Split(AV9Text,"(-|:|T)");
+            AV10TextParts = GxRegex.Split(AV9Text,"(?:-|:|T)");
             // With fewer than six parts the text is incomplete and the result stays the empty
             // date; parts beyond the sixth are ignored.
             if ( ! ( AV10TextParts.Count <  6 ) )
