@@ -1499,7 +1499,7 @@ public class hgxpc011 : GeneXus.Http.GXWebComponent, System.Web.SessionState.IRe
 			lblEa_Caption = lblEa_Caption+"<style>."+CssEscape( AV95maskClassName)+" {background-color:"+AV96maskRGBAColor+";}</style>";
 			context.httpAjaxContext.ajax_rsp_assign_prop(sPrefix, false, lblEa_Internalname, "Caption", lblEa_Caption);
 		}
-		AV36VarIFrame += "<IFRAME";
+		AV36VarIFrame = "<IFRAME";
 		AV36VarIFrame += " src=\""+System.Web.HttpUtility.HtmlAttributeEncode( StringUtil.Trim( AV26Link))+"\"";
 		AV36VarIFrame += " name=\""+StringUtil.Trim( AV47IFrameName)+"\" id=\""+StringUtil.Trim( AV47IFrameName)+"\"";
 		AV36VarIFrame += " data-context=\"site="+StringUtil.LTrim( StringUtil.Str( (decimal)(AV5NMWebSiteId), 6, 0))+"&area="+StringUtil.LTrim( StringUtil.Str( (decimal)(AV6NMAreaId), 6, 0))+"&page="+StringUtil.LTrim( StringUtil.Str( (decimal)(AV7NMPagId), 6, 0))+"&pageLoc="+StringUtil.LTrim( StringUtil.Str( (decimal)(AV29NMPagIdLoc), 6, 0))+"&sector="+StringUtil.LTrim( StringUtil.Str( (decimal)(AV8NMSectId), 6, 0))+"&language="+System.Web.HttpUtility.HtmlAttributeEncode( AV9NWLngId)+"&statusView="+System.Web.HttpUtility.HtmlAttributeEncode( AV12StatusView)+"&callerId="+StringUtil.Str( (decimal)(AV35CallerId), 1, 0)+"\"";
