@@ -187,25 +187,25 @@ namespace com.jalnora.gxportal {
 			// The queued work runs on a pool thread. An exception there is logged by
 			// executePrivateCatch and does not reach this caller.
 			ThreadPool.QueueUserWorkItem( new WaitCallback( objpctapi006.executePrivateCatch ));
-			aP0_websiteid=this.AV8websiteid;
-			aP1_areaid=this.AV31areaid;
-			aP2_pagid=this.AV9pagid;
-			aP3_sectid=this.AV10sectid;
-			aP4_contenttype=this.AV11contenttype;
-			aP5_subchanid=this.AV18subchanid;
-			aP6_source=this.AV12source;
-			aP7_languaje=this.AV13languaje;
-			aP8_cat=this.AV14cat;
-			aP9_value=this.AV30value;
-			aP10_compbasic=this.AV15compbasic;
-			aP11_profile=this.AV28profile;
-			aP12_from=this.AV16from;
-			aP13_flag=this.AV17flag;
+			aP0_websiteid=objpctapi006.AV8websiteid;
+			aP1_areaid=objpctapi006.AV31areaid;
+			aP2_pagid=objpctapi006.AV9pagid;
+			aP3_sectid=objpctapi006.AV10sectid;
+			aP4_contenttype=objpctapi006.AV11contenttype;
+			aP5_subchanid=objpctapi006.AV18subchanid;
+			aP6_source=objpctapi006.AV12source;
+			aP7_languaje=objpctapi006.AV13languaje;
+			aP8_cat=objpctapi006.AV14cat;
+			aP9_value=objpctapi006.AV30value;
+			aP10_compbasic=objpctapi006.AV15compbasic;
+			aP11_profile=objpctapi006.AV28profile;
+			aP12_from=objpctapi006.AV16from;
+			aP13_flag=objpctapi006.AV17flag;
 		}
 
 		/// <summary>
-		/// Thread-pool body for executeSubmit. It writes the failure to the event log before
-		/// rethrowing it, so the error is kept even though nothing awaits the work item.
+		/// Thread-pool body for executeSubmit. It writes the failure to the event log and does
+		/// not rethrow it, so the error is kept even though nothing awaits the work item.
 		/// </summary>
 		void executePrivateCatch( object stateInfo )
 		{
@@ -216,7 +216,6 @@ namespace com.jalnora.gxportal {
 			catch ( Exception e )
 			{
 				GeneXus.Utils.GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-				throw e;
 			}
 		}
 
