@@ -61,7 +61,7 @@ namespace com.jalnora.gxportal
 		{
 			this.AV8GAMPro = aP0_GAMPro;
 			this.AV34GAMProPar = aP1_GAMProPar;
-			this.AV9GAMApiParm = aP2_GAMApiParm;
+			this.AV9GAMApiParm = new SdtGAMApiParSDT(context);
 			initialize();
 			executePrivate();
 			aP0_GAMPro=this.AV8GAMPro;
@@ -221,10 +221,10 @@ namespace com.jalnora.gxportal
 			AV8GAMPro.gxTpr_Gamproid = AV17GAMProId;
 			AV8GAMPro.gxTpr_Gamproord = AV26GAMProOrd;
 			AV10GAMAud.gxTpr_Gamaudactid = 90;
-			// This checksum is built from the caller's current environment id, but the row below
-			// stores -1 in that column. Both values feed every later checksum comparison for this
+			// This checksum uses -1 as the current environment id, the same value the row below
+			// stores in that column. Both values feed every later checksum comparison for this
 			// record.
-			AV21GAMRepChkRegNew = StringUtil.Trim( StringUtil.Str( (decimal)(AV17GAMProId), 10, 0)) + context.GetMessage( ";") + StringUtil.Trim( StringUtil.Str( (decimal)(AV8GAMPro.gxTpr_Gamprocurenvid), 10, 0)) + context.GetMessage( ";") + StringUtil.Trim( StringUtil.Str( (decimal)(AV8GAMPro.gxTpr_Gampromainmnuid), 10, 0)) + context.GetMessage( ";") + StringUtil.Trim( StringUtil.Str( (decimal)(AV8GAMPro.gxTpr_Gampromainactid), 10, 0)) + context.GetMessage( ";") + StringUtil.Trim( AV8GAMPro.gxTpr_Gamprotyp);
+			AV21GAMRepChkRegNew = StringUtil.Trim( StringUtil.Str( (decimal)(AV17GAMProId), 10, 0)) + context.GetMessage( ";") + StringUtil.Trim( StringUtil.Str( (decimal)(-1), 10, 0)) + context.GetMessage( ";") + StringUtil.Trim( StringUtil.Str( (decimal)(AV8GAMPro.gxTpr_Gampromainmnuid), 10, 0)) + context.GetMessage( ";") + StringUtil.Trim( StringUtil.Str( (decimal)(AV8GAMPro.gxTpr_Gampromainactid), 10, 0)) + context.GetMessage( ";") + StringUtil.Trim( AV8GAMPro.gxTpr_Gamprotyp);
 			/*
 				INSERT RECORD ON TABLE GAMPro
 
