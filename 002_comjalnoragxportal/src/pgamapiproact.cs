@@ -71,7 +71,7 @@ namespace com.jalnora.gxportal
       {
          this.AV28GAMProAct = aP0_GAMProAct;
          this.AV35GAMProActPar = aP1_GAMProActPar;
-         this.AV8GAMApiParm = aP2_GAMApiParm;
+         this.AV8GAMApiParm = new SdtGAMApiParSDT(context);
          initialize();
          executePrivate();
          aP0_GAMProAct=this.AV28GAMProAct;
@@ -517,7 +517,7 @@ namespace com.jalnora.gxportal
             // The recomputed stored text becomes the "previous" detail for the final audit, and
             // the new text is built from the request values in the same field order.
             AV17GAMRepChkReg = AV13GAMRepChkRegNew ;
-            AV13GAMRepChkRegNew = StringUtil.Trim( StringUtil.Str( (decimal)(AV28GAMProAct.gxTpr_Gamproid), 10, 0))+context.GetMessage( ";")+StringUtil.Trim( StringUtil.Str( (decimal)(AV29GAMProActId), 10, 0))+context.GetMessage( ";")+StringUtil.Trim( StringUtil.Str( (decimal)(AV28GAMProAct.gxTpr_Gamproactcurenvid), 10, 0))+context.GetMessage( ";")+StringUtil.Trim( AV28GAMProAct.gxTpr_Gamproacttyp)+context.GetMessage( ";")+StringUtil.Trim( AV28GAMProAct.gxTpr_Gamproactname)+context.GetMessage( ";")+StringUtil.Trim( AV28GAMProAct.gxTpr_Gamproactpar)+context.GetMessage( ";")+StringUtil.Trim( StringUtil.Str( (decimal)(AV28GAMProAct.gxTpr_Gamproactsecpar), 10, 0))+context.GetMessage( ";")+StringUtil.Trim( AV28GAMProAct.gxTpr_Gamproactgxfproc)+context.GetMessage( ";")+StringUtil.Trim( AV28GAMProAct.gxTpr_Gamproactgxftask) ;
+            AV13GAMRepChkRegNew = StringUtil.Trim( StringUtil.Str( (decimal)(AV28GAMProAct.gxTpr_Gamproid), 10, 0))+context.GetMessage( ";")+StringUtil.Trim( StringUtil.Str( (decimal)(AV28GAMProAct.gxTpr_Gamproactid), 10, 0))+context.GetMessage( ";")+StringUtil.Trim( StringUtil.Str( (decimal)(AV28GAMProAct.gxTpr_Gamproactcurenvid), 10, 0))+context.GetMessage( ";")+StringUtil.Trim( AV28GAMProAct.gxTpr_Gamproacttyp)+context.GetMessage( ";")+StringUtil.Trim( AV28GAMProAct.gxTpr_Gamproactname)+context.GetMessage( ";")+StringUtil.Trim( AV28GAMProAct.gxTpr_Gamproactpar)+context.GetMessage( ";")+StringUtil.Trim( StringUtil.Str( (decimal)(AV28GAMProAct.gxTpr_Gamproactsecpar), 10, 0))+context.GetMessage( ";")+StringUtil.Trim( AV28GAMProAct.gxTpr_Gamproactgxfproc)+context.GetMessage( ";")+StringUtil.Trim( AV28GAMProAct.gxTpr_Gamproactgxftask) ;
             // Audit action 132 marks an update. Error 6 below overwrites it when the row is
             // missing.
             AV12GAMAud.gxTpr_Gamaudactid = 132 ;
