@@ -994,8 +994,8 @@ namespace com.jalnora.gxportal
 
       /// <summary>
       /// Rejects, with error 55, a host, port and virtual directory combination that matches a row
-      /// returned for the promotion. Host and directory are compared as exact strings, so a
-      /// difference in case or padding counts as different.
+      /// returned for the promotion, other than the row being updated. Host and directory are
+      /// compared as exact strings, so a difference in case or padding counts as different.
       /// </summary>
       protected void S171( )
       {
@@ -1016,7 +1016,7 @@ namespace com.jalnora.gxportal
             A2307GAMProEnvId = P01KU17_A2307GAMProEnvId[0];
             A2261GAMProCurEnvId = P01KU17_A2261GAMProCurEnvId[0];
             n2261GAMProCurEnvId = P01KU17_n2261GAMProCurEnvId[0];
-            if ( ( StringUtil.StrCmp(A2308GAMProEnvSrvHost, AV8GAMProEnv.gxTpr_Gamproenvsrvhost) == 0 ) && ( A2309GAMProEnvSrvPort == AV8GAMProEnv.gxTpr_Gamproenvsrvport ) && ( StringUtil.StrCmp(A2310GAMProEnvSrvVirDir, AV8GAMProEnv.gxTpr_Gamproenvsrvvirdir) == 0 ) )
+            if ( ( ( StringUtil.StrCmp(AV9GAMApiParm.gxTpr_Gammode, "UPD") != 0 ) || ( A2307GAMProEnvId != AV8GAMProEnv.gxTpr_Gamproenvid ) ) && ( StringUtil.StrCmp(A2308GAMProEnvSrvHost, AV8GAMProEnv.gxTpr_Gamproenvsrvhost) == 0 ) && ( A2309GAMProEnvSrvPort == AV8GAMProEnv.gxTpr_Gamproenvsrvport ) && ( StringUtil.StrCmp(A2310GAMProEnvSrvVirDir, AV8GAMProEnv.gxTpr_Gamproenvsrvvirdir) == 0 ) )
             {
                AV9GAMApiParm.gxTpr_Gamerror.gxTpr_Gamerr = 1;
                AV9GAMApiParm.gxTpr_Gamerror.gxTpr_Gamerrid = 55;
