@@ -62,7 +62,7 @@ dsDefault = context.GetDataStore("Default");
 		public SdtGAMApiParSDT executeUdp( ref SdtGAMProMnuSDT aP0_GAMProMnu )
 		{
 			this.AV8GAMProMnu = aP0_GAMProMnu;
-			this.AV9GAMApiParm = aP1_GAMApiParm;
+			this.AV9GAMApiParm = new SdtGAMApiParSDT(context);
 			initialize();
 			executePrivate();
 			aP0_GAMProMnu=this.AV8GAMProMnu;
