@@ -61,7 +61,7 @@ namespace com.jalnora.gxportal {
       {
          this.AV29GAMRolProActPrm = aP0_GAMRolProActPrm;
          this.AV26GAMRolProActPrmPar = aP1_GAMRolProActPrmPar;
-         this.AV8GAMApiPar = aP2_GAMApiPar;
+         this.AV8GAMApiPar = new SdtGAMApiParSDT(context);
          initialize();
          executePrivate();
          aP0_GAMRolProActPrm=this.AV29GAMRolProActPrm;
@@ -333,9 +333,9 @@ namespace com.jalnora.gxportal {
                         if (true) return;
                      }
                   }
-                  // The new check record is built from this call's argument fields, including
-                  // gxTpr_Gamproactid as it stands at this point.
-                  AV20GAMRepChkRegNew = StringUtil.Trim( StringUtil.Str( (decimal)(AV29GAMRolProActPrm.gxTpr_Gamrolid), 10, 0)) + context.GetMessage( ";") + StringUtil.Trim( StringUtil.Str( (decimal)(AV29GAMRolProActPrm.gxTpr_Gamproid), 10, 0)) + context.GetMessage( ";") + StringUtil.Trim( StringUtil.Str( (decimal)(AV29GAMRolProActPrm.gxTpr_Gamproactid), 10, 0)) + context.GetMessage( ";") + StringUtil.Trim( AV29GAMRolProActPrm.gxTpr_Gamrolproactprm);
+                  // The new check record is built from this call's argument fields, with the
+                  // child's activity id.
+                  AV20GAMRepChkRegNew = StringUtil.Trim( StringUtil.Str( (decimal)(AV29GAMRolProActPrm.gxTpr_Gamrolid), 10, 0)) + context.GetMessage( ";") + StringUtil.Trim( StringUtil.Str( (decimal)(AV29GAMRolProActPrm.gxTpr_Gamproid), 10, 0)) + context.GetMessage( ";") + StringUtil.Trim( StringUtil.Str( (decimal)(AV27GAMProActMemActChiActId), 10, 0)) + context.GetMessage( ";") + StringUtil.Trim( AV29GAMRolProActPrm.gxTpr_Gamrolproactprm);
                   A2396GAMRolProActPrmChkReg = GeneXus.Encryption.Crypto.Encrypt64( AV20GAMRepChkRegNew, AV21Key);
                   n2396GAMRolProActPrmChkReg = false;
                   A2395GAMRolProActPrm = AV29GAMRolProActPrm.gxTpr_Gamrolproactprm;
