@@ -444,9 +444,9 @@ namespace com.jalnora.gxportal {
             AV33WSResponse = StringUtil.StringReplace( AV33WSResponse, context.GetMessage( "/Activitiescolns:Activities"), context.GetMessage( "/WFSDTTasks"));
             if ( StringUtil.StrCmp(AV8GAMProActTyp, "7") == 0 )
             {
-               // For type "7" every xmlns attribute is removed. The pattern is greedy, so it spans
-               // from the first xmlns=" to the last quote on the same line.
-               AV33WSResponse = GxRegex.Replace(AV33WSResponse, "xmlns=\".+\"", "");
+               // For type "7" every xmlns attribute is removed. Each match ends at the closing
+               // quote of its own attribute value.
+               AV33WSResponse = GxRegex.Replace(AV33WSResponse, "xmlns=\"[^\"]*\"", "");
             }
             // Prepends the root in the "gxflow" namespace that the GxObjectCollection created in
             // executePrivate expects.
