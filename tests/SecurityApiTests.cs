@@ -133,6 +133,18 @@ namespace gxportal.Tests
          SdtGAMUsrSDT gone = new SdtGAMUsrSDT(context);
          gone.gxTpr_Gamusrid = id;
          Assert.Equal("1:6", User(context, "DSP", gone));
+
+         SdtGAMUsrSDT idle = new SdtGAMUsrSDT(context);
+         idle.gxTpr_Gamusrname = "bea";
+         idle.gxTpr_Gamusrpwd = idle.gxTpr_Gamusrpwdconf = "S3cret!pw";
+         Assert.Equal("0:0", User(context, "INS", idle));
+         TestDb.Exec("UPDATE [GAMUSR] SET [GAMUsrAct] = @p0, [GAMUsrCreDate] = @p1 WHERE [GAMUsrId] = @p2",
+            GeneXus.Encryption.Crypto.Encrypt64("FALSE", Gam.Key), Gam.Date(DateTime.Now.AddDays(-3)), idle.gxTpr_Gamusrid);
+         SdtGAMUsrSDT taker = new SdtGAMUsrSDT(context);
+         taker.gxTpr_Gamusrname = "bea";
+         taker.gxTpr_Gamusrpwd = taker.gxTpr_Gamusrpwdconf = "S3cret!pw";
+         Assert.Equal("0:0", User(context, "INS", taker));
+         Assert.Equal(taker.gxTpr_Gamusrid, TestDb.Scalar("SELECT [GAMUsrId] FROM [GAMUSR] WHERE [GAMUsrName] = 'BEA'"));
          context.CloseConnections();
       }
 

@@ -215,7 +215,7 @@ namespace com.jalnora.gxportal
          if ( AV27DeleteUser == 1 )
          {
             /* Using cursor P00VM3 */
-            pr_default.execute(1, new Object[] {AV8GAMRepId, AV13GAMUsrId});
+            pr_default.execute(1, new Object[] {AV8GAMRepId, A1616GAMUsrId});
             pr_default.close(1);
          }
          cleanup();
