@@ -140,13 +140,12 @@ namespace com.jalnora.gxportal {
             AV17GAMRepChkReg = GeneXus.Encryption.Crypto.Decrypt64( A1637GAMUsrChkReg, AV20Key);
             AV10GAMUsrDis = "TRUE";
             // Rebuilds the integrity record from the row's stored values before any of them
-            // change. Fields are joined by ";" in a fixed order: deleted flag, then the decrypted
-            // active, not-change-password, password-never-expires and disabled values, then the
-            // security policy id. The disabled slot still holds the old decrypted value, not
-            // "TRUE", so the new record reflects the state read from the row rather than the state
-            // written. Changing the field order or separator changes what any later check of this
-            // record will see.
-            AV18GAMRepChkRegNew = StringUtil.Trim( StringUtil.Str( (decimal)(A1617GAMUsrDlt), 10, 0)) + context.GetMessage( ";") + StringUtil.Trim( GeneXus.Encryption.Crypto.Decrypt64( A1629GAMUsrAct, AV20Key)) + context.GetMessage( ";") + StringUtil.Trim( GeneXus.Encryption.Crypto.Decrypt64( A1633GAMUsrNotChgPwd, AV20Key)) + context.GetMessage( ";") + StringUtil.Trim( GeneXus.Encryption.Crypto.Decrypt64( A1634GAMUsrPwdNevExp, AV20Key)) + context.GetMessage( ";") + StringUtil.Trim( GeneXus.Encryption.Crypto.Decrypt64( A1635GAMUsrDis, AV20Key)) + context.GetMessage( ";") + StringUtil.Trim( StringUtil.Str( (decimal)(A1636GAMUsrSecPolId), 10, 0));
+            // change, except the disabled value. Fields are joined by ";" in a fixed order: deleted
+            // flag, then the decrypted active, not-change-password and password-never-expires
+            // values, then the new disabled value, then the security policy id. The disabled slot
+            // holds "TRUE", so the new record reflects the state written. Changing the field order
+            // or separator changes what any later check of this record will see.
+            AV18GAMRepChkRegNew = StringUtil.Trim( StringUtil.Str( (decimal)(A1617GAMUsrDlt), 10, 0)) + context.GetMessage( ";") + StringUtil.Trim( GeneXus.Encryption.Crypto.Decrypt64( A1629GAMUsrAct, AV20Key)) + context.GetMessage( ";") + StringUtil.Trim( GeneXus.Encryption.Crypto.Decrypt64( A1633GAMUsrNotChgPwd, AV20Key)) + context.GetMessage( ";") + StringUtil.Trim( GeneXus.Encryption.Crypto.Decrypt64( A1634GAMUsrPwdNevExp, AV20Key)) + context.GetMessage( ";") + StringUtil.Trim( AV10GAMUsrDis) + context.GetMessage( ";") + StringUtil.Trim( StringUtil.Str( (decimal)(A1636GAMUsrSecPolId), 10, 0));
             // Stores the disabled flag encrypted, the same way it is read in the record above. The
             // null indicator is cleared so the update writes the value instead of NULL.
             A1635GAMUsrDis = GeneXus.Encryption.Crypto.Encrypt64( AV10GAMUsrDis, AV20Key);
