@@ -55,9 +55,8 @@ namespace com.jalnora.gxportal {
       {
          this.AV13GAMLstPar = aP0_GAMLstPar;
          this.AV14GAMLstRolRolPar = aP1_GAMLstRolRolPar;
-         // The result collection comes from the field, which is null unless set earlier, so the
-         // caller of this overload must not rely on an initial list.
-         this.AV8GAMLstRol = aP2_GAMLstRol;
+         // This overload starts from a new empty result collection, as it has no list argument.
+         this.AV8GAMLstRol = new GxObjectCollection( context, "GAMRolSDT", "GXportal52Setup_HF", "SdtGAMRolSDT", "com.jalnora.gxportal");
          initialize();
          executePrivate();
          aP0_GAMLstPar=this.AV13GAMLstPar;
