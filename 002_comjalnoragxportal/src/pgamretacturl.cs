@@ -255,11 +255,16 @@ namespace com.jalnora.gxportal {
                      if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV37GAMProObjParAdd)) )
                      {
                         // The query string is already open if the stored parameters or the session
-                        // key were written, so a comma is used. Otherwise this value opens it with
-                        // "?".
-                        if ( ! String.IsNullOrEmpty(StringUtil.RTrim( A2341GAMProActPar)) || ( A2342GAMProActSecPar == 1 ) )
+                        // key were written. After stored parameters a comma is used; after the key
+                        // alone its trailing comma already separates. Otherwise this value opens it
+                        // with "?".
+                        if ( ! String.IsNullOrEmpty(StringUtil.RTrim( A2341GAMProActPar)) )
                         {
                            AV24Link = AV24Link + context.GetMessage( ",", "") + StringUtil.Trim( AV37GAMProObjParAdd);
+                        }
+                        else if ( A2342GAMProActSecPar == 1 )
+                        {
+                           AV24Link = AV24Link + StringUtil.Trim( AV37GAMProObjParAdd);
                         }
                         else
                         {
@@ -270,9 +275,13 @@ namespace com.jalnora.gxportal {
                      {
                         // Same separator rule as above, now also counting the caller's extra
                         // object parameters as something that opens the query string.
-                        if ( ! String.IsNullOrEmpty(StringUtil.RTrim( A2341GAMProActPar)) || ( A2342GAMProActSecPar == 1 ) || ! String.IsNullOrEmpty(StringUtil.RTrim( AV37GAMProObjParAdd)) )
+                        if ( ! String.IsNullOrEmpty(StringUtil.RTrim( A2341GAMProActPar)) || ! String.IsNullOrEmpty(StringUtil.RTrim( AV37GAMProObjParAdd)) )
                         {
                            AV24Link = AV24Link + context.GetMessage( ",", "") + StringUtil.Trim( AV18GXPPParm.gxTpr_Useraddpar);
+                        }
+                        else if ( A2342GAMProActSecPar == 1 )
+                        {
+                           AV24Link = AV24Link + StringUtil.Trim( AV18GXPPParm.gxTpr_Useraddpar);
                         }
                         else
                         {
