@@ -101,7 +101,7 @@ namespace com.jalnora.gxportal
 			objpgamretusrlogin.AV8GAMUsr = aP0_GAMUsr;
 			objpgamretusrlogin.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objpgamretusrlogin.executePrivateCatch));
-			aP0_GAMUsr=this.AV8GAMUsr;
+			aP0_GAMUsr=objpgamretusrlogin.AV8GAMUsr;
 		}
 
 		private void executePrivateCatch( object stateInfo )
