@@ -67,7 +67,7 @@ public class pgamretusrpwd : GeneXus.Procedure.GXProcedure
 	public SdtGAMApiParSDT executeUdp( ref SdtGAMRetUsrPwdSDT aP0_GAMRetUsrPwd )
 	{
 		this.AV9GAMRetUsrPwd = aP0_GAMRetUsrPwd;
-		this.AV11GAMApiParm = aP1_GAMApiParm;
+		this.AV11GAMApiParm = new SdtGAMApiParSDT(context);
 		initialize();
 		executePrivate();
 		aP0_GAMRetUsrPwd=this.AV9GAMRetUsrPwd;
