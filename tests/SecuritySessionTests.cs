@@ -215,6 +215,15 @@ namespace gxportal.Tests
          Assert.Equal(32, chk.gxTpr_Gamerror.gxTpr_Gamerrid);
          Assert.Equal(1, extSes.gxTpr_Gamusranonymous);
          Assert.Equal("F", SessionColumn("GAMUsrSesSts", Gam.Current(context).gxTpr_Gamusrsesid));
+
+         var unreadable = new SdtGAMSecExtSesParSDT(other);
+         unreadable.gxTpr_Gamsecextsesmode = "CHK";
+         unreadable.gxTpr_Gamrepid = 1;
+         unreadable.gxTpr_Gamusrid = ann;
+         unreadable.gxTpr_Gamsecextkey = "not a token";
+         new pgamsecextses(other).execute(ref extSes, ref unreadable);
+         Assert.Equal(30, unreadable.gxTpr_Gamerror.gxTpr_Gamerrid);
+         Assert.Equal(1, extSes.gxTpr_Gamusranonymous);
          other.CloseConnections();
       }
 

@@ -140,7 +140,7 @@ namespace com.jalnora.gxportal {
             AV8GAMSecSes.gxTpr_Gamusranonymous = 1;
             // The token is the encrypted form of "date;sessionId;unq1", the same string that "RET"
             // mode builds. If decryption gives an empty result, the whole session lookup is
-            // skipped and the error code stays 0.
+            // skipped and the session counts as not found.
             AV12GAMSecExtKey = Crypto.Decrypt64( AV9GAMSecExtSesPar.gxTpr_Gamsecextkey, AV11Key);
             if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV12GAMSecExtKey)) )
             {
@@ -261,6 +261,11 @@ namespace com.jalnora.gxportal {
                   AV9GAMSecExtSesPar.gxTpr_Gamerror.gxTpr_Gamerr = 1;
                   AV9GAMSecExtSesPar.gxTpr_Gamerror.gxTpr_Gamerrid = 30;
                }
+            }
+            else
+            {
+               AV9GAMSecExtSesPar.gxTpr_Gamerror.gxTpr_Gamerr = 1;
+               AV9GAMSecExtSesPar.gxTpr_Gamerror.gxTpr_Gamerrid = 30;
             }
             // After any error the result stays anonymous, and no user data is loaded.
             if ( AV9GAMSecExtSesPar.gxTpr_Gamerror.gxTpr_Gamerr == 1 )
