@@ -43,6 +43,7 @@ namespace com.jalnora.gxportal {
 
       public SdtGAMSecParSDT executeUdp( String aP0_GAMCookieMode )
       {
+         aP1_GAMSecPar = new SdtGAMSecParSDT(context);
          execute(aP0_GAMCookieMode, ref aP1_GAMSecPar);
          return AV8GAMSecPar ;
       }
