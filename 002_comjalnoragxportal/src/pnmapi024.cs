@@ -78,8 +78,8 @@ namespace com.jalnora.gxportal {
 			objpnmapi024.AV19NWApiParms = aP1_NWApiParms;
 			objpnmapi024.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback( objpnmapi024.executePrivateCatch ));
-			aP0_NMPIWCProp=this.AV16NMPIWCProp;
-			aP1_NWApiParms=this.AV19NWApiParms;
+			aP0_NMPIWCProp=objpnmapi024.AV16NMPIWCProp;
+			aP1_NWApiParms=objpnmapi024.AV19NWApiParms;
 		}
 
 		private void executePrivateCatch(object stateInfo)
