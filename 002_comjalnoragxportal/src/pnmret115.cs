@@ -136,7 +136,7 @@ namespace com.jalnora.gxportal
                }
                // The remainder after the closing marker is appended only when something follows
                // it. The length argument simply reaches past the end, so everything left is taken.
-               if ( AV16Length > AV13End )
+               if ( AV16Length >= AV13End )
                {
                   AV11TextAUX = AV11TextAUX + StringUtil.Substring( AV15NMAddPar, AV13End, AV16Length);
                }
