@@ -81,8 +81,8 @@ namespace com.jalnora.gxportal {
          objpnwapieventlog.AV10GXPAPIParm = aP1_GXPAPIParm;
          objpnwapieventlog.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objpnwapieventlog.executePrivateCatch),null);
-         aP0_GXPEventLog=this.AV9GXPEventLog;
-         aP1_GXPAPIParm=this.AV10GXPAPIParm;
+         aP0_GXPEventLog=objpnwapieventlog.AV9GXPEventLog;
+         aP1_GXPAPIParm=objpnwapieventlog.AV10GXPAPIParm;
       }
 
       /// <summary>
