@@ -66,9 +66,9 @@ namespace com.jalnora.gxportal {
 			objpnwapiportalcache.AV8GXPPortalCache = aP2_GXPPortalCache;
 			objpnwapiportalcache.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objpnwapiportalcache.executePrivateCatch));
-			aP0_NMWebSiteId=this.AV9NMWebSiteId;
-			aP1_ModeGetSet=this.AV10ModeGetSet;
-			aP2_GXPPortalCache=this.AV8GXPPortalCache;
+			aP0_NMWebSiteId=objpnwapiportalcache.AV9NMWebSiteId;
+			aP1_ModeGetSet=objpnwapiportalcache.AV10ModeGetSet;
+			aP2_GXPPortalCache=objpnwapiportalcache.AV8GXPPortalCache;
 		}
 
 		void executePrivateCatch(object stateInfo)
