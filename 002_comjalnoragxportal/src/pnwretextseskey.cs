@@ -74,9 +74,9 @@ namespace com.jalnora.gxportal
 			objpnwretextseskey.AV12GXPSecPar = "" ;
 			objpnwretextseskey.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(objpnwretextseskey.executePrivateCatch);
-			aP0_GXPPParm=this.AV9GXPPParm;
-			aP1_GXPCParm=this.AV8GXPCParm;
-			// These outputs come from this instance, not from the one queued on the pool thread,
+			aP0_GXPPParm=objpnwretextseskey.AV9GXPPParm;
+			aP1_GXPCParm=objpnwretextseskey.AV8GXPCParm;
+			// This output comes from this instance, not from the one queued on the pool thread,
 			// so the built key is not returned from this path.
 			aP2_GXPSecPar=this.AV12GXPSecPar;
 		}
