@@ -116,11 +116,11 @@ namespace com.jalnora.gxportal
          // A blank or whitespace-only address skips parsing and leaves the result empty.
          if ( ! ( String.IsNullOrEmpty(StringUtil.RTrim( AV8url)) ) )
          {
-            if ( GxRegex.IsMatch(AV8url,"(https?)://([^:/]*)(?::([0-9]*))?(?:/(.*)/|/)?([^?]*)\\??(.*)") )
+            if ( GxRegex.IsMatch(AV8url,"(https?)://([^:/]*)(?::([0-9]*))?(?:/([^?]*)/|/)?([^?]*)\\??(.*)") )
             {
                // The match collection is one-based, so Item(1) is the first match; Groups.Item(n)
                // is the nth capture group from the pattern above.
-               AV16urlParts = GxRegex.Matches(AV8url,"(https?)://([^:/]*)(?::([0-9]*))?(?:/(.*)/|/)?([^?]*)\\??(.*)");
+               AV16urlParts = GxRegex.Matches(AV8url,"(https?)://([^:/]*)(?::([0-9]*))?(?:/([^?]*)/|/)?([^?]*)\\??(.*)");
                if ( AV10protocol )
                {
                   AV9suburl = (string)(AV9suburl) + ((GxRegexMatch)((Object) ( ((GxSimpleCollection) AV16urlParts).Item(1))) ).Groups.Item(1);
