@@ -62,7 +62,7 @@ namespace com.jalnora.gxportal
          objcataloggetbytoken.AV8NMCtlgId = 0 ;
          objcataloggetbytoken.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objcataloggetbytoken.executePrivateCatch));
-         aP1_NWLngId=this.AV11NWLngId;
+         aP1_NWLngId=objcataloggetbytoken.AV11NWLngId;
          aP3_NMCtlgId=this.AV8NMCtlgId;
       }
 

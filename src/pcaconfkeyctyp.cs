@@ -69,7 +69,7 @@ namespace com.jalnora.gxportal
 			objpcaconfkeyctyp.AV10CAFlgFkeyCtyp = 0 ;
 			objpcaconfkeyctyp.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback( objpcaconfkeyctyp.executePrivateCatch ));
-			aP1_CACtypAppId=this.AV9CACtypAppId;
+			aP1_CACtypAppId=objpcaconfkeyctyp.AV9CACtypAppId;
 			aP2_CAFlgFkeyCtyp=this.AV10CAFlgFkeyCtyp;
 		}
 

@@ -60,8 +60,8 @@ namespace com.jalnora.gxportal
 			objpctret056.AV9CTCaConId = aP1_CTCaConId;
 			objpctret056.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback( objpctret056.executePrivateCatch ));
-			aP0_CTConIdMain=this.AV8CTConIdMain;
-			aP1_CTCaConId=this.AV9CTCaConId;
+			aP0_CTConIdMain=objpctret056.AV8CTConIdMain;
+			aP1_CTCaConId=objpctret056.AV9CTCaConId;
 		}
 
 		private void executePrivateCatch( object stateInfo )

@@ -54,8 +54,8 @@ namespace com.jalnora.gxportal {
          objpgamapiaud.AV9GAMApiParm = aP1_GAMApiParm;
          objpgamapiaud.initialize();
          ThreadPool.QueueUserWorkItem( objpgamapiaud.executePrivateCatch );
-         aP0_GAMAud=this.AV8GAMAud;
-         aP1_GAMApiParm=this.AV9GAMApiParm;
+         aP0_GAMAud=objpgamapiaud.AV8GAMAud;
+         aP1_GAMApiParm=objpgamapiaud.AV9GAMApiParm;
       }
 
       private void executePrivateCatch( object stateInfo )

@@ -52,8 +52,8 @@ namespace com.jalnora.gxportal {
          objpgamapiprorol.AV9GAMApiPar = aP1_GAMApiPar;
          objpgamapiprorol.initialize();
          ThreadPool.QueueUserWorkItem( objpgamapiprorol.executePrivateCatch );
-         aP0_GAMProRol=this.AV8GAMProRol;
-         aP1_GAMApiPar=this.AV9GAMApiPar;
+         aP0_GAMProRol=objpgamapiprorol.AV8GAMProRol;
+         aP1_GAMApiPar=objpgamapiprorol.AV9GAMApiPar;
       }
 
       private void executePrivateCatch( object stateInfo )

@@ -52,8 +52,8 @@ namespace com.jalnora.gxportal {
          objpgamapiusrmemrol.AV9GAMApiPar = aP1_GAMApiPar;
          objpgamapiusrmemrol.initialize();
          ThreadPool.QueueUserWorkItem( objpgamapiusrmemrol.executePrivateCatch );
-         aP0_GAMUsrMemRol=this.AV8GAMUsrMemRol;
-         aP1_GAMApiPar=this.AV9GAMApiPar;
+         aP0_GAMUsrMemRol=objpgamapiusrmemrol.AV8GAMUsrMemRol;
+         aP1_GAMApiPar=objpgamapiusrmemrol.AV9GAMApiPar;
       }
 
       private void executePrivateCatch( object stateInfo )

@@ -52,7 +52,7 @@ namespace com.jalnora.gxportal {
          objpgamlstusrblocked.AV9GAMUsrBlocked = aP1_GAMUsrBlocked;
          objpgamlstusrblocked.initialize();
          ThreadPool.QueueUserWorkItem( objpgamlstusrblocked.executePrivateCatch );
-         aP1_GAMUsrBlocked=this.AV9GAMUsrBlocked;
+         aP1_GAMUsrBlocked=objpgamlstusrblocked.AV9GAMUsrBlocked;
       }
 
       private void executePrivateCatch( object stateInfo )

@@ -49,7 +49,7 @@ namespace com.jalnora.gxportal {
          objpgamretsecpoldata.AV8GAMSecPol = aP0_GAMSecPol;
          objpgamretsecpoldata.initialize();
          ThreadPool.QueueUserWorkItem( objpgamretsecpoldata.executePrivateCatch );
-         aP0_GAMSecPol=this.AV8GAMSecPol;
+         aP0_GAMSecPol=objpgamretsecpoldata.AV8GAMSecPol;
       }
 
       private void executePrivateCatch( object stateInfo )

@@ -43,7 +43,7 @@ namespace com.jalnora.gxportal {
          objpgamretsession.AV8GAMSecSes = aP0_GAMSecSes;
          objpgamretsession.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem( objpgamretsession.executePrivateCatch );
-         aP0_GAMSecSes=this.AV8GAMSecSes;
+         aP0_GAMSecSes=objpgamretsession.AV8GAMSecSes;
       }
 
       private void executePrivateCatch( object stateInfo )

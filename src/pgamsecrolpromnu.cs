@@ -60,7 +60,7 @@ namespace com.jalnora.gxportal {
          objpgamsecrolpromnu.AV11Permission = "" ;
          objpgamsecrolpromnu.initialize();
          ThreadPool.QueueUserWorkItem( objpgamsecrolpromnu.executePrivateCatch );
-         aP2_GAMApiPar=this.AV12GAMApiPar;
+         aP2_GAMApiPar=objpgamsecrolpromnu.AV12GAMApiPar;
          aP3_Permission=this.AV11Permission;
       }
 

@@ -54,9 +54,9 @@ namespace com.jalnora.gxportal
          objpnmret133.AV10NMPagInstIdInt = aP2_NMPagInstIdInt;
          objpnmret133.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objpnmret133.executePrivateCatch));
-         aP0_NMWebSiteId=this.AV8NMWebSiteId;
-         aP1_NMPagIdInt=this.AV9NMPagIdInt;
-         aP2_NMPagInstIdInt=this.AV10NMPagInstIdInt;
+         aP0_NMWebSiteId=objpnmret133.AV8NMWebSiteId;
+         aP1_NMPagIdInt=objpnmret133.AV9NMPagIdInt;
+         aP2_NMPagInstIdInt=objpnmret133.AV10NMPagInstIdInt;
       }
 
       private void executePrivateCatch( object stateInfo )

@@ -55,8 +55,8 @@ namespace com.jalnora.gxportal
          objpnwret001.AV9NumberRet = aP1_NumberRet;
          objpnwret001.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objpnwret001.executePrivateCatch));
-         aP0_NWPropNCId=this.AV8NWPropNCId;
-         aP1_NumberRet=this.AV9NumberRet;
+         aP0_NWPropNCId=objpnwret001.AV8NWPropNCId;
+         aP1_NumberRet=objpnwret001.AV9NumberRet;
       }
 
       private void executePrivateCatch( object stateInfo )

@@ -49,7 +49,7 @@ namespace com.jalnora.gxportal
          objpnwret002.AV8NWLngId = aP0_NWLngId;
          objpnwret002.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objpnwret002.executePrivateCatch));
-         aP0_NWLngId=this.AV8NWLngId;
+         aP0_NWLngId=objpnwret002.AV8NWLngId;
       }
 
       private void executePrivateCatch( object stateInfo )

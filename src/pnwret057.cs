@@ -85,14 +85,14 @@ namespace com.jalnora.gxportal
          objpnwret057.AV15LinkPage = aP7_LinkPage;
          objpnwret057.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objpnwret057.executePrivateCatch));
-         aP0_NMWebSiteId=this.AV8NMWebSiteId;
-         aP1_NMAreaId=this.AV9NMAreaId;
-         aP2_NMPagId=this.AV10NMPagId;
-         aP3_NMSectId=this.AV11NMSectId;
-         aP4_StatusView=this.AV12StatusView;
-         aP5_NMPagIdLoc=this.AV13NMPagIdLoc;
-         aP6_LinkArea=this.AV14LinkArea;
-         aP7_LinkPage=this.AV15LinkPage;
+         aP0_NMWebSiteId=objpnwret057.AV8NMWebSiteId;
+         aP1_NMAreaId=objpnwret057.AV9NMAreaId;
+         aP2_NMPagId=objpnwret057.AV10NMPagId;
+         aP3_NMSectId=objpnwret057.AV11NMSectId;
+         aP4_StatusView=objpnwret057.AV12StatusView;
+         aP5_NMPagIdLoc=objpnwret057.AV13NMPagIdLoc;
+         aP6_LinkArea=objpnwret057.AV14LinkArea;
+         aP7_LinkPage=objpnwret057.AV15LinkPage;
       }
 
       private void executePrivateCatch( object stateInfo )

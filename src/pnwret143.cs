@@ -65,10 +65,10 @@ namespace com.jalnora.gxportal
          objpnwret143.AV11NMPagId = aP3_NMPagId;
          objpnwret143.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objpnwret143.executePrivateCatch));
-         aP0_NMWebSiteId=this.AV8NMWebSiteId;
-         aP1_GAMProId=this.AV9GAMProId;
-         aP2_NMAreaId=this.AV10NMAreaId;
-         aP3_NMPagId=this.AV11NMPagId;
+         aP0_NMWebSiteId=objpnwret143.AV8NMWebSiteId;
+         aP1_GAMProId=objpnwret143.AV9GAMProId;
+         aP2_NMAreaId=objpnwret143.AV10NMAreaId;
+         aP3_NMPagId=objpnwret143.AV11NMPagId;
       }
 
       private void executePrivateCatch( object stateInfo )

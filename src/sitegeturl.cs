@@ -59,9 +59,9 @@ namespace com.jalnora.gxportal
          objsitegeturl.AV10NMWebSiteURLWebPages = aP2_NMWebSiteURLWebPages;
          objsitegeturl.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objsitegeturl.executePrivateCatch));
-         aP0_NMWebSiteId=this.AV8NMWebSiteId;
-         aP1_NMWebSiteDomain=this.AV9NMWebSiteDomain;
-         aP2_NMWebSiteURLWebPages=this.AV10NMWebSiteURLWebPages;
+         aP0_NMWebSiteId=objsitegeturl.AV8NMWebSiteId;
+         aP1_NMWebSiteDomain=objsitegeturl.AV9NMWebSiteDomain;
+         aP2_NMWebSiteURLWebPages=objsitegeturl.AV10NMWebSiteURLWebPages;
       }
 
       private void executePrivateCatch( object stateInfo )

@@ -62,7 +62,8 @@ namespace com.jalnora.gxportal
       }
 
       /// <summary>
-      /// The out values are read from this instance right away, not from the queued one.
+      /// The ref value is handed back from the queued instance; the out value is read from this
+      /// instance right away, not from the queued one.
       /// </summary>
       public void executeSubmit( int aP0_NMWebSiteId ,
                                  ref String aP1_NWLngId ,
@@ -77,7 +78,7 @@ namespace com.jalnora.gxportal
          objareagetbytoken.AV8NMAreaId = 0 ;
          objareagetbytoken.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objareagetbytoken.executePrivateCatch));
-         aP1_NWLngId=this.AV11NWLngId;
+         aP1_NWLngId=objareagetbytoken.AV11NWLngId;
          aP3_NMAreaId=this.AV8NMAreaId;
       }
 

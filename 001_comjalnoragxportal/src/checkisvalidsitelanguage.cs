@@ -66,7 +66,7 @@ namespace com.jalnora.gxportal
 			objcheckisvalidsitelanguage.AV11NWLngId = aP2_NWLngId;
 			objcheckisvalidsitelanguage.initialize();
 			ThreadPool.QueueUserWorkItem(executePrivateCatch,objcheckisvalidsitelanguage);
-			aP2_NWLngId=this.AV11NWLngId;
+			aP2_NWLngId=objcheckisvalidsitelanguage.AV11NWLngId;
 		}
 
 		private void executePrivateCatch(object stateInfo)

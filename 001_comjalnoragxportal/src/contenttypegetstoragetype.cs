@@ -83,8 +83,8 @@ namespace com.jalnora.gxportal {
          objcontenttypegetstoragetype.AV14StorageType = aP1_StorageType;
          objcontenttypegetstoragetype.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objcontenttypegetstoragetype.executePrivateCatch));
-         aP0_CTConTypId=this.AV8CTConTypId;
-         aP1_StorageType=this.AV14StorageType;
+         aP0_CTConTypId=objcontenttypegetstoragetype.AV8CTConTypId;
+         aP1_StorageType=objcontenttypegetstoragetype.AV14StorageType;
       }
 
       private void executePrivateCatch( Object stateInfo )

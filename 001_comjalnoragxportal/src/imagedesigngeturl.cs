@@ -89,10 +89,10 @@ namespace com.jalnora.gxportal
 			objimagedesigngeturl.AV11ImgPath = aP3_ImgPath;
 			objimagedesigngeturl.initialize();
 			ThreadPool.QueueUserWorkItem(new WaitCallback(objimagedesigngeturl.executePrivateCatch),null);
-			aP0_NMWebSiteID=this.AV8NMWebSiteID;
-			aP1_NMImgID=this.AV9NMImgID;
-			aP2_NWLngID=this.AV10NWLngID;
-			aP3_ImgPath=this.AV11ImgPath;
+			aP0_NMWebSiteID=objimagedesigngeturl.AV8NMWebSiteID;
+			aP1_NMImgID=objimagedesigngeturl.AV9NMImgID;
+			aP2_NWLngID=objimagedesigngeturl.AV10NWLngID;
+			aP3_ImgPath=objimagedesigngeturl.AV11ImgPath;
 		}
 
 		/// <summary>

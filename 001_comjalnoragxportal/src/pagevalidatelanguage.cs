@@ -77,7 +77,7 @@ namespace com.jalnora.gxportal
 			objpagevalidatelanguage.AV12NWLngId = aP4_NWLngId;
 			objpagevalidatelanguage.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback( executePrivateCatch ),objpagevalidatelanguage);
-			aP4_NWLngId=this.AV12NWLngId;
+			aP4_NWLngId=objpagevalidatelanguage.AV12NWLngId;
 		}
 
 		private void executePrivateCatch( object stateInfo )

@@ -69,8 +69,7 @@ namespace com.jalnora.gxportal
 
 		/// <summary>
 		/// The call returns at once while the worker thread runs on its own instance. The ref
-		/// arguments are handed back from this instance, not from the worker, so they do not show
-		/// its results.
+		/// arguments are handed back from that instance, which still holds the caller's values.
 		/// </summary>
 		public void executeSubmit( ref SdtCAAppSDT aP0_CAApp ,
                                  ref SdtCAApiParmsSDT aP1_CAApiParms )
@@ -83,8 +82,8 @@ namespace com.jalnora.gxportal
 			// The worker logs any exception to the event log and then rethrows it on a pool
 			// thread, where no caller can catch it.
 			System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback( objpcaapiapp.executePrivateCatch ));
-			aP0_CAApp=this.AV8CAApp;
-			aP1_CAApiParms=this.AV9CAApiParms;
+			aP0_CAApp=objpcaapiapp.AV8CAApp;
+			aP1_CAApiParms=objpcaapiapp.AV9CAApiParms;
 		}
 
 		private void executePrivateCatch( Object stateInfo )

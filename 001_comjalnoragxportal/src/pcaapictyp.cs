@@ -64,8 +64,7 @@ namespace com.jalnora.gxportal
 
 		/// <summary>
 		/// Runs on a thread-pool worker through a new instance that builds its own context. The ref
-		/// parameters are assigned from this instance's fields, not from the worker, so they carry
-		/// no results of the queued run.
+		/// parameters are assigned from the worker's fields, which still hold the caller's values.
 		/// </summary>
 		public void executeSubmit( ref SdtCACtypSDT aP0_CACtyp ,
 								   ref SdtCAApiParmsSDT aP1_CAApiParms )
@@ -76,8 +75,8 @@ namespace com.jalnora.gxportal
 			objpcaapictyp.AV9CAApiParms = aP1_CAApiParms;
 			objpcaapictyp.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objpcaapictyp.executePrivateCatch));
-			aP0_CACtyp = this.AV8CACtyp;
-			aP1_CAApiParms = this.AV9CAApiParms;
+			aP0_CACtyp = objpcaapictyp.AV8CACtyp;
+			aP1_CAApiParms = objpcaapictyp.AV9CAApiParms;
 		}
 		private void executePrivateCatch( Object stateInfo )
 		{

@@ -67,7 +67,7 @@ namespace com.jalnora.gxportal
 			objpcacondlt.AV10CACtypAppId = aP1_CACtypAppId;
 			objpcacondlt.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback( objpcacondlt.executePrivateCatch ));
-			aP1_CACtypAppId=this.AV10CACtypAppId;
+			aP1_CACtypAppId=objpcacondlt.AV10CACtypAppId;
 		}
 
 		private void executePrivateCatch( object stateInfo )

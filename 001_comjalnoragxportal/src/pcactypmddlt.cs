@@ -77,9 +77,9 @@ namespace com.jalnora.gxportal {
          objpcactypmddlt.AV9CACtypAppId = aP1_CACtypAppId;
          objpcactypmddlt.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback( objpcactypmddlt.executePrivateCatch ),(Object)(null));
-         // Copies this instance's own value back, since the queued object runs later on a pool
-         // thread.
-         aP1_CACtypAppId=this.AV9CACtypAppId;
+         // Copies the queued object's value back, which is still the caller's, since that object
+         // runs later on a pool thread.
+         aP1_CACtypAppId=objpcactypmddlt.AV9CACtypAppId;
       }
 
       private void executePrivateCatch( object stateInfo )

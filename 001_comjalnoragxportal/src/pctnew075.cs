@@ -76,7 +76,7 @@ namespace com.jalnora.gxportal
          // The work runs on a thread-pool thread, so this method returns before it finishes.
          System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback( objpctnew075.executePrivateCatch ));
          aP1_CACtyp=this.AV9CACtyp;
-         aP2_CAError=this.AV12CAError;
+         aP2_CAError=objpctnew075.AV12CAError;
       }
 
       private void executePrivateCatch( object stateInfo )

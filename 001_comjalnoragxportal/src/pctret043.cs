@@ -63,8 +63,8 @@ namespace com.jalnora.gxportal
 			objpctret043.AV9CTConTypId = aP1_CTConTypId;
 			objpctret043.initialize();
 			ThreadPool.QueueUserWorkItem(executePrivateCatch,objpctret043);
-			aP0_CTConIdMain=this.A702CTConIdMain;
-			aP1_CTConTypId=this.AV9CTConTypId;
+			aP0_CTConIdMain=objpctret043.A702CTConIdMain;
+			aP1_CTConTypId=objpctret043.AV9CTConTypId;
 		}
 
 		private void executePrivateCatch(object stateInfo)

@@ -92,8 +92,8 @@ namespace com.jalnora.gxportal
 			// Runs the work on a thread-pool thread using a separately initialized instance. The
 			// caller does not wait for it to finish.
 			ThreadPool.QueueUserWorkItem( new WaitCallback( objpgamapirol.executePrivateCatch ));
-			aP0_GAMRol=this.AV9GAMRol;
-			aP1_GAMApiParm=this.AV8GAMApiParm;
+			aP0_GAMRol=objpgamapirol.AV9GAMRol;
+			aP1_GAMApiParm=objpgamapirol.AV8GAMApiParm;
 		}
 
 		/// <summary>

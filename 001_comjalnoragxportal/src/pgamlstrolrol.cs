@@ -71,9 +71,9 @@ namespace com.jalnora.gxportal
          objpgamlstrolrol.initialize();
          // Returns before the queued work completes.
          System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback( objpgamlstrolrol.executePrivateCatch ));
-         aP0_GAMLstPar=this.AV13GAMLstPar;
-         aP1_GAMLstRolRolPar=this.AV14GAMLstRolRolPar;
-         aP2_GAMLstRol=this.AV8GAMLstRol;
+         aP0_GAMLstPar=objpgamlstrolrol.AV13GAMLstPar;
+         aP1_GAMLstRolRolPar=objpgamlstrolrol.AV14GAMLstRolRolPar;
+         aP2_GAMLstRol=objpgamlstrolrol.AV8GAMLstRol;
       }
 
       private void executePrivateCatch( object stateInfo )

@@ -204,16 +204,16 @@ namespace com.jalnora.gxportal {
          objpnmret099.AV9Link = aP22_Link;
          objpnmret099.initialize();
          ThreadPool.QueueUserWorkItem( new WaitCallback( objpnmret099.executePrivateCatch));
-         aP15_LinkCatalog=this.AV11LinkCatalog;
-         aP16_LinkArea=this.AV10LinkArea;
-         aP17_LinkPage=this.AV45LinkPage;
-         // The out values copy this instance's fields, not those of the queued worker, so they
-         // return what the caller passed in and never the computed link.
-         aP18_LinkExternal=this.AV12LinkExternal;
-         aP19_LinkNewWin=this.AV43LinkNewWin;
-         aP20_RequirementType=this.AV22RequirementType;
-         aP21_Access=this.AV18Access;
-         aP22_Link=this.AV9Link;
+         aP15_LinkCatalog=objpnmret099.AV11LinkCatalog;
+         aP16_LinkArea=objpnmret099.AV10LinkArea;
+         aP17_LinkPage=objpnmret099.AV45LinkPage;
+         // The ref values copy the queued worker's fields before it runs, so they return what the
+         // caller passed in and never the computed link.
+         aP18_LinkExternal=objpnmret099.AV12LinkExternal;
+         aP19_LinkNewWin=objpnmret099.AV43LinkNewWin;
+         aP20_RequirementType=objpnmret099.AV22RequirementType;
+         aP21_Access=objpnmret099.AV18Access;
+         aP22_Link=objpnmret099.AV9Link;
       }
 
       private void executePrivateCatch( object stateInfo )

@@ -58,8 +58,8 @@ namespace com.jalnora.gxportal
 		}
 
 		/// <summary>
-		/// Queues the lookup in a new instance and returns this instance's field at once, not the
-		/// looked-up page type.
+		/// Queues the lookup in a new instance and returns that instance's field at once, which
+		/// still holds the caller's value, not the looked-up page type.
 		/// </summary>
 		public void executeSubmit( int aP0_NMWebSiteId ,
 			int aP1_NMPagId ,
@@ -72,7 +72,7 @@ namespace com.jalnora.gxportal
 			objpnmret117.AV10NMPagType = aP2_NMPagType;
 			objpnmret117.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback( objpnmret117.executePrivateCatch ));
-			aP2_NMPagType=this.AV10NMPagType;
+			aP2_NMPagType=objpnmret117.AV10NMPagType;
 		}
 
 		private void executePrivateCatch( object stateInfo )

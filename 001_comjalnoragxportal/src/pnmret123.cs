@@ -76,7 +76,7 @@ public class pnmret123 : GXProcedure
       // The work runs on a thread-pool thread with a fresh instance, so its result is not copied
       // back into the caller's ref argument.
       System.Threading.ThreadPool.QueueUserWorkItem(objpnmret123.executePrivateCatch);
-      aP1_NMWebSiteCAAppId=this.AV9NMWebSiteCAAppId;
+      aP1_NMWebSiteCAAppId=objpnmret123.AV9NMWebSiteCAAppId;
    }
 
    private void executePrivateCatch( object stateInfo )

@@ -75,7 +75,7 @@ namespace com.jalnora.gxportal
 
 		/// <summary>
 		/// The work runs on a pool thread against a new instance. The values copied back here come
-		/// from this instance, not from that worker.
+		/// from that worker, which still holds the caller's values.
 		/// </summary>
 		public void executeSubmit( ref SdtNWRolWebSDT aP0_NWRolWeb ,
                                  ref SdtGAMRolSDT aP1_GAMRol ,
@@ -88,9 +88,9 @@ namespace com.jalnora.gxportal
 			objpnwapi054.AV8GAMApiPar = aP2_GAMApiPar;
 			objpnwapi054.initialize();
 			ThreadPool.QueueUserWorkItem(new WaitCallback (executePrivateCatch),(Object) (objpnwapi054));
-			aP0_NWRolWeb=this.AV10NWRolWeb;
-			aP1_GAMRol=this.AV9GAMRol;
-			aP2_GAMApiPar=this.AV8GAMApiPar;
+			aP0_NWRolWeb=objpnwapi054.AV10NWRolWeb;
+			aP1_GAMRol=objpnwapi054.AV9GAMRol;
+			aP2_GAMApiPar=objpnwapi054.AV8GAMApiPar;
 		}
 
 		private void executePrivateCatch( Object stateInfo )

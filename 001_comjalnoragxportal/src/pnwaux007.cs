@@ -106,12 +106,12 @@ namespace com.jalnora.gxportal {
 			objpnwaux007.AV22Message = aP5_Message;
 			objpnwaux007.initialize();
 			ThreadPool.QueueUserWorkItem( new WaitCallback( objpnwaux007.executePrivateCatch ));
-			aP0_NMWebSiteID=this.AV30NMWebSiteID;
-			aP1_GAMRetUsrPwd=this.AV40GAMRetUsrPwd;
-			aP2_MailSubject=this.AV21MailSubject;
-			aP3_lbl_User=this.AV42lbl_User;
-			aP4_lbl_Password=this.AV41lbl_Password;
-			aP5_Message=this.AV22Message;
+			aP0_NMWebSiteID=objpnwaux007.AV30NMWebSiteID;
+			aP1_GAMRetUsrPwd=objpnwaux007.AV40GAMRetUsrPwd;
+			aP2_MailSubject=objpnwaux007.AV21MailSubject;
+			aP3_lbl_User=objpnwaux007.AV42lbl_User;
+			aP4_lbl_Password=objpnwaux007.AV41lbl_Password;
+			aP5_Message=objpnwaux007.AV22Message;
 		}
 
 		private void executePrivateCatch( object stateInfo )

@@ -69,12 +69,12 @@ namespace com.jalnora.gxportal {
          objpnwret005.AV11NroField = aP1_NroField;
          objpnwret005.AV13ValField = aP2_ValField;
          objpnwret005.initialize();
-         // The copies back below read this instance, not the queued one, so callers never get the
-         // queued result.
+         // The copies back below read the queued instance before it runs, so callers get their own
+         // values and never the queued result.
          ThreadPool.QueueUserWorkItem( objpnwret005.executePrivateCatch);
-         aP0_Text=this.AV12Text;
-         aP1_NroField=this.AV11NroField;
-         aP2_ValField=this.AV13ValField;
+         aP0_Text=objpnwret005.AV12Text;
+         aP1_NroField=objpnwret005.AV11NroField;
+         aP2_ValField=objpnwret005.AV13ValField;
       }
 
       private void executePrivateCatch( object stateInfo )

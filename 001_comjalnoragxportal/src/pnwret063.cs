@@ -86,7 +86,7 @@ namespace com.jalnora.gxportal {
       }
 
       /// <summary>
-      /// The ref values are copied from this instance, not the worker, so callers get their own
+      /// The ref values are copied from the worker before it runs, so callers get their own
       /// inputs back unchanged.
       /// </summary>
       public void executeSubmit( ref int aP0_NMWebSiteID ,
@@ -100,9 +100,9 @@ namespace com.jalnora.gxportal {
          objpnwret063.AV9NMWebSiteHomePagId = aP2_NMWebSiteHomePagId;
          objpnwret063.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objpnwret063.executePrivateCatch));
-         aP0_NMWebSiteID=this.AV8NMWebSiteID;
-         aP1_NMWebSiteHomeAreaId=this.AV10NMWebSiteHomeAreaId;
-         aP2_NMWebSiteHomePagId=this.AV9NMWebSiteHomePagId;
+         aP0_NMWebSiteID=objpnwret063.AV8NMWebSiteID;
+         aP1_NMWebSiteHomeAreaId=objpnwret063.AV10NMWebSiteHomeAreaId;
+         aP2_NMWebSiteHomePagId=objpnwret063.AV9NMWebSiteHomePagId;
       }
 
       private void executePrivateCatch( Object stateInfo )

@@ -65,8 +65,8 @@ namespace com.jalnora.gxportal
 			// The copy runs on a pool thread, so the values copied back to the caller are this
 			// instance's fields, not the queued object's results.
 			ThreadPool.QueueUserWorkItem(executePrivateCatch,objpnwret099);
-			aP0_NWRet099Parms=this.AV8NWRet099Parms;
-			aP1_NWRet099Lst=this.AV9NWRet099Lst;
+			aP0_NWRet099Parms=objpnwret099.AV8NWRet099Parms;
+			aP1_NWRet099Lst=objpnwret099.AV9NWRet099Lst;
 		}
 
 		private void executePrivateCatch(object stateInfo)

@@ -84,9 +84,9 @@ namespace com.jalnora.gxportal
 			objpnwsec006.AV9NWSecPar = aP2_NWSecPar;
 			objpnwsec006.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objpnwsec006.executePrivateCatch));
-			aP0_GXPPParm=this.AV37GXPPParm;
-			aP1_GXPC001Parm=this.AV44GXPC001Parm;
-			aP2_NWSecPar=this.AV9NWSecPar;
+			aP0_GXPPParm=objpnwsec006.AV37GXPPParm;
+			aP1_GXPC001Parm=objpnwsec006.AV44GXPC001Parm;
+			aP2_NWSecPar=objpnwsec006.AV9NWSecPar;
 		}
 
 		/// <summary>

@@ -96,7 +96,7 @@ namespace com.jalnora.gxportal
 
       /// <summary>
       /// Runs the work on a thread pool thread and returns at once; the ref arguments are set from
-      /// this instance, not from the queued one.
+      /// the queued instance, which still holds the caller's values.
       /// </summary>
       public void executeSubmit( ref int aP0_NMWebSiteID ,
                                  ref int aP1_NMPagID ,
@@ -117,13 +117,13 @@ namespace com.jalnora.gxportal
          objpnmnew005.AV16Commit = aP6_Commit;
          objpnmnew005.initialize();
          ThreadPool.QueueUserWorkItem( new WaitCallback( objpnmnew005.executePrivateCatch ));
-         aP0_NMWebSiteID=this.AV8NMWebSiteID;
-         aP1_NMPagID=this.AV18NMPagID;
-         aP2_NMPagInstId=this.AV19NMPagInstId;
-         aP3_NMWebComID=this.AV13NMWebComID;
-         aP4_NMWCPropGrpId=this.AV23NMWCPropGrpId;
-         aP5_Gx_mode=this.Gx_mode;
-         aP6_Commit=this.AV16Commit;
+         aP0_NMWebSiteID=objpnmnew005.AV8NMWebSiteID;
+         aP1_NMPagID=objpnmnew005.AV18NMPagID;
+         aP2_NMPagInstId=objpnmnew005.AV19NMPagInstId;
+         aP3_NMWebComID=objpnmnew005.AV13NMWebComID;
+         aP4_NMWCPropGrpId=objpnmnew005.AV23NMWCPropGrpId;
+         aP5_Gx_mode=objpnmnew005.Gx_mode;
+         aP6_Commit=objpnmnew005.AV16Commit;
       }
 
       /// <summary>

@@ -324,8 +324,8 @@ namespace com.jalnora.gxportal
          objpgamapipromnuopt.AV9GAMApiParm = aP2_GAMApiParm;
          objpgamapipromnuopt.initialize();
          ThreadPool.QueueUserWorkItem(new WaitCallback(objpgamapipromnuopt.executePrivateCatch));
-         aP0_GAMProMnuOpt=this.AV8GAMProMnuOpt;
-         aP2_GAMApiParm=this.AV9GAMApiParm;
+         aP0_GAMProMnuOpt=objpgamapipromnuopt.AV8GAMProMnuOpt;
+         aP2_GAMApiParm=objpgamapipromnuopt.AV9GAMApiParm;
       }
 
       /// <summary>

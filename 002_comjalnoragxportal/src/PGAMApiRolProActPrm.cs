@@ -73,7 +73,7 @@ namespace com.jalnora.gxportal {
 
       /// <summary>
       /// Queues the work on the thread pool and returns at once. The worker is a separate instance
-      /// with its own context, so its results never reach the caller's references.
+      /// with its own context; the references handed back are the caller's own objects.
       /// </summary>
       public void executeSubmit( ref SdtGAMRolProActPrmSDT aP0_GAMRolProActPrm ,
                                  SdtGAMRolProActPrmParSDT aP1_GAMRolProActPrmPar ,
@@ -86,8 +86,8 @@ namespace com.jalnora.gxportal {
          objpgamapirolproactprm.AV8GAMApiPar = aP2_GAMApiPar;
          objpgamapirolproactprm.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback( objpgamapirolproactprm.executePrivateCatch ));
-         aP0_GAMRolProActPrm=this.AV9GAMRolProActPrm;
-         aP2_GAMApiPar=this.AV8GAMApiPar;
+         aP0_GAMRolProActPrm=objpgamapirolproactprm.AV9GAMRolProActPrm;
+         aP2_GAMApiPar=objpgamapirolproactprm.AV8GAMApiPar;
       }
 
       /// <summary>

@@ -138,16 +138,16 @@ namespace com.jalnora.gxportal {
          objpnmapi003.AV24Commit = aP9_Commit;
          objpnmapi003.initialize();
          ThreadPool.QueueUserWorkItem( new WaitCallback( objpnmapi003.executePrivateCatch ));
-         aP0_NMWebSiteId=this.AV10NMWebSiteId;
-         aP1_TypeOpt=this.AV11TypeOpt;
-         aP2_NMAreaId=this.AV12NMAreaId;
-         aP3_NMAreaLngId=this.AV22NMAreaLngId;
-         aP4_NMAreaDsc=this.AV8NMAreaDsc;
-         aP5_NMAreaMsgBotton=this.AV9NMAreaMsgBotton;
-         aP6_NMAreaToken=this.AV25NMAreaToken;
-         aP7_NMAreaLngStatus=this.AV27NMAreaLngStatus;
-         aP8_NMAreaLngDefault=this.AV28NMAreaLngDefault;
-         aP9_Commit=this.AV24Commit;
+         aP0_NMWebSiteId=objpnmapi003.AV10NMWebSiteId;
+         aP1_TypeOpt=objpnmapi003.AV11TypeOpt;
+         aP2_NMAreaId=objpnmapi003.AV12NMAreaId;
+         aP3_NMAreaLngId=objpnmapi003.AV22NMAreaLngId;
+         aP4_NMAreaDsc=objpnmapi003.AV8NMAreaDsc;
+         aP5_NMAreaMsgBotton=objpnmapi003.AV9NMAreaMsgBotton;
+         aP6_NMAreaToken=objpnmapi003.AV25NMAreaToken;
+         aP7_NMAreaLngStatus=objpnmapi003.AV27NMAreaLngStatus;
+         aP8_NMAreaLngDefault=objpnmapi003.AV28NMAreaLngDefault;
+         aP9_Commit=objpnmapi003.AV24Commit;
       }
 
       void executePrivateCatch( object stateInfo )

@@ -67,7 +67,7 @@ namespace com.jalnora.gxportal {
 
       /// <summary>
       /// The work runs on a thread-pool copy that gets its own context. The ref parameters are set
-      /// from this instance's fields, not from the copy, so they do not reflect the result.
+      /// from the copy's fields, which still hold the caller's values.
       /// </summary>
       public void executeSubmit( ref SdtNMCatalogSDT aP0_NMCatalog ,
                                  ref SdtGXPApiParmSDT aP1_GXPAPIParm )
@@ -79,8 +79,8 @@ namespace com.jalnora.gxportal {
          objpnmapi037.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(
                     executePrivateCatch ), objpnmapi037);
-         aP0_NMCatalog=this.AV28NMCatalog;
-         aP1_GXPAPIParm=this.AV30GXPAPIParm;
+         aP0_NMCatalog=objpnmapi037.AV28NMCatalog;
+         aP1_GXPAPIParm=objpnmapi037.AV30GXPAPIParm;
       }
 
       /// <summary>

@@ -67,8 +67,8 @@ namespace com.jalnora.gxportal
 
       /// <summary>
       /// The work runs on a thread-pool thread with a new instance. The ref arguments are set from
-      /// this instance's fields, not from the results of that work, and the method returns before
-      /// the work finishes.
+      /// that instance's fields, which still hold the caller's values, and the method returns
+      /// before the work finishes.
       /// </summary>
       public void executeSubmit( ref SdtNMPageSectorWebUserSDT aP0_NMPageSectorWebUser ,
                                  ref SdtNWApiParmsSDT aP1_NWApiParm )
@@ -79,8 +79,8 @@ namespace com.jalnora.gxportal
 		  objpnmapi054.AV9NWApiParm = aP1_NWApiParm;
 		  objpnmapi054.initialize();
 		  ThreadPool.QueueUserWorkItem( new WaitCallback( objpnmapi054.executePrivateCatch ));
-		  aP0_NMPageSectorWebUser=this.AV8NMPageSectorWebUser;
-		  aP1_NWApiParm=this.AV9NWApiParm;
+		  aP0_NMPageSectorWebUser=objpnmapi054.AV8NMPageSectorWebUser;
+		  aP1_NWApiParm=objpnmapi054.AV9NWApiParm;
       }
 
       private void executePrivateCatch( object stateInfo )

@@ -77,7 +77,7 @@ namespace com.jalnora.gxportal
 			objapilicensesaasextdate.AV13SaasExpDateSite = aP2_SaasExpDateSite;
 			objapilicensesaasextdate.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objapilicensesaasextdate.executePrivateCatch));
-			aP2_SaasExpDateSite=this.AV13SaasExpDateSite;
+			aP2_SaasExpDateSite=objapilicensesaasextdate.AV13SaasExpDateSite;
 		}
 
 		/// <summary>

@@ -70,9 +70,9 @@ namespace com.jalnora.gxportal
 			objchannelgethomepageid.AV10NMAreaPagIDHome = aP2_NMAreaPagIDHome;
 			objchannelgethomepageid.initialize();
 			ThreadPool.QueueUserWorkItem( new WaitCallback( objchannelgethomepageid.executePrivateCatch ));
-			aP0_NMWebSiteID=this.AV8NMWebSiteID;
-			aP1_NMAreaId=this.AV9NMAreaId;
-			aP2_NMAreaPagIDHome=this.AV10NMAreaPagIDHome;
+			aP0_NMWebSiteID=objchannelgethomepageid.AV8NMWebSiteID;
+			aP1_NMAreaId=objchannelgethomepageid.AV9NMAreaId;
+			aP2_NMAreaPagIDHome=objchannelgethomepageid.AV10NMAreaPagIDHome;
 		}
 
 		private void executePrivateCatch( object stateInfo )

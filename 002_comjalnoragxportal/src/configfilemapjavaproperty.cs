@@ -74,11 +74,12 @@ namespace com.jalnora.gxportal
 			objconfigfilemapjavaproperty.AV10PropertySection = "" ;
 			objconfigfilemapjavaproperty.AV9PropertyName = aP2_PropertyName;
 			objconfigfilemapjavaproperty.initialize();
-			// The work runs on a pool thread against a separate instance. The outputs below are
-			// read from this instance, not that one, so they do not carry the mapped result.
+			// The work runs on a pool thread against a separate instance. The out value is read
+			// from this instance and the ref value from that one, so neither carries the mapped
+			// result.
 			System.Threading.ThreadPool.QueueUserWorkItem(objconfigfilemapjavaproperty.executePrivateCatch);
 			aP1_PropertySection=this.AV10PropertySection;
-			aP2_PropertyName=this.AV9PropertyName;
+			aP2_PropertyName=objconfigfilemapjavaproperty.AV9PropertyName;
 		}
 
 		private void executePrivateCatch(Object stateInfo)

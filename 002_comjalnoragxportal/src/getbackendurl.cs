@@ -91,11 +91,11 @@ namespace com.jalnora.gxportal
 			objgetbackendurl.AV8NWParmBOPath = aP0_NWParmBOPath;
 			objgetbackendurl.AV9NWParmBOURL = aP1_NWParmBOURL;
 			objgetbackendurl.initialize();
-			// The work runs on a pool thread, so the ref arguments come back from this instance
+			// The work runs on a pool thread, so the ref arguments come back from the queued instance
 			// unchanged and never carry the fetched URL.
 			System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback(objgetbackendurl.executePrivateCatch ));
-			aP0_NWParmBOPath=this.AV8NWParmBOPath;
-			aP1_NWParmBOURL=this.AV9NWParmBOURL;
+			aP0_NWParmBOPath=objgetbackendurl.AV8NWParmBOPath;
+			aP1_NWParmBOURL=objgetbackendurl.AV9NWParmBOURL;
 		}
 
 		private void executePrivateCatch( object stateInfo )

@@ -50,7 +50,7 @@ namespace com.jalnora.gxportal
 			objgetcurrentbackendlanguage.AV9NWLngId = aP0_NWLngId;
 			objgetcurrentbackendlanguage.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objgetcurrentbackendlanguage.executePrivateCatch), null);
-			aP0_NWLngId=this.AV9NWLngId;
+			aP0_NWLngId=objgetcurrentbackendlanguage.AV9NWLngId;
 		}
 
 		private void executePrivateCatch( object stateInfo )

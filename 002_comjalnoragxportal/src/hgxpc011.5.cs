@@ -305,8 +305,8 @@ namespace com.jalnora.gxportal {
 			objpnwret098.AV9NWSystemParametersLng = aP1_NWSystemParametersLng;
 			objpnwret098.initialize();
 			ThreadPool.QueueUserWorkItem( new WaitCallback( objpnwret098.executePrivateCatch ));
-			aP0_NWParmId=this.AV8NWParmId;
-			aP1_NWSystemParametersLng=this.AV9NWSystemParametersLng;
+			aP0_NWParmId=objpnwret098.AV8NWParmId;
+			aP1_NWSystemParametersLng=objpnwret098.AV9NWSystemParametersLng;
 		}
 
 		private void executePrivateCatch( object stateInfo )

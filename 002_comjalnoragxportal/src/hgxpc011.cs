@@ -85,11 +85,11 @@ public class pnwapi029 : GXProcedure
       executePrivateObject.AV9bCommit = aP4_bCommit;
       executePrivateObject.initialize();
       System.Threading.ThreadPool.QueueUserWorkItem( executePrivateObject.executePrivateCatch );
-      aP0_Gx_mode=Gx_mode;
-      aP1_NMWebSiteId=AV10NMWebSiteId;
-      aP2_NWPrfId=AV11NWPrfId;
-      aP3_NMAreaId=AV12NMAreaId;
-      aP4_bCommit=AV9bCommit;
+      aP0_Gx_mode=executePrivateObject.Gx_mode;
+      aP1_NMWebSiteId=executePrivateObject.AV10NMWebSiteId;
+      aP2_NWPrfId=executePrivateObject.AV11NWPrfId;
+      aP3_NMAreaId=executePrivateObject.AV12NMAreaId;
+      aP4_bCommit=executePrivateObject.AV9bCommit;
    }
 
    private void executePrivateCatch( object stateInfo )
@@ -307,8 +307,8 @@ public class pgamvalpwd : GXProcedure
       executePrivateObject.AV13GAMApiParm = aP1_GAMApiParm;
       executePrivateObject.initialize();
       System.Threading.ThreadPool.QueueUserWorkItem( executePrivateObject.executePrivateCatch );
-      aP0_GAMValPwd=this.AV14GAMValPwd;
-      aP1_GAMApiParm=this.AV13GAMApiParm;
+      aP0_GAMValPwd=executePrivateObject.AV14GAMValPwd;
+      aP1_GAMApiParm=executePrivateObject.AV13GAMApiParm;
    }
 
    private void executePrivateCatch( object stateInfo )

@@ -116,15 +116,15 @@ namespace com.jalnora.gxportal
 			objpctapi001.AV14action = aP6_action;
 			objpctapi001.initialize();
 			// The work runs on a pool thread in a separate instance. The ref arguments are then
-			// filled from this instance, not from the queued one.
+			// filled from the queued one, which still holds the caller's values.
 			System.Threading.ThreadPool.QueueUserWorkItem(objpctapi001.executePrivateCatch);
-			aP0_WebSiteId=this.AV9WebSiteId;
-			aP1_AreaId=this.AV8AreaId;
-			aP2_PagId=this.AV13PagId;
-			aP3_sectid=this.AV19sectid;
-			aP4_type=this.AV39type;
-			aP5_statuspage=this.AV20statuspage;
-			aP6_action=this.AV14action;
+			aP0_WebSiteId=objpctapi001.AV9WebSiteId;
+			aP1_AreaId=objpctapi001.AV8AreaId;
+			aP2_PagId=objpctapi001.AV13PagId;
+			aP3_sectid=objpctapi001.AV19sectid;
+			aP4_type=objpctapi001.AV39type;
+			aP5_statuspage=objpctapi001.AV20statuspage;
+			aP6_action=objpctapi001.AV14action;
 		}
 
 		private void executePrivateCatch( Object stateInfo )

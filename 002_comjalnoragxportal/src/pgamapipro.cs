@@ -80,10 +80,10 @@ namespace com.jalnora.gxportal
 			objpgamapipro.AV9GAMApiParm = aP2_GAMApiParm;
 			objpgamapipro.initialize();
 			// The background run works on its own instance, which has its own context. The values
-			// copied back to the caller below come from this instance, not from that run.
+			// copied back to the caller below come from that instance before it runs.
 			System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback(objpgamapipro.executePrivateCatch));
-			aP0_GAMPro=this.AV8GAMPro;
-			aP2_GAMApiParm=this.AV9GAMApiParm;
+			aP0_GAMPro=objpgamapipro.AV8GAMPro;
+			aP2_GAMApiParm=objpgamapipro.AV9GAMApiParm;
 		}
 
 		/// <summary>

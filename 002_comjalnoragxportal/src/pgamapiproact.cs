@@ -95,9 +95,9 @@ namespace com.jalnora.gxportal
          objpgamapiproact.AV8GAMApiParm = aP2_GAMApiParm;
          objpgamapiproact.initialize();
          ThreadPool.QueueUserWorkItem( new WaitCallback( objpgamapiproact.executePrivateCatch));
-         aP0_GAMProAct=this.AV28GAMProAct;
-         aP1_GAMProActPar=this.AV35GAMProActPar;
-         aP2_GAMApiParm=this.AV8GAMApiParm;
+         aP0_GAMProAct=objpgamapiproact.AV28GAMProAct;
+         aP1_GAMProActPar=objpgamapiproact.AV35GAMProActPar;
+         aP2_GAMApiParm=objpgamapiproact.AV8GAMApiParm;
       }
 
       /// <summary>

@@ -77,8 +77,8 @@ namespace com.jalnora.gxportal
          objpgamapiproenv.AV9GAMApiParm = aP1_GAMApiParm;
          objpgamapiproenv.initialize();
          ThreadPool.QueueUserWorkItem( new WaitCallback( objpgamapiproenv.executePrivateCatch ));
-         aP0_GAMProEnv=this.AV8GAMProEnv;
-         aP1_GAMApiParm=this.AV9GAMApiParm;
+         aP0_GAMProEnv=objpgamapiproenv.AV8GAMProEnv;
+         aP1_GAMApiParm=objpgamapiproenv.AV9GAMApiParm;
       }
 
       /// <summary>

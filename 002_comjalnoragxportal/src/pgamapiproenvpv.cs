@@ -73,8 +73,8 @@ namespace com.jalnora.gxportal
 		}
 
 		/// <summary>
-		/// The work runs on a thread-pool copy, so the outputs copied back here come from this
-		/// instance, not from the queued one, and do not reflect its result.
+		/// The work runs on a thread-pool copy. The ref value is copied back from that copy and the
+		/// out values from this instance, so none reflects its result.
 		/// </summary>
 		public void executeSubmit( string aP0_GAMProEnvMode ,
 								   int aP1_GAMRepId ,
@@ -93,7 +93,7 @@ namespace com.jalnora.gxportal
 			objpgamapiproenvpv.AV20OrdenPositional = 0 ;
 			objpgamapiproenvpv.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback( objpgamapiproenvpv.executePrivateCatch ));
-			aP3_GAMProEnvId=this.AV8GAMProEnvId;
+			aP3_GAMProEnvId=objpgamapiproenvpv.AV8GAMProEnvId;
 			aP4_GAMProEnvOrd=this.AV9GAMProEnvOrd;
 			aP5_OrdenPositional=this.AV20OrdenPositional;
 		}

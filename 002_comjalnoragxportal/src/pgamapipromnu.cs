@@ -83,8 +83,8 @@ dsDefault = context.GetDataStore("Default");
 			objpgamapipromnu.AV9GAMApiParm = aP1_GAMApiParm;
 			objpgamapipromnu.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(new WaitCallback(objpgamapipromnu.executePrivateCatch));
-			aP0_GAMProMnu=this.AV8GAMProMnu;
-			aP1_GAMApiParm=this.AV9GAMApiParm;
+			aP0_GAMProMnu=objpgamapipromnu.AV8GAMProMnu;
+			aP1_GAMApiParm=objpgamapipromnu.AV9GAMApiParm;
 		}
 
 		/// <summary>

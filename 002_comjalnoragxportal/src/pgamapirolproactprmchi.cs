@@ -82,9 +82,9 @@ namespace com.jalnora.gxportal {
          objpgamapirolproactprmchi.initialize();
          // Runs on a thread-pool thread. The call returns before the work is done.
          ThreadPool.QueueUserWorkItem( new WaitCallback( objpgamapirolproactprmchi.executePrivateCatch ));
-         aP0_GAMRolProActPrm=this.AV29GAMRolProActPrm;
-         aP1_GAMRolProActPrmPar=this.AV26GAMRolProActPrmPar;
-         aP2_GAMApiPar=this.AV8GAMApiPar;
+         aP0_GAMRolProActPrm=objpgamapirolproactprmchi.AV29GAMRolProActPrm;
+         aP1_GAMRolProActPrmPar=objpgamapirolproactprmchi.AV26GAMRolProActPrmPar;
+         aP2_GAMApiPar=objpgamapirolproactprmchi.AV8GAMApiPar;
       }
 
       void executePrivateCatch( object stateInfo )

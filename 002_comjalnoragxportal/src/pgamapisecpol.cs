@@ -65,11 +65,11 @@ namespace com.jalnora.gxportal {
 			objpgamapisecpol.AV9GAMSecPol = aP0_GAMSecPol;
 			objpgamapisecpol.AV8GAMApiParm = aP1_GAMApiParm;
 			objpgamapisecpol.initialize();
-			// The work runs on a thread-pool thread. The ref arguments are set back from this
-			// instance's fields straight away, not from the queued instance's results.
+			// The work runs on a thread-pool thread. The ref arguments are set back from the queued
+			// instance's fields straight away, before that instance has run.
 			System.Threading.ThreadPool.QueueUserWorkItem((System.Threading.WaitCallback) objpgamapisecpol.executePrivateCatch,(object) null);
-			aP0_GAMSecPol=this.AV9GAMSecPol;
-			aP1_GAMApiParm=this.AV8GAMApiParm;
+			aP0_GAMSecPol=objpgamapisecpol.AV9GAMSecPol;
+			aP1_GAMApiParm=objpgamapisecpol.AV8GAMApiParm;
 		}
 
 		private void executePrivateCatch( object stateInfo )

@@ -61,8 +61,8 @@ namespace com.jalnora.gxportal
 			objpgamapiusr.AV8GAMApiParm = aP1_GAMApiParm;
 			objpgamapiusr.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem( objpgamapiusr.executePrivateCatch );
-			aP0_GAMUsr=this.AV26GAMUsr;
-			aP1_GAMApiParm=this.AV8GAMApiParm;
+			aP0_GAMUsr=objpgamapiusr.AV26GAMUsr;
+			aP1_GAMApiParm=objpgamapiusr.AV8GAMApiParm;
 		}
 
 		private void executePrivateCatch( Object stateInfo )

@@ -63,8 +63,8 @@ namespace com.jalnora.gxportal {
          objpgamapiusrhispwd.AV9GAMApiParm = aP1_GAMApiParm;
          objpgamapiusrhispwd.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objpgamapiusrhispwd.executePrivateCatch));
-         aP0_GAMUsrHisPwd=this.AV8GAMUsrHisPwd;
-         aP1_GAMApiParm=this.AV9GAMApiParm;
+         aP0_GAMUsrHisPwd=objpgamapiusrhispwd.AV8GAMUsrHisPwd;
+         aP1_GAMApiParm=objpgamapiusrhispwd.AV9GAMApiParm;
       }
 
       private void executePrivateCatch( Object stateInfo )

@@ -134,8 +134,9 @@ namespace com.jalnora.gxportal {
       }
 
       /// <summary>
-      /// Runs the check on a thread-pool worker. The ref and out values are copied from this
-      /// instance, not the worker, so OptionOK is always 0 and the inputs come back unchanged.
+      /// Runs the check on a thread-pool worker. The ref values are copied from the worker before
+      /// it runs and the out value from this instance, so OptionOK is always 0 and the inputs come
+      /// back unchanged.
       /// </summary>
       public void executeSubmit( int aP0_GAMProId ,
                                  long aP1_GAMProActId ,
@@ -156,10 +157,10 @@ namespace com.jalnora.gxportal {
          objpgamchkdspproact.AV41OptionOK = 0 ;
          objpgamchkdspproact.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback(objpgamchkdspproact.executePrivateCatch));
-         aP2_GAMProEnvFilter=this.AV17GAMProEnvFilter;
-         aP3_WFExeWebSer=this.AV25WFExeWebSer;
-         aP4_WFSDTTasks=this.AV23WFSDTTasks;
-         aP5_GAMApiPar=this.AV12GAMApiPar;
+         aP2_GAMProEnvFilter=objpgamchkdspproact.AV17GAMProEnvFilter;
+         aP3_WFExeWebSer=objpgamchkdspproact.AV25WFExeWebSer;
+         aP4_WFSDTTasks=objpgamchkdspproact.AV23WFSDTTasks;
+         aP5_GAMApiPar=objpgamchkdspproact.AV12GAMApiPar;
          aP6_OptionOK=this.AV41OptionOK;
       }
 

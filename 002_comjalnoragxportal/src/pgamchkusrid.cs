@@ -91,9 +91,9 @@ namespace com.jalnora.gxportal
          objpgamchkusrid.AV14GAMChkUsrId = aP4_GAMChkUsrId;
          objpgamchkusrid.initialize();
          // The check runs on a pool thread against a separate instance. The ref argument below
-         // gets this instance's field, not the queued instance's result.
+         // gets that instance's field before it runs, not its result.
          ThreadPool.QueueUserWorkItem( new WaitCallback( objpgamchkusrid.executePrivateCatch ));
-         aP4_GAMChkUsrId=this.AV14GAMChkUsrId;
+         aP4_GAMChkUsrId=objpgamchkusrid.AV14GAMChkUsrId;
       }
 
       private void executePrivateCatch( object stateInfo )

@@ -75,7 +75,7 @@ namespace com.jalnora.gxportal
 			// gets its own context and data stores and acts as main, so it closes its own
 			// connections. The caller returns at once with its argument unchanged.
 			System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objpgamgenaudses.executePrivateCatch));
-			aP0_GAMRepId=this.AV8GAMRepId;
+			aP0_GAMRepId=objpgamgenaudses.AV8GAMRepId;
 		}
 
 		private void executePrivateCatch(Object stateInfo)

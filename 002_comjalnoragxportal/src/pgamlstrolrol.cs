@@ -78,9 +78,9 @@ namespace com.jalnora.gxportal {
          // The copy runs on a pool thread with its own new context, so the caller gets its
          // arguments back unchanged and none of the results.
          ThreadPool.QueueUserWorkItem( new WaitCallback( objpgamlstrolrol.executePrivateCatch ));
-         aP0_GAMLstPar=this.AV13GAMLstPar;
-         aP1_GAMLstRolRolPar=this.AV14GAMLstRolRolPar;
-         aP2_GAMLstRol=this.AV8GAMLstRol;
+         aP0_GAMLstPar=objpgamlstrolrol.AV13GAMLstPar;
+         aP1_GAMLstRolRolPar=objpgamlstrolrol.AV14GAMLstRolRolPar;
+         aP2_GAMLstRol=objpgamlstrolrol.AV8GAMLstRol;
       }
 
       void executePrivateCatch( object stateInfo )

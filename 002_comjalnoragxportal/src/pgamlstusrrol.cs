@@ -152,8 +152,8 @@ namespace com.jalnora.gxportal {
 			// The queued instance has its own context and fields. Its result stays in that
 			// instance and does not reach this caller's output collection.
 			ThreadPool.QueueUserWorkItem( new WaitCallback( objpgamlstusrrol.executePrivateCatch ));
-			aP0_GAMLstPar=this.AV18GAMLstPar;
-			aP1_GAMLstUsrRolPar=this.AV17GAMLstUsrRolPar;
+			aP0_GAMLstPar=objpgamlstusrrol.AV18GAMLstPar;
+			aP1_GAMLstUsrRolPar=objpgamlstusrrol.AV17GAMLstUsrRolPar;
 			aP2_GAMLstRol=this.AV8GAMLstRol;
 		}
 

@@ -154,16 +154,16 @@ namespace com.jalnora.gxportal {
          objpgamretacturl.AV24Link = "" ;
          objpgamretacturl.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback( objpgamretacturl.executePrivateCatch ));
-         aP0_GXPPParm=this.AV18GXPPParm;
-         aP1_GXPCParm=this.AV17GXPCParm;
-         aP2_GAMWebServiceLoc=this.AV36GAMWebServiceLoc;
-         aP3_GAMProId=this.AV12GAMProId;
-         aP4_GAMProActId=this.AV13GAMProActId;
-         aP5_GAMProObjParAdd=this.AV37GAMProObjParAdd;
-         aP6_ReturnLnkJS=this.AV21ReturnLnkJS;
-         aP7_ContainerId=this.AV8ContainerId;
-         aP8_TitleOfPage=this.AV15TitleOfPage;
-         aP9_GAMProEnvFilter=this.AV11GAMProEnvFilter;
+         aP0_GXPPParm=objpgamretacturl.AV18GXPPParm;
+         aP1_GXPCParm=objpgamretacturl.AV17GXPCParm;
+         aP2_GAMWebServiceLoc=objpgamretacturl.AV36GAMWebServiceLoc;
+         aP3_GAMProId=objpgamretacturl.AV12GAMProId;
+         aP4_GAMProActId=objpgamretacturl.AV13GAMProActId;
+         aP5_GAMProObjParAdd=objpgamretacturl.AV37GAMProObjParAdd;
+         aP6_ReturnLnkJS=objpgamretacturl.AV21ReturnLnkJS;
+         aP7_ContainerId=objpgamretacturl.AV8ContainerId;
+         aP8_TitleOfPage=objpgamretacturl.AV15TitleOfPage;
+         aP9_GAMProEnvFilter=objpgamretacturl.AV11GAMProEnvFilter;
          aP10_Link=this.AV24Link;
       }
 

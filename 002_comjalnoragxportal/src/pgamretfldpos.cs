@@ -71,12 +71,12 @@ namespace com.jalnora.gxportal
          objpgamretfldpos.AV11NroField = aP1_NroField;
          objpgamretfldpos.AV13ValField = aP2_ValField;
          objpgamretfldpos.initialize();
-         // The search runs on a pool thread, and the values copied back here come from this
-         // instance, not from the queued one.
+         // The search runs on a pool thread, and the values copied back here come from the
+         // queued instance before it runs.
          ThreadPool.QueueUserWorkItem( new WaitCallback(objpgamretfldpos.executePrivateCatch));
-         aP0_Text=this.AV12Text;
-         aP1_NroField=this.AV11NroField;
-         aP2_ValField=this.AV13ValField;
+         aP0_Text=objpgamretfldpos.AV12Text;
+         aP1_NroField=objpgamretfldpos.AV11NroField;
+         aP2_ValField=objpgamretfldpos.AV13ValField;
       }
 
       private void executePrivateCatch( object stateInfo )

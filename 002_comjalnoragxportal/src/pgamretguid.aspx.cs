@@ -62,7 +62,7 @@ namespace com.jalnora.gxportal {
          objpgamretguid.AV8GUID = aP0_GUID;
          objpgamretguid.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objpgamretguid.executePrivateCatch));
-         aP0_GUID=this.AV8GUID;
+         aP0_GUID=objpgamretguid.AV8GUID;
       }
 
       private void executePrivateCatch( object stateInfo )

@@ -98,13 +98,13 @@ namespace com.jalnora.gxportal
 			objpgamretpronumid.AV9GAMProNumId = aP2_GAMProNumId;
 			objpgamretpronumid.AV8LastNum = aP3_LastNum;
 			objpgamretpronumid.initialize();
-			// The numbering runs on a pool thread, so the ref arguments return this instance's
-			// values and never the new number.
+			// The numbering runs on a pool thread, so the ref arguments return the queued instance's
+			// values before it runs and never the new number.
 			System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback(objpgamretpronumid.executePrivateCatch ));
-			aP0_GAMRepId=this.AV10GAMRepId;
-			aP1_GAMProId=this.AV11GAMProId;
-			aP2_GAMProNumId=this.AV9GAMProNumId;
-			aP3_LastNum=this.AV8LastNum;
+			aP0_GAMRepId=objpgamretpronumid.AV10GAMRepId;
+			aP1_GAMProId=objpgamretpronumid.AV11GAMProId;
+			aP2_GAMProNumId=objpgamretpronumid.AV9GAMProNumId;
+			aP3_LastNum=objpgamretpronumid.AV8LastNum;
 		}
 
 		private void executePrivateCatch( object stateInfo )

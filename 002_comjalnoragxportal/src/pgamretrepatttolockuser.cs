@@ -67,7 +67,7 @@ namespace com.jalnora.gxportal
 
 		/// <summary>
 		/// The work runs on a pool thread on a separate instance, so the values copied back into
-		/// the arguments are this instance's fields, not the result of that run.
+		/// the arguments are that instance's fields before it runs, not the result of that run.
 		/// </summary>
 		public void executeSubmit( ref int aP0_GAMRepId ,
 								   ref short aP1_GAMRepAttToLockUser )
@@ -78,8 +78,8 @@ namespace com.jalnora.gxportal
 			objpgamretrepatttolockuser.AV11GAMRepAttToLockUser = aP1_GAMRepAttToLockUser;
 			objpgamretrepatttolockuser.initialize();
 			ThreadPool.QueueUserWorkItem( new WaitCallback( objpgamretrepatttolockuser.executePrivateCatch ));
-			aP0_GAMRepId=this.AV8GAMRepId;
-			aP1_GAMRepAttToLockUser=this.AV11GAMRepAttToLockUser;
+			aP0_GAMRepId=objpgamretrepatttolockuser.AV8GAMRepId;
+			aP1_GAMRepAttToLockUser=objpgamretrepatttolockuser.AV11GAMRepAttToLockUser;
 		}
 
 		private void executePrivateCatch( object stateInfo )

@@ -69,8 +69,8 @@ namespace com.jalnora.gxportal {
       }
 
       /// <summary>
-      /// Runs on a pool thread using a new instance. The reference is set from this instance's
-      /// field, not the worker's, so it never reflects what the background run reads.
+      /// Runs on a pool thread using a new instance. The reference is set from the worker's field,
+      /// which is the caller's own object until the background run fills it.
       /// </summary>
       public void executeSubmit( ref SdtGAMRetRepDataSDT aP0_GAMRetRepData )
       {
@@ -79,7 +79,7 @@ namespace com.jalnora.gxportal {
          objpgamretrepdata.AV9GAMRetRepData = aP0_GAMRetRepData;
          objpgamretrepdata.initialize();
          ThreadPool.QueueUserWorkItem(objpgamretrepdata.executePrivateCatch);
-         aP0_GAMRetRepData=this.AV9GAMRetRepData;
+         aP0_GAMRetRepData=objpgamretrepdata.AV9GAMRetRepData;
       }
 
       private void executePrivateCatch( object stateInfo )

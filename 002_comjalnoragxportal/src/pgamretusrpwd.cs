@@ -84,8 +84,8 @@ public class pgamretusrpwd : GeneXus.Procedure.GXProcedure
 		objpgamretusrpwd.AV11GAMApiParm = aP1_GAMApiParm;
 		objpgamretusrpwd.initialize();
 		System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback( objpgamretusrpwd.executePrivateCatch ));
-		aP0_GAMRetUsrPwd=this.AV9GAMRetUsrPwd;
-		aP1_GAMApiParm=this.AV11GAMApiParm;
+		aP0_GAMRetUsrPwd=objpgamretusrpwd.AV9GAMRetUsrPwd;
+		aP1_GAMApiParm=objpgamretusrpwd.AV11GAMApiParm;
 	}
 
 	private void executePrivateCatch( object stateInfo )

@@ -75,8 +75,8 @@ namespace com.jalnora.gxportal {
 
       /// <summary>
       /// Runs the work on a thread-pool thread, on a separate instance. The values copied back
-      /// through the ref arguments come from this instance, not from the background run, so the
-      /// caller never sees that run's results.
+      /// through the ref arguments come from that instance before it runs, so they are the
+      /// caller's own.
       /// </summary>
       public void executeSubmit( ref SdtGAMSecSesSDT aP0_GAMSecSes ,
                                  ref SdtGAMSecExtSesParSDT aP1_GAMSecExtSesPar )
@@ -87,8 +87,8 @@ namespace com.jalnora.gxportal {
          objpgamsecextses.AV9GAMSecExtSesPar = aP1_GAMSecExtSesPar;
          objpgamsecextses.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objpgamsecextses.executePrivateCatch) );
-         aP0_GAMSecSes=this.AV8GAMSecSes;
-         aP1_GAMSecExtSesPar=this.AV9GAMSecExtSesPar;
+         aP0_GAMSecSes=objpgamsecextses.AV8GAMSecSes;
+         aP1_GAMSecExtSesPar=objpgamsecextses.AV9GAMSecExtSesPar;
       }
 
       /// <summary>

@@ -90,7 +90,7 @@ namespace com.jalnora.gxportal
 			// The copy runs on a pool thread, so the outputs assigned below come from this
 			// instance and not from that run.
 			System.Threading.ThreadPool.QueueUserWorkItem(objpgamsecrolpro.executePrivateCatch);
-			aP1_GAMApiPar=this.AV12GAMApiPar;
+			aP1_GAMApiPar=objpgamsecrolpro.AV12GAMApiPar;
 			aP2_Permission=this.AV11Permission;
 		}
 

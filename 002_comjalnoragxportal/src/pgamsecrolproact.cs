@@ -109,7 +109,7 @@ namespace com.jalnora.gxportal
 			objpgamsecrolproact.AV14Permission = "" ;
 			objpgamsecrolproact.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objpgamsecrolproact.executePrivateCatch));
-			aP2_GAMApiPar=this.AV13GAMApiPar;
+			aP2_GAMApiPar=objpgamsecrolproact.AV13GAMApiPar;
 			aP3_Permission=this.AV14Permission;
 		}
 

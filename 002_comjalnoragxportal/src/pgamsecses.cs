@@ -60,8 +60,8 @@ namespace com.jalnora.gxportal {
             objpgamsecses.AV9GAMSecPar = aP1_GAMSecPar;
             objpgamsecses.initialize();
             System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback( objpgamsecses.executePrivateCatch ));
-            aP0_GAMSecSes=this.AV8GAMSecSes;
-            aP1_GAMSecPar=this.AV9GAMSecPar;
+            aP0_GAMSecSes=objpgamsecses.AV8GAMSecSes;
+            aP1_GAMSecPar=objpgamsecses.AV9GAMSecPar;
         }
 
         private void executePrivateCatch( Object stateInfo )

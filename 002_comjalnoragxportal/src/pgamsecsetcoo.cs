@@ -57,7 +57,7 @@ namespace com.jalnora.gxportal {
          objpgamsecsetcoo.AV8GAMSecPar = aP1_GAMSecPar;
          objpgamsecsetcoo.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback(objpgamsecsetcoo.executePrivateCatch) );
-         aP1_GAMSecPar=this.AV8GAMSecPar;
+         aP1_GAMSecPar=objpgamsecsetcoo.AV8GAMSecPar;
       }
 
       private void executePrivateCatch( object stateInfo )

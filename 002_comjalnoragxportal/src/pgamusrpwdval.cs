@@ -62,8 +62,8 @@ namespace  com.jalnora.gxportal
          objpgamusrpwdval.AV9GAMApiPar = aP1_GAMApiPar;
          objpgamusrpwdval.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objpgamusrpwdval.executePrivateCatch));
-         aP0_GAMUsrPwdVal=this.AV8GAMUsrPwdVal;
-         aP1_GAMApiPar=this.AV9GAMApiPar;
+         aP0_GAMUsrPwdVal=objpgamusrpwdval.AV8GAMUsrPwdVal;
+         aP1_GAMApiPar=objpgamusrpwdval.AV9GAMApiPar;
       }
 
       private void executePrivateCatch( object stateInfo )

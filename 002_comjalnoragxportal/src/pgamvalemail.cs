@@ -58,10 +58,10 @@ namespace com.jalnora.gxportal
          objpgamvalemail.AV9OK = aP1_OK;
          objpgamvalemail.initialize();
          // The work item runs on a separate instance, so the ref arguments are written back from
-         // this instance's own fields rather than from the queued result.
+         // its fields before it runs rather than from the queued result.
          ThreadPool.QueueUserWorkItem( new WaitCallback( objpgamvalemail.executePrivateCatch ));
-         aP0_EMail=this.AV8EMail;
-         aP1_OK=this.AV9OK;
+         aP0_EMail=objpgamvalemail.AV8EMail;
+         aP1_OK=objpgamvalemail.AV9OK;
       }
 
       void executePrivateCatch( object stateInfo )

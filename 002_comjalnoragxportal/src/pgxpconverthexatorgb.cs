@@ -71,9 +71,10 @@ namespace com.jalnora.gxportal {
          objpgxpconverthexatorgb.AV11BlueNum = 0 ;
          objpgxpconverthexatorgb.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback(objpgxpconverthexatorgb.executePrivateCatch) );
-         // The copies back come from this instance, not from the queued one. A submitted call
-         // therefore returns the input string and zeros, not parsed values.
-         aP0_Hexa=this.AV8Hexa;
+         // The ref copy comes from the queued instance before it runs and the out copies from this
+         // instance. A submitted call therefore returns the input string and zeros, not parsed
+         // values.
+         aP0_Hexa=objpgxpconverthexatorgb.AV8Hexa;
          aP1_RedNum=this.AV9RedNum;
          aP2_GreenNum=this.AV10GreenNum;
          aP3_BlueNum=this.AV11BlueNum;

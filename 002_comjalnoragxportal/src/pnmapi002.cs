@@ -213,24 +213,24 @@ namespace com.jalnora.gxportal
          // From here on, the background run and the caller are independent. Nothing produced by
          // the background run reaches the ref parameters.
          System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objpnmapi002.executePrivateCatch));
-         // The values written back come from this instance's fields, not from the queued instance.
-         aP0_NMWebSiteId=this.AV15NMWebSiteId;
-         aP1_TypeOpt=this.AV17TypeOpt;
-         aP2_NMAreaId=this.AV10NMAreaId;
-         aP3_NMAreaSts=this.AV29NMAreaSts;
-         aP4_NMAreaPubStaDate=this.AV27NMAreaPubStaDate;
-         aP5_NMAreaPubEndDate=this.AV28NMAreaPubEndDate;
-         aP6_NMAreaMailTo=this.AV12NMAreaMailTo;
-         aP7_NMAreaAutoIndex=this.AV56NMAreaAutoIndex;
-         aP8_NMAreaPagIdDefault=this.AV14NMAreaPagIdDefault;
-         aP9_NMAreaPagIdFrame=this.AV53NMAreaPagIdFrame;
-         aP10_NMAreaImage=this.AV31NMAreaImage;
-         aP11_NMAreaImageMO=this.AV54NMAreaImageMO;
-         aP12_NMAreaOrd=this.AV49NMAreaOrd;
-         aP13_NMAreaType=this.AV55NMAreaType;
-         aP14_Commit=this.AV30Commit;
-         aP15_NMAreaParentId=this.AV59NMAreaParentId;
-         aP16_NMAreaSitemapVisible=this.AV61NMAreaSitemapVisible;
+         // The values written back come from the queued instance's fields before it runs.
+         aP0_NMWebSiteId=objpnmapi002.AV15NMWebSiteId;
+         aP1_TypeOpt=objpnmapi002.AV17TypeOpt;
+         aP2_NMAreaId=objpnmapi002.AV10NMAreaId;
+         aP3_NMAreaSts=objpnmapi002.AV29NMAreaSts;
+         aP4_NMAreaPubStaDate=objpnmapi002.AV27NMAreaPubStaDate;
+         aP5_NMAreaPubEndDate=objpnmapi002.AV28NMAreaPubEndDate;
+         aP6_NMAreaMailTo=objpnmapi002.AV12NMAreaMailTo;
+         aP7_NMAreaAutoIndex=objpnmapi002.AV56NMAreaAutoIndex;
+         aP8_NMAreaPagIdDefault=objpnmapi002.AV14NMAreaPagIdDefault;
+         aP9_NMAreaPagIdFrame=objpnmapi002.AV53NMAreaPagIdFrame;
+         aP10_NMAreaImage=objpnmapi002.AV31NMAreaImage;
+         aP11_NMAreaImageMO=objpnmapi002.AV54NMAreaImageMO;
+         aP12_NMAreaOrd=objpnmapi002.AV49NMAreaOrd;
+         aP13_NMAreaType=objpnmapi002.AV55NMAreaType;
+         aP14_Commit=objpnmapi002.AV30Commit;
+         aP15_NMAreaParentId=objpnmapi002.AV59NMAreaParentId;
+         aP16_NMAreaSitemapVisible=objpnmapi002.AV61NMAreaSitemapVisible;
       }
 
       /// <summary>

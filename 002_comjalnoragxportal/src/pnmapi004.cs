@@ -202,8 +202,8 @@ namespace com.jalnora.gxportal {
 
       /// <summary>
       /// Runs the work on a thread-pool thread, using a new instance with its own context. The call
-      /// returns at once. The values copied back into the ref arguments come from this instance,
-      /// not from the queued one, so the caller does not receive the queued run's results.
+      /// returns at once. The values copied back into the ref arguments come from the queued
+      /// instance before it runs, so the caller does not receive the queued run's results.
       /// </summary>
       public void executeSubmit( ref int aP0_NMWebSiteId ,
                                  ref string aP1_TypeOpt ,
@@ -258,28 +258,28 @@ namespace com.jalnora.gxportal {
          // initialize is called above before queuing, so the provider exists before the worker
          // thread starts.
          ThreadPool.QueueUserWorkItem( new WaitCallback(objpnmapi004.executePrivateCatch));
-         aP0_NMWebSiteId=this.AV9NMWebSiteId;
-         aP1_TypeOpt=this.AV11TypeOpt;
-         aP2_NMAreaId=this.AV8NMAreaId;
-         aP3_NMPagId=this.AV18NMPagId;
-         aP4_NMPagAreaLnkBC=this.AV14NMPagAreaLnkBC;
-         aP5_NMPagAreaLnkFC=this.AV15NMPagAreaLnkFC;
-         aP6_NMPagAreaLnkFont=this.AV16NMPagAreaLnkFont;
-         aP7_NMPagAreaLnkSize=this.AV17NMPagAreaLnkSize;
-         aP8_NMPagAreaLnkStyle=this.AV35NMPagAreaLnkStyle;
-         aP9_NMPagAreaLnkAcBC=this.AV27NMPagAreaLnkAcBC;
-         aP10_NMPagAreaLnkAcFc=this.AV28NMPagAreaLnkAcFc;
-         aP11_NMPagAreaLnkAcStyle=this.AV38NMPagAreaLnkAcStyle;
-         aP12_NMPagAreaLnkViBC=this.AV29NMPagAreaLnkViBC;
-         aP13_NMPagAreaLnkViFC=this.AV30NMPagAreaLnkViFC;
-         aP14_NMPagAreaLnkViStyle=this.AV36NMPagAreaLnkViStyle;
-         aP15_NMPagAreaLnkMoBC=this.AV31NMPagAreaLnkMoBC;
-         aP16_NMPagAreaLnkMOFC=this.AV32NMPagAreaLnkMOFC;
-         aP17_NMPagAreaLnkMoStyle=this.AV37NMPagAreaLnkMoStyle;
-         aP18_NMPagAreaLnkCus=this.AV26NMPagAreaLnkCus;
-         aP19_NMPagAreaDetPagId=this.AV33NMPagAreaDetPagId;
-         aP20_NMPagAreaDetCus=this.AV34NMPagAreaDetCus;
-         aP21_Commit=this.AV39Commit;
+         aP0_NMWebSiteId=objpnmapi004.AV9NMWebSiteId;
+         aP1_TypeOpt=objpnmapi004.AV11TypeOpt;
+         aP2_NMAreaId=objpnmapi004.AV8NMAreaId;
+         aP3_NMPagId=objpnmapi004.AV18NMPagId;
+         aP4_NMPagAreaLnkBC=objpnmapi004.AV14NMPagAreaLnkBC;
+         aP5_NMPagAreaLnkFC=objpnmapi004.AV15NMPagAreaLnkFC;
+         aP6_NMPagAreaLnkFont=objpnmapi004.AV16NMPagAreaLnkFont;
+         aP7_NMPagAreaLnkSize=objpnmapi004.AV17NMPagAreaLnkSize;
+         aP8_NMPagAreaLnkStyle=objpnmapi004.AV35NMPagAreaLnkStyle;
+         aP9_NMPagAreaLnkAcBC=objpnmapi004.AV27NMPagAreaLnkAcBC;
+         aP10_NMPagAreaLnkAcFc=objpnmapi004.AV28NMPagAreaLnkAcFc;
+         aP11_NMPagAreaLnkAcStyle=objpnmapi004.AV38NMPagAreaLnkAcStyle;
+         aP12_NMPagAreaLnkViBC=objpnmapi004.AV29NMPagAreaLnkViBC;
+         aP13_NMPagAreaLnkViFC=objpnmapi004.AV30NMPagAreaLnkViFC;
+         aP14_NMPagAreaLnkViStyle=objpnmapi004.AV36NMPagAreaLnkViStyle;
+         aP15_NMPagAreaLnkMoBC=objpnmapi004.AV31NMPagAreaLnkMoBC;
+         aP16_NMPagAreaLnkMOFC=objpnmapi004.AV32NMPagAreaLnkMOFC;
+         aP17_NMPagAreaLnkMoStyle=objpnmapi004.AV37NMPagAreaLnkMoStyle;
+         aP18_NMPagAreaLnkCus=objpnmapi004.AV26NMPagAreaLnkCus;
+         aP19_NMPagAreaDetPagId=objpnmapi004.AV33NMPagAreaDetPagId;
+         aP20_NMPagAreaDetCus=objpnmapi004.AV34NMPagAreaDetCus;
+         aP21_Commit=objpnmapi004.AV39Commit;
       }
 
       /// <summary>

@@ -215,24 +215,24 @@ namespace com.jalnora.gxportal
 			// The work runs on a thread-pool thread and this method returns at once. Nothing the
 			// worker computes reaches the ref parameters.
 			System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback( objpnmapi006.executePrivateCatch ));
-			aP0_NMWebSiteId=this.AV11NMWebSiteId;
-			aP1_TypeOpt=this.AV8TypeOpt;
-			aP2_NMPagId=this.AV13NMPagId;
-			aP3_NMPagRelDate=this.AV15NMPagRelDate;
-			aP4_NMPagSts=this.AV16NMPagSts;
-			aP5_NMPagPubStaDate=this.AV20NMPagPubStaDate;
-			aP6_NMPagPubEndDate=this.AV19NMPagPubEndDate;
-			aP7_NMPagSecure=this.AV39NMPagSecure;
-			aP8_NMPagCacheType=this.AV12NMPagCacheType;
-			aP9_NMPagMailTo=this.AV14NMPagMailTo;
-			aP10_NMPagType=this.AV28NMPagType;
-			aP11_NMPagViewMnuArea=this.AV17NMPagViewMnuArea;
-			aP12_NMPagViewFrameArea=this.AV38NMPagViewFrameArea;
-			aP13_NMWebTplID=this.AV29NMWebTplID;
-			aP14_NMPagDetPagID=this.AV35NMPagDetPagID;
-			aP15_NMPagIsEdit=this.AV40NMPagIsEdit;
-			aP16_NMPagSitemapVisible=this.AV45NMPagSitemapVisible;
-			aP17_Commit=this.AV32Commit;
+			aP0_NMWebSiteId=objpnmapi006.AV11NMWebSiteId;
+			aP1_TypeOpt=objpnmapi006.AV8TypeOpt;
+			aP2_NMPagId=objpnmapi006.AV13NMPagId;
+			aP3_NMPagRelDate=objpnmapi006.AV15NMPagRelDate;
+			aP4_NMPagSts=objpnmapi006.AV16NMPagSts;
+			aP5_NMPagPubStaDate=objpnmapi006.AV20NMPagPubStaDate;
+			aP6_NMPagPubEndDate=objpnmapi006.AV19NMPagPubEndDate;
+			aP7_NMPagSecure=objpnmapi006.AV39NMPagSecure;
+			aP8_NMPagCacheType=objpnmapi006.AV12NMPagCacheType;
+			aP9_NMPagMailTo=objpnmapi006.AV14NMPagMailTo;
+			aP10_NMPagType=objpnmapi006.AV28NMPagType;
+			aP11_NMPagViewMnuArea=objpnmapi006.AV17NMPagViewMnuArea;
+			aP12_NMPagViewFrameArea=objpnmapi006.AV38NMPagViewFrameArea;
+			aP13_NMWebTplID=objpnmapi006.AV29NMWebTplID;
+			aP14_NMPagDetPagID=objpnmapi006.AV35NMPagDetPagID;
+			aP15_NMPagIsEdit=objpnmapi006.AV40NMPagIsEdit;
+			aP16_NMPagSitemapVisible=objpnmapi006.AV45NMPagSitemapVisible;
+			aP17_Commit=objpnmapi006.AV32Commit;
 		}
 
 		/// <summary>

@@ -78,7 +78,7 @@ namespace com.jalnora.gxportal
 
       /// <summary>
       /// Queues the work on a thread-pool worker with its own context and returns at once. The ref
-      /// values are copied back from this instance, not from the worker.
+      /// values are copied back from the worker before it runs.
       /// </summary>
       public void executeSubmit( ref int aP0_NMWebSiteId ,
                                  ref String aP1_TypeOpt ,
@@ -97,12 +97,12 @@ namespace com.jalnora.gxportal
          objpnmapi023.AV21Commit = aP5_Commit;
          objpnmapi023.initialize();
          ThreadPool.QueueUserWorkItem( new WaitCallback( objpnmapi023.executePrivateCatch));
-         aP0_NMWebSiteId=this.AV12NMWebSiteId;
-         aP1_TypeOpt=this.AV9TypeOpt;
-         aP2_NMPagId=this.AV13NMPagId;
-         aP3_NMPagInstId=this.AV22NMPagInstId;
-         aP4_NMInstWebComId=this.AV23NMInstWebComId;
-         aP5_Commit=this.AV21Commit;
+         aP0_NMWebSiteId=objpnmapi023.AV12NMWebSiteId;
+         aP1_TypeOpt=objpnmapi023.AV9TypeOpt;
+         aP2_NMPagId=objpnmapi023.AV13NMPagId;
+         aP3_NMPagInstId=objpnmapi023.AV22NMPagInstId;
+         aP4_NMInstWebComId=objpnmapi023.AV23NMInstWebComId;
+         aP5_Commit=objpnmapi023.AV21Commit;
       }
 
       private void executePrivateCatch( Object stateInfo )

@@ -127,14 +127,14 @@ namespace com.jalnora.gxportal
 			// instance. That instance builds its own context and data stores and closes them
 			// itself, because its IsMain is true.
 			System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback(objpnmapi025.executePrivateCatch ));
-			aP0_NMWebSiteId=this.AV8NMWebSiteId;
-			aP1_TypeOpt=this.AV9TypeOpt;
-			aP2_NMPagId=this.AV12NMPagId;
-			aP3_NMPagInstId=this.AV22NMPagInstId;
-			aP4_NMInstPropId=this.AV23NMInstPropId;
-			aP5_NWLngId=this.AV20NWLngId;
-			aP6_NMInstPropValueLng=this.AV24NMInstPropValueLng;
-			aP7_Commit=this.AV21Commit;
+			aP0_NMWebSiteId=objpnmapi025.AV8NMWebSiteId;
+			aP1_TypeOpt=objpnmapi025.AV9TypeOpt;
+			aP2_NMPagId=objpnmapi025.AV12NMPagId;
+			aP3_NMPagInstId=objpnmapi025.AV22NMPagInstId;
+			aP4_NMInstPropId=objpnmapi025.AV23NMInstPropId;
+			aP5_NWLngId=objpnmapi025.AV20NWLngId;
+			aP6_NMInstPropValueLng=objpnmapi025.AV24NMInstPropValueLng;
+			aP7_Commit=objpnmapi025.AV21Commit;
 		}
 
 		private void executePrivateCatch( object stateInfo )

@@ -153,11 +153,11 @@ namespace com.jalnora.gxportal {
 			// The copy runs on a pool thread, so this method returns before the work is done.
 			// Exceptions are logged in executePrivateCatch.
 			System.Threading.ThreadPool.QueueUserWorkItem(new WaitCallback(objpnmdel002.executePrivateCatch));
-			aP0_NMWebSiteID=this.AV8NMWebSiteID;
-			aP1_TypeOpt=this.AV21TypeOpt;
-			aP2_NMAreaID=this.AV9NMAreaID;
-			aP3_NMPagID=this.AV10NMPagID;
-			aP4_Commit=this.AV11Commit;
+			aP0_NMWebSiteID=objpnmdel002.AV8NMWebSiteID;
+			aP1_TypeOpt=objpnmdel002.AV21TypeOpt;
+			aP2_NMAreaID=objpnmdel002.AV9NMAreaID;
+			aP3_NMPagID=objpnmdel002.AV10NMPagID;
+			aP4_Commit=objpnmdel002.AV11Commit;
 		}
 
 		private void executePrivateCatch( Object stateInfo )

@@ -80,8 +80,8 @@ namespace com.jalnora.gxportal
          objpnmret115.AV9NMAddParAUX = aP3_NMAddParAUX;
          objpnmret115.initialize();
          ThreadPool.QueueUserWorkItem(new WaitCallback(objpnmret115.executePrivateCatch));
-         aP2_NMAddPar=this.AV15NMAddPar;
-         aP3_NMAddParAUX=this.AV9NMAddParAUX;
+         aP2_NMAddPar=objpnmret115.AV15NMAddPar;
+         aP3_NMAddParAUX=objpnmret115.AV9NMAddParAUX;
       }
 
       private void executePrivateCatch( object stateInfo )

@@ -85,10 +85,10 @@ namespace com.jalnora.gxportal
 			objpnmret134.AV10NextNUmber = aP3_NextNUmber;
 			objpnmret134.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objpnmret134.executePrivateCatch));
-			aP0_NMWebSiteId=this.AV8NMWebSiteId;
-			aP1_NWWebUserId=this.AV11NWWebUserId;
-			aP2_Numerator=this.AV9Numerator;
-			aP3_NextNUmber=this.AV10NextNUmber;
+			aP0_NMWebSiteId=objpnmret134.AV8NMWebSiteId;
+			aP1_NWWebUserId=objpnmret134.AV11NWWebUserId;
+			aP2_Numerator=objpnmret134.AV9Numerator;
+			aP3_NextNUmber=objpnmret134.AV10NextNUmber;
 		}
 
 		private void executePrivateCatch( object stateInfo )

@@ -61,7 +61,7 @@ namespace com.jalnora.gxportal
       }
 
       /// <summary>
-      /// The outputs are copied from this instance rather than the queued one, so they return the
+      /// The outputs are copied from the queued instance before it runs, so they return the
       /// caller's own inputs unchanged.
       /// </summary>
       public void executeSubmit( ref int aP0_NMWebComId ,
@@ -73,8 +73,8 @@ namespace com.jalnora.gxportal
          objpnmret160.AV9NMWebComInhPropWCId = aP1_NMWebComInhPropWCId;
          objpnmret160.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(objpnmret160.executePrivateCatch);
-         aP0_NMWebComId=this.AV8NMWebComId;
-         aP1_NMWebComInhPropWCId=this.AV9NMWebComInhPropWCId;
+         aP0_NMWebComId=objpnmret160.AV8NMWebComId;
+         aP1_NMWebComInhPropWCId=objpnmret160.AV9NMWebComInhPropWCId;
       }
 
       private void executePrivateCatch( object stateInfo )

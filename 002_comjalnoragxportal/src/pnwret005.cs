@@ -75,9 +75,9 @@ namespace com.jalnora.gxportal {
 			objpnwret005.AV13ValField = aP2_ValField;
 			objpnwret005.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objpnwret005.executePrivateCatch),null);
-			aP0_Text=this.AV12Text;
-			aP1_NroField=this.AV11NroField;
-			aP2_ValField=this.AV13ValField;
+			aP0_Text=objpnwret005.AV12Text;
+			aP1_NroField=objpnwret005.AV11NroField;
+			aP2_ValField=objpnwret005.AV13ValField;
 		}
 
 		private void executePrivateCatch( Object stateInfo )

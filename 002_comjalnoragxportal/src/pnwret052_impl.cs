@@ -82,9 +82,9 @@ namespace com.jalnora.gxportal
 			objpnwret052.AV9NMWebSiteHomePagId = aP2_NMWebSiteHomePagId;
 			objpnwret052.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objpnwret052.executePrivateCatch));
-			aP0_NMWebSiteID=this.AV8NMWebSiteID;
-			aP1_NMWebSiteHomeAreaId=this.AV10NMWebSiteHomeAreaId;
-			aP2_NMWebSiteHomePagId=this.AV9NMWebSiteHomePagId;
+			aP0_NMWebSiteID=objpnwret052.AV8NMWebSiteID;
+			aP1_NMWebSiteHomeAreaId=objpnwret052.AV10NMWebSiteHomeAreaId;
+			aP2_NMWebSiteHomePagId=objpnwret052.AV9NMWebSiteHomePagId;
 		}
 
 		private void executePrivateCatch(object stateInfo)

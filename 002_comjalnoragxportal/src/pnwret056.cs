@@ -75,9 +75,9 @@ namespace com.jalnora.gxportal
 			objpnwret056.AV17Message = aP2_Message;
 			objpnwret056.initialize();
 			ThreadPool.QueueUserWorkItem(objpnwret056.executePrivateCatch);
-			aP0_NMWebSiteId=this.AV12NMWebSiteId;
-			aP1_MailMsg=this.AV9MailMsg;
-			aP2_Message=this.AV17Message;
+			aP0_NMWebSiteId=objpnwret056.AV12NMWebSiteId;
+			aP1_MailMsg=objpnwret056.AV9MailMsg;
+			aP2_Message=objpnwret056.AV17Message;
 		}
 
 		private void executePrivateCatch( object stateInfo )

@@ -93,10 +93,10 @@ namespace com.jalnora.gxportal
 			objpnwret100.AV10NWLblDsc = aP3_NWLblDsc;
 			objpnwret100.initialize();
 			ThreadPool.QueueUserWorkItem(objpnwret100.executePrivateCatch);
-			aP0_GXPErrorModule=this.AV12GXPErrorModule;
-			aP1_NWLngId=this.AV8NWLngId;
-			aP2_GAMErrorId=this.AV9GAMErrorId;
-			aP3_NWLblDsc=this.AV10NWLblDsc;
+			aP0_GXPErrorModule=objpnwret100.AV12GXPErrorModule;
+			aP1_NWLngId=objpnwret100.AV8NWLngId;
+			aP2_GAMErrorId=objpnwret100.AV9GAMErrorId;
+			aP3_NWLblDsc=objpnwret100.AV10NWLblDsc;
 		}
 
 		private void executePrivateCatch( object stateInfo )

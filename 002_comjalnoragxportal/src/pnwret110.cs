@@ -77,7 +77,7 @@ namespace com.jalnora.gxportal
 			objpnwret110.AV12Value = aP2_Value;
 			objpnwret110.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objpnwret110.executePrivateCatch));
-			aP2_Value=this.AV12Value;
+			aP2_Value=objpnwret110.AV12Value;
 		}
 
 		private void executePrivateCatch( object stateInfo )

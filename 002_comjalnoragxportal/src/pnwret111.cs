@@ -88,7 +88,7 @@ namespace com.jalnora.gxportal
 			objpnwret111.AV10GAMProEnvFilter = aP3_GAMProEnvFilter;
 			objpnwret111.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objpnwret111.executePrivateCatch));
-			aP3_GAMProEnvFilter=this.AV10GAMProEnvFilter;
+			aP3_GAMProEnvFilter=objpnwret111.AV10GAMProEnvFilter;
 		}
 
 		private void executePrivateCatch( object stateInfo )
