@@ -43,9 +43,9 @@ namespace com.jalnora.gxportal {
 
       public SdtGXportletLogin_Properties executeUdp( )
       {
-         // executeUdp uses the private aP0_properties field, which nothing in this class assigns,
-         // not a caller argument.
-         this.AV8properties = aP0_properties;
+         // executeUdp fills the object in the private aP0_properties field, or a new one when that
+         // field is empty, not a caller argument.
+         this.AV8properties = this.aP0_properties ?? new SdtGXportletLogin_Properties(context);
          initialize();
          executePrivate();
          aP0_properties=this.AV8properties;

@@ -59,6 +59,7 @@ namespace com.jalnora.gxportal
       public SdtCAErrSDT executeUdp( string aP0_CTConTypId ,
                                      out SdtCACtypSDT aP1_CACtyp )
       {
+         aP2_CAError = new SdtCAErrSDT(context);
          execute(aP0_CTConTypId, out aP1_CACtyp, ref aP2_CAError);
          return AV12CAError ;
       }

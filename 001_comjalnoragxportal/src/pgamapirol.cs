@@ -77,6 +77,7 @@ namespace com.jalnora.gxportal
 
 		public SdtGAMApiParSDT executeUdp( ref SdtGAMRolSDT aP0_GAMRol )
 		{
+			aP1_GAMApiParm = new SdtGAMApiParSDT(context);
 			execute(ref aP0_GAMRol, ref aP1_GAMApiParm);
 			return AV8GAMApiParm ;
 		}

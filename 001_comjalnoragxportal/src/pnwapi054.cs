@@ -56,7 +56,7 @@ namespace com.jalnora.gxportal
 		}
 
 		/// <summary>
-		/// Same as execute, but AV8GAMApiPar is loaded from the field aP2_GAMApiPar rather than
+		/// Same as execute, but AV8GAMApiPar starts as a new parameter object rather than coming
 		/// from the caller. The updated value is returned.
 		/// </summary>
 		public SdtGAMApiParSDT executeUdp( ref SdtNWRolWebSDT aP0_NWRolWeb ,
@@ -64,7 +64,7 @@ namespace com.jalnora.gxportal
 		{
 			this.AV10NWRolWeb = aP0_NWRolWeb;
 			this.AV9GAMRol = aP1_GAMRol;
-			this.AV8GAMApiPar = aP2_GAMApiPar;
+			this.AV8GAMApiPar = new SdtGAMApiParSDT(context);
 			initialize();
 			executePrivate();
 			aP0_NWRolWeb=this.AV10NWRolWeb;

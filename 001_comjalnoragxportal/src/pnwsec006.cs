@@ -64,7 +64,7 @@ namespace com.jalnora.gxportal
 		{
 			this.AV37GXPPParm = aP0_GXPPParm;
 			this.AV44GXPC001Parm = aP1_GXPC001Parm;
-			this.AV9NWSecPar = aP2_NWSecPar;
+			this.AV9NWSecPar = new com.jalnora.gxportal.SdtNWSecParSDT(context);
 			initialize();
 			executePrivate();
 			aP0_GXPPParm=this.AV37GXPPParm;

@@ -301,7 +301,7 @@ namespace com.jalnora.gxportal
       {
          this.AV8GAMProMnuOpt = aP0_GAMProMnuOpt;
          this.AV28GAMProMnuOptPar = aP1_GAMProMnuOptPar;
-         this.AV9GAMApiParm = aP2_GAMApiParm;
+         this.AV9GAMApiParm = new SdtGAMApiParSDT(context);
          initialize();
          executePrivate();
          aP0_GAMProMnuOpt=this.AV8GAMProMnuOpt;

@@ -45,7 +45,7 @@ namespace com.jalnora.gxportal {
 
       public SdtGAMBatchSDT executeUdp( )
       {
-         this.AV9GAMBatch = aP0_GAMBatch;
+         this.AV9GAMBatch = new SdtGAMBatchSDT(context);
          initialize();
          executePrivate();
          aP0_GAMBatch=this.AV9GAMBatch;

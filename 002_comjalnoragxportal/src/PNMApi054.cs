@@ -51,13 +51,12 @@ namespace com.jalnora.gxportal
 		  aP1_NWApiParm=this.AV9NWApiParm;
       }
       /// <summary>
-      /// This overload reads the aP1_NWApiParm field, not a parameter, so the API parameters must
-      /// already be set on this instance.
+      /// This overload starts from new API parameters, as it takes none from the caller.
       /// </summary>
       public SdtNWApiParmsSDT executeUdp( ref SdtNMPageSectorWebUserSDT aP0_NMPageSectorWebUser )
       {
           AV8NMPageSectorWebUser = aP0_NMPageSectorWebUser;
-          this.AV9NWApiParm = aP1_NWApiParm;
+          this.AV9NWApiParm = new SdtNWApiParmsSDT(context);
 		  initialize();
 		  executePrivate();
 		  aP0_NMPageSectorWebUser=this.AV8NMPageSectorWebUser;

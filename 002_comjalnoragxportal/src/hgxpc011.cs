@@ -291,7 +291,7 @@ public class pgamvalpwd : GXProcedure
    public SdtGAMApiParSDT executeUdp( ref SdtGAMValPwdSDT aP0_GAMValPwd )
    {
       this.AV14GAMValPwd = aP0_GAMValPwd;
-      this.AV13GAMApiParm = aP1_GAMApiParm;
+      this.AV13GAMApiParm = new SdtGAMApiParSDT(context);
       initialize();
       executePrivate();
       aP0_GAMValPwd=this.AV14GAMValPwd;

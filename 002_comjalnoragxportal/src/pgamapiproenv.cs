@@ -56,7 +56,7 @@ namespace com.jalnora.gxportal
       public SdtGAMApiParSDT executeUdp( ref SdtGAMProEnvSDT aP0_GAMProEnv )
       {
          this.AV8GAMProEnv = aP0_GAMProEnv;
-         this.AV9GAMApiParm = aP1_GAMApiParm;
+         this.AV9GAMApiParm = new SdtGAMApiParSDT(context);
          initialize();
          executePrivate();
          aP0_GAMProEnv=this.AV8GAMProEnv;

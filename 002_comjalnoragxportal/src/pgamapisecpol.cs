@@ -49,7 +49,7 @@ namespace com.jalnora.gxportal {
 		public SdtGAMApiParSDT executeUdp( ref SdtGAMSecPolSDT aP0_GAMSecPol )
 		{
 			this.AV9GAMSecPol = aP0_GAMSecPol;
-			this.AV8GAMApiParm = aP1_GAMApiParm;
+			this.AV8GAMApiParm = new SdtGAMApiParSDT(context);
 			initialize();
 			executePrivate();
 			aP0_GAMSecPol=this.AV9GAMSecPol;

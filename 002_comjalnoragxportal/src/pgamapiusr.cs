@@ -44,7 +44,7 @@ namespace com.jalnora.gxportal
 		public SdtGAMApiParSDT executeUdp( ref SdtGAMUsrSDT aP0_GAMUsr )
 		{
 			this.AV26GAMUsr = aP0_GAMUsr;
-			this.AV8GAMApiParm = this.aP1_GAMApiParm;
+			this.AV8GAMApiParm = new SdtGAMApiParSDT(context);
 			initialize();
 			executePrivate();
 			aP0_GAMUsr=this.AV26GAMUsr;

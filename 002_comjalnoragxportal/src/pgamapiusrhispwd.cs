@@ -46,7 +46,7 @@ namespace com.jalnora.gxportal {
       public SdtGAMApiParSDT executeUdp( ref SdtGAMUsrHisPwdSDT aP0_GAMUsrHisPwd )
       {
          this.AV8GAMUsrHisPwd = aP0_GAMUsrHisPwd;
-         this.AV9GAMApiParm = aP1_GAMApiParm;
+         this.AV9GAMApiParm = new SdtGAMApiParSDT(context);
          initialize();
          executePrivate();
          aP0_GAMUsrHisPwd=this.AV8GAMUsrHisPwd;

@@ -70,8 +70,8 @@ namespace com.jalnora.gxportal
                                            SdtGAMRetRepDataSDT aP2_GAMRetRepData ,
                                            string aP3_GAMRepKey )
       {
-         // aP4_GAMChkUsrId is a field here, so the previous call's result, or null on a fresh
-         // instance, is passed in as the input object.
+         // aP4_GAMChkUsrId is a field here, set to a new result object before it is passed in.
+         aP4_GAMChkUsrId = new SdtGAMChkUsrIdSDT(context);
          execute(aP0_GAMMode, aP1_GAMSecSes, aP2_GAMRetRepData, aP3_GAMRepKey, ref aP4_GAMChkUsrId);
          return AV14GAMChkUsrId ;
       }

@@ -61,7 +61,7 @@ namespace com.jalnora.gxportal {
 
       public SdtGAMRetRepDataSDT executeUdp( )
       {
-         this.AV9GAMRetRepData = aP0_GAMRetRepData;
+         this.AV9GAMRetRepData = new SdtGAMRetRepDataSDT(context);
          initialize();
          executePrivate();
          aP0_GAMRetRepData=this.AV9GAMRetRepData;

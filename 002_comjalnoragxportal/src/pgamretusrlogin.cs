@@ -87,7 +87,7 @@ namespace com.jalnora.gxportal
 
 		public SdtGAMUsrSDT executeUdp( )
 		{
-			this.AV8GAMUsr = aP0_GAMUsr;
+			this.AV8GAMUsr = new SdtGAMUsrSDT(context);
 			initialize();
 			executePrivate();
 			aP0_GAMUsr=this.AV8GAMUsr;

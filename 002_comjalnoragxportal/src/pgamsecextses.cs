@@ -69,6 +69,7 @@ namespace com.jalnora.gxportal {
       /// </summary>
       public SdtGAMSecExtSesParSDT executeUdp( ref SdtGAMSecSesSDT aP0_GAMSecSes )
       {
+         aP1_GAMSecExtSesPar = new SdtGAMSecExtSesParSDT(context);
          execute(ref aP0_GAMSecSes, ref aP1_GAMSecExtSesPar);
          return AV9GAMSecExtSesPar ;
       }

@@ -43,7 +43,7 @@ namespace com.jalnora.gxportal {
         public SdtGAMSecParSDT executeUdp( ref SdtGAMSecSesSDT aP0_GAMSecSes )
         {
             this.AV8GAMSecSes = aP0_GAMSecSes;
-            this.AV9GAMSecPar = aP1_GAMSecPar;
+            this.AV9GAMSecPar = new SdtGAMSecParSDT(context);
             initialize();
             executePrivate();
             aP0_GAMSecSes=this.AV8GAMSecSes;

@@ -45,7 +45,7 @@ namespace  com.jalnora.gxportal
       public SdtGAMApiParSDT executeUdp( ref SdtGAMUsrPwdValSDT aP0_GAMUsrPwdVal )
       {
          this.AV8GAMUsrPwdVal = aP0_GAMUsrPwdVal;
-         this.AV9GAMApiPar = aP1_GAMApiPar;
+         this.AV9GAMApiPar = new SdtGAMApiParSDT(context);
          initialize();
          executePrivate();
          aP0_GAMUsrPwdVal=this.AV8GAMUsrPwdVal;

@@ -57,7 +57,7 @@ namespace com.jalnora.gxportal {
 		public SdtNWApiParmsSDT executeUdp( ref SdtNMPageInstWCPropertySDT aP0_NMPIWCProp )
 		{
 			this.AV16NMPIWCProp = aP0_NMPIWCProp;
-			this.AV19NWApiParms = aP1_NWApiParms;
+			this.AV19NWApiParms = new SdtNWApiParmsSDT(context);
 			initialize();
 			executePrivate();
 			aP0_NMPIWCProp=this.AV16NMPIWCProp;

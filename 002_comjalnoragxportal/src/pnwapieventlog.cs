@@ -60,7 +60,7 @@ namespace com.jalnora.gxportal {
       public SdtGXPApiParmSDT executeUdp( ref SdtGXPEventLogSDT aP0_GXPEventLog )
       {
          this.AV9GXPEventLog = aP0_GXPEventLog;
-         this.AV10GXPAPIParm = aP1_GXPAPIParm;
+         this.AV10GXPAPIParm = new SdtGXPApiParmSDT(context);
          initialize();
          executePrivate();
          aP0_GXPEventLog=this.AV9GXPEventLog;

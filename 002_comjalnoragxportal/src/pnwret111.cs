@@ -68,7 +68,7 @@ namespace com.jalnora.gxportal
 			this.AV12GXPPParm = aP0_GXPPParm;
 			this.AV11GXPCParm = aP1_GXPCParm;
 			this.AV14GAMProId = aP2_GAMProId;
-			this.AV10GAMProEnvFilter = aP3_GAMProEnvFilter;
+			this.AV10GAMProEnvFilter = new SdtGAMProEnvFilterSDT(context);
 			initialize();
 			executePrivate();
 			aP3_GAMProEnvFilter=this.AV10GAMProEnvFilter;
