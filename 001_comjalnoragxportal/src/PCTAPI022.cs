@@ -97,10 +97,9 @@ namespace com.jalnora.gxportal {
 			}
 			catch ( System.Exception e )
 			{
-                // Logged before rethrowing, because an exception on a pool thread has no caller to
-                // report it to.
+                // Logged and not rethrown: an exception on a pool thread has no caller to report
+                // it to, and an unhandled one would end the process.
                 GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-				throw e;
 			}
 		}
 

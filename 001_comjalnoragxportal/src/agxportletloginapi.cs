@@ -58,7 +58,7 @@ namespace com.jalnora.gxportal
 
 		/// <summary>
 		/// Runs a separately initialized instance on a pool thread. That instance shares no state
-		/// with this one, and failures are logged before rethrowing.
+		/// with this one, and failures are written to the event log, not rethrown.
 		/// </summary>
 		public void executeSubmit( )
 		{
@@ -77,7 +77,6 @@ namespace com.jalnora.gxportal
 			catch (Exception e)
 			{
 				GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-				throw;
 			}
 		}
 

@@ -72,7 +72,7 @@ namespace com.jalnora.gxportal
 			objcontentgettoken.AV8CTConToken = "" ;
 			objcontentgettoken.initialize();
 			// Returns before the queued work runs; exceptions there are logged to the event log
-			// and then rethrown.
+			// and not rethrown.
 			System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback( objcontentgettoken.executePrivateCatch ));
 			aP2_CTConToken=this.AV8CTConToken;
 		}
@@ -86,7 +86,6 @@ namespace com.jalnora.gxportal
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog( "GXportal52Setup_HF", e);
-				throw e;
 			}
 		}
 

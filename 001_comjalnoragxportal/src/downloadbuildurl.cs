@@ -139,9 +139,8 @@ namespace com.jalnora.gxportal {
          }
          catch ( Exception e )
          {
-            // The exception is logged, then rethrown on the pool thread, where nothing catches it.
+            // The exception is logged and not rethrown, so a failure here does not end the process.
             GXUtil.SaveToEventLog("GXportal52Setup_HF",e);
-            throw;
          }
       }
 

@@ -71,7 +71,6 @@ namespace com.jalnora.gxportal
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog( "GXportal52Setup_HF", e );
-            throw e ;
          }
       }
 

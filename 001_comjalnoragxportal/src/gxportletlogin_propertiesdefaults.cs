@@ -73,7 +73,6 @@ namespace com.jalnora.gxportal {
          catch ( Exception exc )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", exc);
-            throw exc;
          }
       }
 

@@ -128,7 +128,7 @@ namespace com.jalnora.gxportal {
 
       /// <summary>
       /// Thread-pool callback. stateInfo is ignored. Any exception is written to the event log
-      /// under the application name and then rethrown.
+      /// under the application name and is not rethrown.
       /// </summary>
       void executePrivateCatch( object stateInfo )
       {
@@ -139,8 +139,6 @@ namespace com.jalnora.gxportal {
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            // The rethrow keeps the original stack trace after the log entry has been written.
-            throw;
          }
       }
 

@@ -127,9 +127,8 @@ namespace com.jalnora.gxportal
          catch ( Exception e )
          {
             // The error is logged only on the background path, because nothing else would observe
-            // it there. It is then rethrown.
+            // it there. It is not rethrown, so a failure does not end the process.
             GXUtil.SaveToEventLog( "GXportal52Setup_HF", e );
-            throw e ;
          }
       }
 

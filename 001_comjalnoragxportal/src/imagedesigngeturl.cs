@@ -96,7 +96,7 @@ namespace com.jalnora.gxportal
 		}
 
 		/// <summary>
-		/// Logs the failure to the event log before rethrowing it on the pool thread.
+		/// Logs the failure to the event log and does not rethrow it, so the process keeps running.
 		/// </summary>
 		private void executePrivateCatch( object stateInfo )
 		{
@@ -107,7 +107,6 @@ namespace com.jalnora.gxportal
 			catch(Exception e)
 			{
 				GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-				throw e;
 			}
 		}
 

@@ -144,8 +144,8 @@ namespace com.jalnora.gxportal
       }
 
       /// <summary>
-      /// Writes the exception to the event log before rethrowing it, because a failure on a pool
-      /// thread would otherwise leave no trace.
+      /// Writes the exception to the event log and does not rethrow it, so a failure on a pool
+      /// thread leaves a trace without ending the process.
       /// </summary>
       private void executePrivateCatch( object stateInfo )
       {
@@ -156,7 +156,6 @@ namespace com.jalnora.gxportal
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            throw ;
          }
       }
 

@@ -142,9 +142,7 @@ namespace com.jalnora.gxportal
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            // Rethrowing on a thread-pool thread is unhandled and can end the process under .NET
-            // 4.5. The event log entry is written first.
-            throw;
+            // Not rethrown, because an unhandled exception on a pool thread would end the process.
          }
       }
 

@@ -79,8 +79,8 @@ namespace com.jalnora.gxportal
 			objpcaapiapp.AV8CAApp = aP0_CAApp;
 			objpcaapiapp.AV9CAApiParms = aP1_CAApiParms;
 			objpcaapiapp.initialize();
-			// The worker logs any exception to the event log and then rethrows it on a pool
-			// thread, where no caller can catch it.
+			// The worker logs any exception to the event log and does not rethrow it, so a failure
+			// on the pool thread does not end the process.
 			System.Threading.ThreadPool.QueueUserWorkItem( new System.Threading.WaitCallback( objpcaapiapp.executePrivateCatch ));
 			aP0_CAApp=objpcaapiapp.AV8CAApp;
 			aP1_CAApiParms=objpcaapiapp.AV9CAApiParms;
@@ -95,7 +95,6 @@ namespace com.jalnora.gxportal
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-				throw e;
 			}
 		}
 

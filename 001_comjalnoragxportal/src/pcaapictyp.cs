@@ -86,10 +86,9 @@ namespace com.jalnora.gxportal
 			}
 			catch ( Exception e )
 			{
-				// Failures in the queued run are written to the event log before rethrowing, since
+				// Failures in the queued run are written to the event log and not rethrown, since
 				// no caller waits on the worker.
 				GeneXus.Utils.GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-				throw e;
 			}
 		}
 		private void executePrivate( )

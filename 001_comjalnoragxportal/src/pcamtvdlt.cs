@@ -69,9 +69,7 @@ namespace com.jalnora.gxportal
 			catch ( Exception e )
 			{
 				GeneXus.Utils.GXUtil.SaveToEventLog( "GXportal52Setup_HF",e);
-				// Rethrowing from a thread-pool callback ends the work item with an unhandled
-				// exception after logging.
-				throw e;
+				// Not rethrown, so a failure ends only this work item, not the process.
 			}
 		}
 
@@ -217,7 +215,6 @@ namespace com.jalnora.gxportal
 			catch ( Exception e )
 			{
 				GeneXus.Utils.GXUtil.SaveToEventLog( "GXportal52Setup_HF",e);
-				throw e;
 			}
 		}
 

@@ -91,7 +91,6 @@ namespace com.jalnora.gxportal
             // Exceptions raised on the pool thread are written to the event log before they
             // propagate.
             GXUtil.SaveToEventLog( "GXportal52Setup_HF", e );
-            throw e;
          }
       }
 

@@ -78,7 +78,6 @@ namespace com.jalnora.gxportal {
          catch ( Exception exc )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", exc);
-            throw exc;
          }
       }
 

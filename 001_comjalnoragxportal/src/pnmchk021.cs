@@ -148,8 +148,8 @@ namespace com.jalnora.gxportal{
       }
 
       /// <summary>
-      /// Thread-pool entry point. It logs the exception to the event log before rethrowing, because
-      /// otherwise nothing records a failure on the worker thread.
+      /// Thread-pool entry point. It logs the exception to the event log, because nothing else
+      /// records a failure on the worker thread. It is not rethrown, so the process keeps running.
       /// </summary>
       protected void executePrivateCatch( object stateInfo )
       {
@@ -160,7 +160,6 @@ namespace com.jalnora.gxportal{
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            throw e;
          }
       }
 

@@ -224,10 +224,9 @@ namespace com.jalnora.gxportal {
          }
          catch ( Exception e )
          {
-            // The error is logged before being rethrown, since nothing waits on the queued work
+            // The error is only logged, not rethrown, since nothing waits on the queued work
             // item to see it.
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            throw e;
          }
       }
 

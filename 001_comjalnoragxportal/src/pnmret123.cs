@@ -87,10 +87,9 @@ public class pnmret123 : GXProcedure
       }
       catch ( Exception e )
       {
-         // The failure is written to the event log before it is rethrown, because exceptions on a
-         // thread-pool thread otherwise have no caller to receive them.
+         // The failure is written to the event log and not rethrown, because exceptions on a
+         // thread-pool thread have no caller to receive them.
          GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-         throw e;
       }
    }
 

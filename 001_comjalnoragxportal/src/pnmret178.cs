@@ -123,9 +123,7 @@ namespace com.jalnora.gxportal {
          catch ( Exception e )
          {
             GeneXus.Utils.GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            // Rethrowing with "throw e" resets the stack trace, but the event log entry written
-            // just before keeps the original.
-            throw e;
+            // Not rethrown, so a failure of the queued run does not end the process.
          }
       }
 

@@ -102,9 +102,8 @@ namespace com.jalnora.gxportal
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-				// Rethrowing on a pool thread goes unhandled, so the event log entry is the only
+				// Not rethrown, so the process keeps running; the event log entry is the only
 				// trace the caller gets.
-				throw e;
 			}
 		}
 

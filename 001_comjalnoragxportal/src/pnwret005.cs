@@ -86,7 +86,6 @@ namespace com.jalnora.gxportal {
          catch ( Exception exc )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", exc);
-            throw exc;
          }
       }
 

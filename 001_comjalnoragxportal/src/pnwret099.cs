@@ -77,10 +77,9 @@ namespace com.jalnora.gxportal
 			}
 			catch (Exception e)
 			{
-				// The exception is logged and then rethrown; on a pool thread an unhandled rethrow
-				// can end the process.
+				// The exception is logged and not rethrown; on a pool thread an unhandled exception
+				// would end the process.
 				GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-				throw;
 			}
 		}
 

@@ -90,7 +90,7 @@ namespace com.jalnora.gxportal
 		}
 
 		/// <summary>
-		/// Runs on a thread-pool thread. Exceptions are written to the event log and rethrown.
+		/// Runs on a thread-pool thread. Exceptions are written to the event log and not rethrown.
 		/// </summary>
 		private void executePrivateCatch( Object stateInfo )
 		{
@@ -101,7 +101,6 @@ namespace com.jalnora.gxportal
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-				throw ;
 			}
 		}
 

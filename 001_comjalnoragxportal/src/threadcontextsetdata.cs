@@ -68,9 +68,8 @@ namespace com.jalnora.gxportal {
          catch ( Exception exc )
          {
             // A failure on a pool thread has no caller to catch it, so it is written to the event
-            // log before being rethrown.
+            // log and not rethrown.
             GXUtil.SaveToEventLog("GXportal52Setup_HF", exc);
-            throw exc;
          }
       }
 

@@ -127,7 +127,7 @@ namespace com.jalnora.gxportal
       }
 
       /// <summary>
-      /// Errors on the background thread are written to the event log before being rethrown, since
+      /// Errors on the background thread are written to the event log and not rethrown, since
       /// no caller is waiting to catch them.
       /// </summary>
       void executePrivateCatch( object stateInfo )
@@ -139,7 +139,6 @@ namespace com.jalnora.gxportal
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog( "GXportal52Setup_HF", e);
-            throw;
          }
       }
 
@@ -499,7 +498,6 @@ public class sitetemplategetlastid : GXProcedure
       catch ( Exception e )
       {
          GXUtil.SaveToEventLog( "GXportal52Setup_HF", e);
-         throw;
       }
    }
 

@@ -329,8 +329,8 @@ namespace com.jalnora.gxportal
       }
 
       /// <summary>
-      /// Logs any failure to the event log before rethrowing, because nothing else observes an
-      /// exception on a pool thread.
+      /// Logs any failure to the event log, because nothing else observes an exception on a pool
+      /// thread, and does not rethrow it.
       /// </summary>
       private void executePrivateCatch( object stateInfo )
       {
@@ -341,7 +341,6 @@ namespace com.jalnora.gxportal
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            throw;
          }
       }
 

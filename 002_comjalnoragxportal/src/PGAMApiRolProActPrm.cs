@@ -91,8 +91,8 @@ namespace com.jalnora.gxportal {
       }
 
       /// <summary>
-      /// Thread-pool callback. It writes any exception to the event log before rethrowing, because
-      /// nothing on the worker thread would report it otherwise.
+      /// Thread-pool callback. It writes any exception to the event log, because nothing on the
+      /// worker thread would report it otherwise, and does not rethrow it.
       /// </summary>
       private void executePrivateCatch( object stateInfo )
       {
@@ -103,7 +103,6 @@ namespace com.jalnora.gxportal {
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            throw e;
          }
       }
 

@@ -84,8 +84,8 @@ namespace com.jalnora.gxportal {
       }
 
       /// <summary>
-      /// Exceptions from the background run are logged under "GXportal52Setup_HF" and then thrown
-      /// again on the pool thread.
+      /// Exceptions from the background run are written to the event log and not rethrown on the
+      /// pool thread.
       /// </summary>
       private void executePrivateCatch( object stateInfo )
       {
@@ -96,7 +96,6 @@ namespace com.jalnora.gxportal {
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            throw e;
          }
       }
 

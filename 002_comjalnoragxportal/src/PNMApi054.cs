@@ -90,10 +90,9 @@ namespace com.jalnora.gxportal
          }
          catch ( Exception e )
          {
-            // The exception is logged and then rethrown. On a pool thread, an unhandled rethrow
-            // ends the process.
+            // The exception is logged and not rethrown. On a pool thread, an unhandled exception
+            // would end the process.
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            throw e;
          }
       }
 

@@ -102,8 +102,8 @@ public class pgamretid : GXProcedure
    }
 
    /// <summary>
-   /// A failure on the pool thread is written to the event log under "GXportal52Setup_HF" and then
-   /// thrown again.
+   /// A failure on the pool thread is written to the event log and not rethrown, so it does
+   /// not end the process.
    /// </summary>
    private void executePrivateCatch( object stateInfo )
    {
@@ -115,7 +115,6 @@ public class pgamretid : GXProcedure
       {
 
          GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-         throw e;
       }
    }
 

@@ -103,10 +103,9 @@ namespace com.jalnora.gxportal
          }
          catch ( Exception e )
          {
-            // The failure is logged to the event log first and then rethrown. The rethrow happens
-            // on the thread-pool thread, not in the caller.
+            // The failure is logged to the event log and not rethrown, so a failure on the
+            // thread-pool thread does not reach the caller or end the process.
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            throw ;
          }
       }
 

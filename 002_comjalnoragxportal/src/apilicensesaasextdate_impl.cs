@@ -81,7 +81,7 @@ namespace com.jalnora.gxportal
 		}
 
 		/// <summary>
-		/// Failures on the background thread are written to the event log and then rethrown.
+		/// Failures on the background thread are written to the event log and not rethrown.
 		/// </summary>
 		private void executePrivateCatch(object stateInfo)
 		{
@@ -92,7 +92,6 @@ namespace com.jalnora.gxportal
 			catch ( Exception e)
 			{
 				GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-				throw;
 			}
 		}
 

@@ -88,9 +88,8 @@ public class areagenerateuniquetokenfromdescription : GXProcedure
       catch (Exception e)
       {
          GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-         // Logged first because an exception on a pool thread otherwise leaves no trace;
-         // rethrowing ends the process under .NET 4.5.
-         throw e;
+         // Logged because an exception on a pool thread otherwise leaves no trace; it is not
+         // rethrown, since an unhandled exception there would end the process.
       }
    }
 

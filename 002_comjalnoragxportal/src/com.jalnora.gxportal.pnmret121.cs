@@ -65,7 +65,7 @@ namespace com.jalnora.gxportal
          objpnmret121.AV8NMWebSiteId = aP0_NMWebSiteId;
          objpnmret121.AV9NMPagId = 0 ;
          objpnmret121.initialize();
-         // Exceptions on the worker thread are logged and then rethrown, and they never reach this
+         // Exceptions on the worker thread are logged and not rethrown, and they never reach this
          // caller.
          ThreadPool.QueueUserWorkItem( new WaitCallback(objpnmret121.executePrivateCatch));
          aP1_NMPagId=this.AV9NMPagId;
@@ -80,7 +80,6 @@ namespace com.jalnora.gxportal
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog( "GXportal52Setup_HF", e);
-            throw ;
          }
       }
 

@@ -77,9 +77,8 @@ namespace com.jalnora.gxportal
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            // Rethrowing on a thread-pool thread is unhandled, so the event log entry is the only
+            // Not rethrown, so the process keeps running; the event log entry is the only
             // trace that survives.
-            throw;
          }
       }
 

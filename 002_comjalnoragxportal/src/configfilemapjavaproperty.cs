@@ -91,9 +91,7 @@ namespace com.jalnora.gxportal
 			catch (Exception e)
 			{
 				GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-				// Rethrowing with "throw e" resets the stack trace. On a pool thread, an unhandled
-				// exception also ends the process.
-				throw e;
+				// Not rethrown: on a pool thread an unhandled exception would end the process.
 			}
 		}
 

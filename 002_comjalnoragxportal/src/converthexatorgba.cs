@@ -85,7 +85,7 @@ namespace com.jalnora.gxportal
       }
 
       /// <summary>
-      /// Thread-pool wrapper that logs any exception to the event log before rethrowing it.
+      /// Thread-pool wrapper that logs any exception to the event log and does not rethrow it.
       /// </summary>
       private void executePrivateCatch( Object stateInfo )
       {
@@ -96,7 +96,6 @@ namespace com.jalnora.gxportal
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            throw;
          }
       }
 

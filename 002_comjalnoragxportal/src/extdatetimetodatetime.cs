@@ -70,9 +70,8 @@ namespace com.jalnora.gxportal {
          }
          catch ( Exception e )
          {
-            // Errors on the pool thread are written to the event log before being rethrown.
+            // Errors on the pool thread are written to the event log and not rethrown.
             GXUtil.SaveToEventLog( "GXportal52Setup_HF", e);
-            throw;
          }
       }
 

@@ -107,9 +107,8 @@ namespace com.jalnora.gxportal
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-				// Rethrowing after logging ends the pool thread with the exception, since no
-				// caller waits on it.
-				throw e;
+				// Not rethrown after logging, since no caller waits on it and an unhandled
+				// exception would end the process.
 			}
 		}
 

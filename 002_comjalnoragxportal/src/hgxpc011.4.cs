@@ -67,7 +67,6 @@ namespace com.jalnora.gxportal {
       catch ( Exception e )
       {
          GeneXus.Utils.GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-         throw ;
       }
    }
 
@@ -193,7 +192,6 @@ namespace com.jalnora.gxportal {
       catch ( Exception e )
       {
          GeneXus.Utils.GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-         throw ;
       }
    }
 

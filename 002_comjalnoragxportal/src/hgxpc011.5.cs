@@ -91,10 +91,9 @@ namespace com.jalnora.gxportal {
 			}
 			catch ( Exception ex )
 			{
-				// The failure is written to the event log before being rethrown, because nothing
+				// The failure is written to the event log and not rethrown, because nothing
 				// on the thread-pool thread catches it for the caller.
 				GXUtil.SaveToEventLog( "GXportal52Setup_HF", ex);
-				throw ex;
 			}
 		}
 
@@ -318,7 +317,6 @@ namespace com.jalnora.gxportal {
 			catch ( Exception ex )
 			{
 				GXUtil.SaveToEventLog( "GXportal52Setup_HF", ex);
-				throw ex;
 			}
 		}
 
@@ -544,7 +542,6 @@ namespace com.jalnora.gxportal {
 			catch ( Exception ex )
 			{
 				GXUtil.SaveToEventLog( "GXportal52Setup_HF", ex);
-				throw ex;
 			}
 		}
 

@@ -101,7 +101,6 @@ public class pnwapi029 : GXProcedure
       catch ( Exception e )
       {
          GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-         throw e ;
       }
    }
 
@@ -320,7 +319,6 @@ public class pgamvalpwd : GXProcedure
       catch ( Exception e )
       {
          GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-         throw e ;
       }
    }
 

@@ -77,8 +77,7 @@ namespace com.jalnora.gxportal
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            // Rethrows after logging, so the failure still ends the pool thread's work item.
-            throw ;
+            // Not rethrown after logging, so the failure ends only the pool thread's work item.
          }
       }
 

@@ -135,9 +135,8 @@ namespace com.jalnora.gxportal
 			}
 			catch ( Exception e )
 			{
-				// The error is logged under the fixed source name and then rethrown.
+				// The error is logged under the fixed source name and not rethrown.
 				GeneXus.Utils.GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-				throw;
 			}
 		}
 

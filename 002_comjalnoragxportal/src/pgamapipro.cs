@@ -88,7 +88,7 @@ namespace com.jalnora.gxportal
 
 		/// <summary>
 		/// This runs on a thread-pool thread. Exceptions are logged to the event log under the
-		/// program's own source name and then rethrown, and the rethrow happens outside any caller.
+		/// program's own source name and not rethrown, so a failure does not end the process.
 		/// </summary>
 		private void executePrivateCatch( object stateInfo )
 		{
@@ -99,7 +99,6 @@ namespace com.jalnora.gxportal
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-				throw e ;
 			}
 		}
 

@@ -101,8 +101,8 @@ namespace com.jalnora.gxportal
       }
 
       /// <summary>
-      /// Background wrapper. The exception is written to the event log before it is rethrown, so a
-      /// failure on the pool thread leaves a log entry.
+      /// Background wrapper. The exception is written to the event log and not rethrown, so a
+      /// failure on the pool thread leaves a log entry and does not end the process.
       /// </summary>
       private void executePrivateCatch( object stateInfo )
       {
@@ -113,7 +113,6 @@ namespace com.jalnora.gxportal
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            throw e;
          }
       }
 

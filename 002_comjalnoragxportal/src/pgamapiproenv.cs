@@ -82,8 +82,8 @@ namespace com.jalnora.gxportal
       }
 
       /// <summary>
-      /// Runs on a thread-pool thread for executeSubmit. Exceptions go to the event log and are
-      /// rethrown, and nothing reports them back to the submitter.
+      /// Runs on a thread-pool thread for executeSubmit. Exceptions go to the event log and are not
+      /// rethrown, so a failure does not end the process; nothing reports it to the submitter.
       /// </summary>
       private void executePrivateCatch( object stateInfo )
       {
@@ -94,7 +94,6 @@ namespace com.jalnora.gxportal
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            throw ;
          }
       }
 

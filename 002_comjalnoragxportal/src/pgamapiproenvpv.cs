@@ -107,8 +107,7 @@ namespace com.jalnora.gxportal
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog( "GXportal52Setup_HF", e);
-				// Rethrowing on a thread-pool thread is not caught by the caller of executeSubmit.
-				throw ;
+				// The exception is not rethrown, so a failure here does not end the process.
 			}
 		}
 

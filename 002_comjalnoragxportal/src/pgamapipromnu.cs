@@ -88,8 +88,8 @@ dsDefault = context.GetDataStore("Default");
 		}
 
 		/// <summary>
-		/// Exceptions from the background run are logged to the event log and then rethrown on the
-		/// pool thread.
+		/// Exceptions from the background run are logged to the event log and not rethrown, so a
+		/// failure on the pool thread does not end the process.
 		/// </summary>
 		private void executePrivateCatch( object stateInfo )
 		{
@@ -100,7 +100,6 @@ dsDefault = context.GetDataStore("Default");
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog( "GXportal52Setup_HF", e);
-				throw;
 			}
 		}
 

@@ -95,10 +95,9 @@ namespace com.jalnora.gxportal {
          }
          catch ( Exception e )
          {
-            // The exception is logged first, because on a pool thread the rethrow has no caller to
-            // catch it.
+            // The exception is logged and not rethrown, because on a pool thread no caller would
+            // catch it and the process would end.
             GXUtil.SaveToEventLog( "GXportal52Setup_HF", e);
-            throw e ;
          }
       }
 

@@ -80,10 +80,8 @@ namespace com.jalnora.gxportal {
 			}
 			catch ( Exception e )
 			{
-				// Exceptions from the queued run are logged to the event log and then thrown
-				// again.
+				// Exceptions from the queued run are logged to the event log and not rethrown.
 				GeneXus.Utils.GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-				throw e;
 			}
 		}
 

@@ -172,9 +172,8 @@ namespace com.jalnora.gxportal {
          }
          catch ( Exception e )
          {
-            // Logs the exception before rethrowing it. "throw e" resets the stack trace.
+            // Logs the exception and does not rethrow it, so the process keeps running.
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            throw e;
          }
       }
 

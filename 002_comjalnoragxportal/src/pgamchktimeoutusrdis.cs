@@ -81,7 +81,6 @@ namespace com.jalnora.gxportal {
 				GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
 				// The exception is logged first so it is recorded before it leaves the pool
 				// thread.
-				throw;
 			}
 			finally
 			{

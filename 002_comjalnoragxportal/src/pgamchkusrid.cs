@@ -105,8 +105,7 @@ namespace com.jalnora.gxportal
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            // This rethrow happens on a pool thread, where no caller catches it.
-            throw e;
+            // Not rethrown: a failure on the pool thread must not end the process.
          }
       }
 

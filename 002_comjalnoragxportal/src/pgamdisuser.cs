@@ -59,7 +59,7 @@ namespace com.jalnora.gxportal {
          objpgamdisuser.AV9GAMUsrId = aP1_GAMUsrId;
          objpgamdisuser.initialize();
          // Runs on a pool thread using a new instance that has its own context. Exceptions are
-         // logged and then rethrown on that thread, so the caller never receives them.
+         // logged on that thread and not rethrown, so the caller never receives them.
          ThreadPool.QueueUserWorkItem(new WaitCallback( objpgamdisuser.executePrivateCatch ));
       }
 
@@ -72,8 +72,6 @@ namespace com.jalnora.gxportal {
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            // Rethrowing with "throw e" resets the exception's stack trace.
-            throw e;
          }
       }
 

@@ -58,10 +58,9 @@ namespace com.jalnora.gxportal {
          }
          catch ( Exception e )
          {
-            // The exception is logged and then rethrown. On a pool thread, an unhandled exception
+            // The exception is logged and not rethrown. On a pool thread, an unhandled exception
             // usually ends the process.
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            throw;
          }
       }
 

@@ -87,9 +87,8 @@ namespace com.jalnora.gxportal
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-				// The exception is logged to the event log before being rethrown. Because it is
-				// rethrown on a pool thread, nothing catches it.
-				throw e;
+				// The exception is logged to the event log and not rethrown, so a failure on the
+				// pool thread does not end the process.
 			}
 		}
 

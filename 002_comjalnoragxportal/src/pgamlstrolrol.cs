@@ -91,10 +91,9 @@ namespace com.jalnora.gxportal {
          }
          catch ( Exception e )
          {
-            // The failure is logged before rethrowing because an exception on a pool thread has no
-            // caller to receive it.
+            // The failure is logged and not rethrown, because an exception left unhandled on a pool
+            // thread would end the process.
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            throw;
          }
       }
 

@@ -166,8 +166,7 @@ namespace com.jalnora.gxportal {
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog( "GXportal52Setup_HF", e);
-				// The exception is logged and then rethrown with its original stack.
-				throw;
+				// The exception is logged and not rethrown, so the process keeps running.
 			}
 		}
 

@@ -76,9 +76,7 @@ namespace com.jalnora.gxportal
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-				// Rethrowing on a thread-pool thread is unhandled and can end the process after
-				// the error is logged.
-				throw;
+				// The error is logged and not rethrown, so a failed purge does not end the process.
 			}
 		}
 

@@ -168,7 +168,8 @@ namespace com.jalnora.gxportal {
       }
 
       /// <summary>
-      /// Errors thrown on the pool thread are written to the event log before they are rethrown.
+      /// Exceptions on the pool thread are written to the event log and not rethrown, so a failure
+      /// does not end the process.
       /// </summary>
       private void executePrivateCatch( object stateInfo )
       {
@@ -179,7 +180,6 @@ namespace com.jalnora.gxportal {
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            throw e;
          }
       }
 

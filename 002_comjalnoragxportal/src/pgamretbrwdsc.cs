@@ -93,10 +93,9 @@ namespace com.jalnora.gxportal
 			}
 			catch ( Exception e )
 			{
-				// The error is logged and then rethrown, so it still ends the pool thread's work
-				// item.
+				// The error is logged and not rethrown, so it only ends the pool thread's work
+				// item, not the process.
 				GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-				throw;
 			}
 		}
 

@@ -90,8 +90,8 @@ namespace com.jalnora.gxportal
       }
 
       /// <summary>
-      /// The exception is logged and rethrown on the pool thread. Nothing catches it there, which
-      /// ends the process under the default .NET policy.
+      /// The exception is logged and not rethrown on the pool thread. Nothing would catch it there,
+      /// so rethrowing it would end the process.
       /// </summary>
       void executePrivateCatch( object stateInfo )
       {
@@ -102,7 +102,6 @@ namespace com.jalnora.gxportal
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog( "GXportal52Setup_HF", e);
-            throw e ;
          }
       }
 

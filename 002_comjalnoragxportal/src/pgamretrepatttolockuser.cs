@@ -90,10 +90,9 @@ namespace com.jalnora.gxportal
 			}
 			catch ( Exception e )
 			{
-				// The exception is logged under a fixed source name and then rethrown on the pool
-				// thread.
+				// The exception is logged under a fixed source name and not rethrown, so a failure
+				// on the pool thread does not end the process.
 				GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-				throw;
 			}
 		}
 

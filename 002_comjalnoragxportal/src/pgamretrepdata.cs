@@ -90,10 +90,9 @@ namespace com.jalnora.gxportal {
          }
          catch ( Exception e )
          {
-            // The failure is logged before rethrowing because nothing waits on the pool thread to
-            // see the exception.
+            // The failure is logged and not rethrown, because nothing waits on the pool thread to
+            // see the exception and an unhandled one would end the process.
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            throw;
          }
       }
 

@@ -82,7 +82,6 @@ namespace com.jalnora.gxportal
 			catch ( Exception e )
 			{
 				GeneXus.Utils.GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-				throw e ;
 			}
 		}
 

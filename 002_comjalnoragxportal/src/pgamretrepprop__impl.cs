@@ -99,7 +99,6 @@ namespace com.jalnora.gxportal
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog( "GXportal52Setup_HF", e);
-            throw e;
          }
       }
 

@@ -97,7 +97,6 @@ public class pgamretusrpwd : GeneXus.Procedure.GXProcedure
 		catch ( Exception e )
 		{
 			GXUtil.SaveToEventLog( "GXportal52Setup_HF", e);
-			throw e;
 		}
 	}
 

@@ -88,9 +88,8 @@ namespace com.jalnora.gxportal
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog( "GXportal52Setup_HF", e);
-				// The exception is logged and then rethrown. On a thread-pool thread this goes
-				// unhandled.
-				throw ;
+				// The exception is logged and not rethrown, so on a thread-pool thread it does not
+				// go unhandled.
 			}
 		}
 

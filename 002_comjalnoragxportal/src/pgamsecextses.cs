@@ -93,8 +93,8 @@ namespace com.jalnora.gxportal {
       }
 
       /// <summary>
-      /// Entry point for the background run. The exception is logged before it is rethrown, because
-      /// the thread pool itself reports it nowhere.
+      /// Entry point for the background run. The exception is logged and not rethrown, because the
+      /// thread pool reports it nowhere and an unhandled one would end the process.
       /// </summary>
       private void executePrivateCatch( Object stateInfo )
       {
@@ -105,7 +105,6 @@ namespace com.jalnora.gxportal {
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog( "GXportal52Setup_HF", e);
-            throw e;
          }
       }
 

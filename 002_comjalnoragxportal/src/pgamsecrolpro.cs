@@ -103,9 +103,8 @@ namespace com.jalnora.gxportal
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog( "GXportal52Setup_HF", e);
-				// The exception is logged before it is rethrown, so it still reaches the thread
-				// pool.
-				throw e;
+				// The exception is logged and not rethrown, so it does not reach the thread pool
+				// and end the process.
 			}
 		}
 

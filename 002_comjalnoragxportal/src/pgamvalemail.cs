@@ -72,10 +72,9 @@ namespace com.jalnora.gxportal
          }
          catch ( Exception e )
          {
-            // Exceptions on the pool thread are logged before rethrowing, because nothing waits on
+            // Exceptions on the pool thread are logged and not rethrown, because nothing waits on
             // this work item to observe them.
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            throw;
          }
       }
 

@@ -234,8 +234,8 @@ namespace com.jalnora.gxportal
       }
 
       /// <summary>
-      /// Entry point for the thread pool. The exception is logged to the event log before it is
-      /// rethrown, so a failure on a background thread leaves a record.
+      /// Entry point for the thread pool. The exception is logged to the event log and not
+      /// rethrown, so a failure on a background thread leaves a record without ending the process.
       /// </summary>
       private void executePrivateCatch( object stateInfo )
       {
@@ -246,7 +246,6 @@ namespace com.jalnora.gxportal
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            throw e ;
          }
       }
 

@@ -284,7 +284,7 @@ namespace com.jalnora.gxportal {
 
       /// <summary>
       /// The thread-pool wrapper logs any exception to the event log under the given source and
-      /// then rethrows it. On a pool thread, a rethrown exception is unhandled.
+      /// does not rethrow it, so a failure on a pool thread does not end the process.
       /// </summary>
       private void executePrivateCatch( object stateInfo )
       {
@@ -295,9 +295,6 @@ namespace com.jalnora.gxportal {
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            // throw e resets the exception's stack trace to this point. The event log entry
-            // written just before keeps the original.
-            throw e;
          }
       }
 

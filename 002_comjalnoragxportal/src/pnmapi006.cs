@@ -236,8 +236,8 @@ namespace com.jalnora.gxportal
 		}
 
 		/// <summary>
-		/// Thread-pool entry point. The exception is written to the event log before being
-		/// rethrown, because an unhandled exception on a pool thread is otherwise hard to trace.
+		/// Thread-pool entry point. The exception is written to the event log and not rethrown,
+		/// because an unhandled exception on a pool thread would end the process.
 		/// </summary>
 		private void executePrivateCatch( Object stateInfo )
 		{
@@ -248,7 +248,6 @@ namespace com.jalnora.gxportal
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog( "GXportal52Setup_HF", e);
-				throw e;
 			}
 		}
 

@@ -90,10 +90,9 @@ namespace com.jalnora.gxportal {
 			}
 			catch ( Exception e )
 			{
-				// Errors from the background run are logged before being rethrown on the pool
-				// thread.
+				// Errors from the background run are logged and not rethrown, so they do not end
+				// the process.
 				GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-				throw e;
 			}
 		}
 

@@ -145,10 +145,9 @@ namespace com.jalnora.gxportal
 			}
 			catch ( Exception e )
 			{
-				// The failure is logged before rethrowing, because nothing waits on this pool
+				// The failure is logged and not rethrown, because nothing waits on this pool
 				// thread to receive the exception.
 				GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-				throw;
 			}
 		}
 

@@ -168,10 +168,9 @@ namespace com.jalnora.gxportal {
 			}
 			catch ( Exception e )
 			{
-				// The exception is logged before it is rethrown, because on a pool thread nothing
+				// The exception is logged and not rethrown, because on a pool thread nothing
 				// waits for it.
 				GeneXus.Utils.GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-				throw e;
 			}
 		}
 

@@ -106,10 +106,9 @@ public class pnmret073 : GXProcedure
 		}
 		catch ( Exception e )
 		{
-			// Logs the exception before rethrowing it. On a thread-pool thread an unhandled
-			// rethrow ends the process.
+			// Logs the exception and does not rethrow it. On a thread-pool thread an unhandled
+			// exception ends the process.
 			GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-			throw e;
 		}
 	}
 

@@ -86,8 +86,8 @@ namespace com.jalnora.gxportal {
       }
 
       /// <summary>
-      /// Logs any exception to the system event log under the setup source name before rethrowing
-      /// it.
+      /// Logs any exception to the system event log under the setup source name and does not
+      /// rethrow it, so a failure does not end the process.
       /// </summary>
       private void executePrivateCatch( Object stateInfo )
       {
@@ -98,7 +98,6 @@ namespace com.jalnora.gxportal {
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog( "GXportal52Setup_HF", e);
-            throw e;
          }
       }
 

@@ -91,9 +91,8 @@ namespace com.jalnora.gxportal
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            // The exception is logged before it is rethrown, so it is recorded even if nothing
-            // catches it on the pool thread.
-            throw e;
+            // The exception is logged and not rethrown, so it is recorded and the failure does not
+            // end the process.
          }
       }
 

@@ -71,9 +71,7 @@ namespace com.jalnora.gxportal
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog( "GXportal52Setup_HF", e);
-            // Rethrowing on a thread-pool thread is unhandled after the event log entry is
-            // written.
-            throw e ;
+            // Not rethrown: on a thread-pool thread it would be unhandled and end the process.
          }
       }
 

@@ -121,8 +121,7 @@ namespace com.jalnora.gxportal
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            // The exception is logged first and then rethrown on the pool thread.
-            throw e;
+            // The exception is logged and not rethrown, so the process keeps running.
          }
       }
 

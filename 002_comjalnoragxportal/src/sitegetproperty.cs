@@ -105,10 +105,9 @@ namespace com.jalnora.gxportal
 			}
 			catch ( Exception e )
 			{
-				// The exception is logged and then rethrown, so it is not swallowed on the worker
-				// thread.
+				// The exception is logged and not rethrown, so it is not swallowed silently and
+				// does not end the process.
 				GXUtil.SaveToEventLog( "GXportal52Setup_HF", e);
-				throw;
 			}
 		}
 

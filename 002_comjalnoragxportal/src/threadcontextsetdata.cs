@@ -66,8 +66,7 @@ namespace com.jalnora.gxportal
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            // Rethrow after logging; on a pool thread nothing catches it.
-            throw ;
+            // Logged, not rethrown; on a pool thread nothing would catch it.
          }
       }
 
