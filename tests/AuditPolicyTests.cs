@@ -5,7 +5,7 @@ using Xunit;
 
 namespace gxportal.Tests
 {
-   /// <summary>Issue 5 (audit rows of API changes, the stored policy read back) and job 9: the security policy API.</summary>
+   /// <summary>Audit rows of API changes, and the security policy API with the stored policy read back.</summary>
    public class AuditPolicyTests : IDisposable
    {
       readonly GxContext context;

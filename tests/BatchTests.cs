@@ -5,7 +5,7 @@ using Xunit;
 
 namespace gxportal.Tests
 {
-   /// <summary>Job 5: the security batch (ended sessions to the audit, purge of users never activated) and when it is due.</summary>
+   /// <summary>The security batch (ended sessions to the audit, purge of users never activated) and when it is due.</summary>
    public class BatchTests : IDisposable
    {
       readonly GxContext context;

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace gxportal.Tests
 {
-   /// <summary>Content applications, their content types, and content tokens (issue 6 pcaapiapp, job 13).</summary>
+   /// <summary>Content applications, their content types, and content tokens.</summary>
    public class ContentTests
    {
       public ContentTests()

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace gxportal.Tests
 {
-   /// <summary>The data types as the code keeps them in the web session and answers them (issue 3).</summary>
+   /// <summary>The data types as the code keeps them in the web session and answers them.</summary>
    public class DataTypeTests
    {
       public DataTypeTests()

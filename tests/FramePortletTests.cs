@@ -5,7 +5,7 @@ using Xunit;
 
 namespace gxportal.Tests
 {
-   /// <summary>Job 2: the application-integration frame portlet (hgxpc011), drawn inside a page as the portal joins it.</summary>
+   /// <summary>The application-integration frame portlet (hgxpc011), drawn inside a page as the portal joins it.</summary>
    public class FramePortletTests
    {
       public FramePortletTests()

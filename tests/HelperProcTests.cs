@@ -4,7 +4,7 @@ using Xunit;
 
 namespace gxportal.Tests
 {
-   /// <summary>Settings, thread context, and the text and colour helpers (job 16).</summary>
+   /// <summary>Settings, thread context, and the text and colour helpers.</summary>
    public class HelperProcTests
    {
       public HelperProcTests()

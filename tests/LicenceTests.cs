@@ -6,7 +6,7 @@ using Xunit;
 
 namespace gxportal.Tests
 {
-   /// <summary>Job 15 (issue 8): the licence checks stay in force; the billing service's stand-in answers every profile as not active.</summary>
+   /// <summary>The licence checks stay in force; the billing service's stand-in answers every profile as not active.</summary>
    public class LicenceTests : IDisposable
    {
       readonly GxContext context;

@@ -83,7 +83,7 @@ namespace gxportal.Tests
       }
    }
 
-   /// <summary>Job 1 (issue 7): the login box API, agxportletloginapi.aspx, as the web host runs it.</summary>
+   /// <summary>The login box API, agxportletloginapi.aspx, as the web host runs it.</summary>
    public class LoginApiTests : IClassFixture<WebHost>
    {
       readonly WebHost host;

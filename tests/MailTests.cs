@@ -67,7 +67,7 @@ namespace gxportal.Tests
       }
    }
 
-   /// <summary>Job 14 (issue 8): the site's mail (pnwret056), the event log, the portal cache, and the alert mail of a blocked user.</summary>
+   /// <summary>The site's mail (pnwret056), the event log, the portal cache, and the alert mail of a blocked user.</summary>
    public class MailTests : IClassFixture<WebHost>, IDisposable
    {
       readonly SmtpSink sink = new SmtpSink();

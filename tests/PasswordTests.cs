@@ -6,7 +6,7 @@ using Xunit;
 
 namespace gxportal.Tests
 {
-   /// <summary>Job 4: password rules and validation, blocking after failed attempts.</summary>
+   /// <summary>Password rules and validation, blocking after failed attempts.</summary>
    public class PasswordTests : IDisposable
    {
       readonly GxContext context;

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace gxportal.Tests
 {
-   /// <summary>User and role APIs, role lists, programs and permissions, repository data and numbering (jobs 6-8, 10).</summary>
+   /// <summary>User and role APIs, role lists, programs and permissions, repository data and numbering.</summary>
    public class SecurityApiTests
    {
       public SecurityApiTests()

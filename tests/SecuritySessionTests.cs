@@ -82,7 +82,7 @@ namespace gxportal.Tests
       }
    }
 
-   /// <summary>Job 3: a user's security session (open, check, close), external session tokens, remember-me.</summary>
+   /// <summary>A user's security session (open, check, close), external session tokens, remember-me.</summary>
    public class SecuritySessionTests : IDisposable
    {
       readonly GxContext context;

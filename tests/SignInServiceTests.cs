@@ -7,7 +7,7 @@ using Xunit;
 
 namespace gxportal.Tests
 {
-   /// <summary>Issue 8: logins (pgamsecses, through pgamusrpwdval) with the repository set to external sign-in, against the sign-in stand-in; a second login updates the user.</summary>
+   /// <summary>Logins (pgamsecses, through pgamusrpwdval) with the repository set to external sign-in, against the sign-in stand-in; a second login updates the user.</summary>
    public class SignInServiceTests : IDisposable
    {
       readonly GxContext context;

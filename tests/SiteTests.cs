@@ -5,7 +5,7 @@ using Xunit;
 
 namespace gxportal.Tests
 {
-   /// <summary>Site structure (areas, page instances) and page links (issue 4 pnmapi002, issue 6, jobs 11, 12).</summary>
+   /// <summary>Site structure (areas, page instances) and page links.</summary>
    public class SiteTests
    {
       public SiteTests()
