@@ -23,14 +23,12 @@ namespace GeneXus.Reports { internal static class NamespaceMarker { } }
 namespace GeneXus.Resources { internal static class NamespaceMarker { } }
 namespace GeneXus.RestWrapper { internal static class NamespaceMarker { } }
 namespace GeneXus.Search { internal static class NamespaceMarker { } }
-namespace GeneXus.Secur { internal static class NamespaceMarker { } }
 namespace GeneXus.Security { internal static class NamespaceMarker { } }
 namespace GeneXus.Services { internal static class NamespaceMarker { } }
 namespace GeneXus.Storage { internal static class NamespaceMarker { } }
 namespace GeneXus.Web.Security { internal static class NamespaceMarker { } }
 namespace GeneXus.WebRemote { internal static class NamespaceMarker { } }
 namespace GeneXus.Webservice { internal static class NamespaceMarker { } }
-namespace GeneXus.XMLSerialize { internal static class NamespaceMarker { } }
 namespace GeneXus.XMLSerializer { internal static class NamespaceMarker { } }
 namespace GeneXus.Xml { internal static class NamespaceMarker { } }
 namespace GxClasses.Web { internal static class NamespaceMarker { } }

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using GeneXus.Reorg;
 using GeneXus.Resources;
 using GeneXus.Procedure;
-using GeneXus.XMLSerialize;
+using GeneXus.XMLSerializer;
 using GeneXus.Encryption;
 using GeneXus.Web.Security;
 using System.Web;

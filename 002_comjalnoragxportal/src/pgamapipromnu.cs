@@ -2,7 +2,7 @@ using System;
 using GeneXus.Utils;
 using GeneXus.Resources;
 using GeneXus.Procedure;
-using GeneXus.XMLSerialize;
+using GeneXus.XMLSerializer;
 using GeneXus.Search;
 using System.Threading;
 using GeneXus.Metadata;

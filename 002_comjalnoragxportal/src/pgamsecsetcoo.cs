@@ -4,7 +4,7 @@ using GeneXus.Utils;
 using GeneXus.Web;
 using GeneXus.Mail;
 using GeneXus.XML;
-using GeneXus.Secur;
+using GeneXus.Security;
 using GeneXus.Procedure;
 using GeneXus.Cache;
 using GeneXus.Encryption;
