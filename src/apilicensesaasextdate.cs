@@ -77,11 +77,11 @@ namespace com.jalnora.gxportal
 			objapilicensesaasextdate.AV13SaasExpDateSite = aP2_SaasExpDateSite;
 			objapilicensesaasextdate.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(objapilicensesaasextdate.executePrivateCatch));
-			aP2_SaasExpDateSite=objapilicensesaasextdate.AV13SaasExpDateSite;
+			aP2_SaasExpDateSite=this.AV13SaasExpDateSite;
 		}
 
 		/// <summary>
-		/// Failures on the background thread are written to the event log and not rethrown.
+		/// Failures on the background thread are written to the event log and then rethrown.
 		/// </summary>
 		private void executePrivateCatch(object stateInfo)
 		{
@@ -92,6 +92,7 @@ namespace com.jalnora.gxportal
 			catch ( Exception e)
 			{
 				GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
+				throw;
 			}
 		}
 

@@ -77,7 +77,8 @@ namespace com.jalnora.gxportal
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
-            // Not rethrown after logging, so the failure ends only the pool thread's work item.
+            // Rethrows after logging, so the failure still ends the pool thread's work item.
+            throw ;
          }
       }
 

@@ -95,9 +95,10 @@ namespace com.jalnora.gxportal {
          }
          catch ( Exception e )
          {
-            // The failure is logged and not rethrown, because an exception on a thread-pool thread
-            // has no caller to receive it.
+            // The failure is logged before it is rethrown, because an exception on a thread-pool
+            // thread has no caller to receive it.
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
+            throw e;
          }
       }
 

@@ -103,9 +103,10 @@ namespace com.jalnora.gxportal
          }
          catch ( Exception e )
          {
-            // The failure is logged to the event log and not rethrown, so a failure on the
-            // thread-pool thread does not reach the caller or end the process.
+            // The failure is logged to the event log first and then rethrown. The rethrow happens
+            // on the thread-pool thread, not in the caller.
             GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
+            throw ;
          }
       }
 

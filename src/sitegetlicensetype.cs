@@ -87,6 +87,7 @@ namespace com.jalnora.gxportal {
 				GXUtil.SaveToEventLog("GXportal52Setup_HF", e);
 				// An exception on a pool thread is not caught by the caller; it is logged first so
 				// the failure is recorded.
+				throw e;
 			}
 		}
 
