@@ -281,11 +281,11 @@ namespace GeneXus.Utils
       public static bool IsMatch(string s, string pattern) { return Regex.IsMatch(s ?? "", pattern); }
       public static string Replace(string s, string pattern, string with) { return Regex.Replace(s ?? "", pattern, with ?? ""); }
 
-      /// <summary>The parts between the matches; a group in the pattern only groups (its text is not a part).</summary>
+      /// <summary>The parts between the matches.</summary>
       public static GxSimpleCollection Split(string s, string pattern)
       {
          GxSimpleCollection c = new GxSimpleCollection();
-         foreach (string part in Regex.Split(s ?? "", pattern, RegexOptions.ExplicitCapture))
+         foreach (string part in Regex.Split(s ?? "", pattern))
             c.Add(part);
          return c;
       }
