@@ -125,9 +125,9 @@ namespace com.jalnora.gxportal
          AV8Access = 0 ;
          AV16NWSecPar = new SdtNWSecParSDT(context);
          AV19GXPPParm.gxTpr_Nmwebsiteid = AV9NMWebSiteId;
-         // Only caller 2 passes the user id in GRO mode. Every other caller, including 7, uses
-         // RET.
-         if ( AV18CallerId == 2 )
+         // Callers 2 and 7 pass the user id in GRO mode, as the page check in pnmsec002 does.
+         // Every other caller uses RET.
+         if ( ( AV18CallerId == 2 ) || ( AV18CallerId == 7 ) )
          {
             AV16NWSecPar.gxTpr_Nwmode = "GRO";
             AV19GXPPParm.gxTpr_Gamses.gxTpr_Gamusrid = AV11NWWebUserId;

@@ -151,9 +151,8 @@ namespace com.jalnora.gxportal
          {
             AV15NWSecPar = new SdtNWSecParSDT(context);
             AV19GXPPParm.gxTpr_Nmwebsiteid = AV9NMWebSiteId;
-            // Caller ids 2 and 7 send the web user id to the security call in GRO mode. Every
-            // other caller uses RET mode and sends no user id. pnmsec001 treats only caller 2 this
-            // way.
+            // Caller ids 2 and 7 send the web user id to the security call in GRO mode, as the
+            // area check in pnmsec001 does. Every other caller uses RET mode and sends no user id.
             if ( ( AV17CallerId == 2 ) || ( AV17CallerId == 7 ) )
             {
                AV15NWSecPar.gxTpr_Nwmode = "GRO";

@@ -126,5 +126,21 @@ namespace gxportal.Tests
          new checkisvalidsitelanguage().execute(1, "O", ref lng);
          Assert.Equal("spa", lng);
       }
+
+      [Fact]
+      public void PageAccessForANamedUserJudgesTheAreaAndThePageByThatUsersRoles()
+      {
+         TestDb.Exec("INSERT INTO [GAMROL] ([GAMRepId], [GAMRolId]) VALUES (1, 3)");
+         TestDb.Exec("INSERT INTO [GAMUSRMEMROL] ([GAMRepId], [GAMUsrMemRolUsrId], [GAMUsrMemRolRolId]) VALUES (1, 5, 3)");
+         TestDb.Exec("INSERT INTO [NWAREAS] ([NMWebSiteId], [NWPrfId], [NMAreaId]) VALUES (1, 3, 2)");
+         TestDb.Exec("INSERT INTO [NWRESTPAGES] ([NMWebSiteId], [NWPrfId], [NMRestPagId]) VALUES (1, 3, 8)");
+         short access;
+         new pnmsec002().execute(7, 1, 5, 2, 7, out access);
+         Assert.Equal(0, access);
+         new pnmsec002().execute(7, 1, 5, 4, 7, out access);
+         Assert.Equal(1, access);
+         new pnmsec002().execute(7, 1, 5, 4, 8, out access);
+         Assert.Equal(0, access);
+      }
    }
 }
